@@ -1,0 +1,20 @@
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.DAL.EPGU.Enums;
+using IS.DaldeNia.UI.Common.ViewModels;
+
+namespace IS.DaldeNia.UI.Attraction.Views
+{
+    public interface IAttractionRegistrationOperationEditView : IEditView
+    {
+        /// <summary>
+        /// Locks the technical checkup fields so they cannot be edited.
+        /// </summary>
+        void SetTechnicalCheckupReadOnly();
+        void SetTempGrzSvrVisible();
+        IExecutableForm<EPGUAttractionStatement> EPGUAttractionStatementEditForm { get; }
+        /// <summary>
+        /// Refreshes the input mask for the identity document of the empowered person.
+        /// </summary>
+        void UpdateMaskEmpoweredIdentityDocument();
+    }
+}
