@@ -33,7 +33,6 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
         /// </summary>
         private bool sizeChanged;
         private AttractionRegistrationOperationEditViewModel _viewModel;
-        private IContainer components;
         private BindingSource viewModelBindingSource;
         private BindingSource modelBindingSource;
         private LayoutControl layoutControl1;
