@@ -7,7 +7,6 @@ using IS.DaldeNia.Core.Data.Consts.Report;
 using IS.DaldeNia.Core.Data.Domain.Attraction.Views;
 using IS.DaldeNia.DAL.Attraction;
 using IS.DaldeNia.DAL.Common;
-using IS.DaldeNia.DAL.EPGU;
 using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.DAL.Operation;
 using IS.DaldeNia.DAL.Registration;

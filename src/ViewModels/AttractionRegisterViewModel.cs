@@ -4,7 +4,6 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
     using IS.DaldeNia.Core.Data.Consts;
     using IS.DaldeNia.DAL.Attraction;
     using IS.DaldeNia.DAL.Common;
-    using IS.DaldeNia.DAL.EPGU;
     using IS.DaldeNia.DAL.NSI;
     using IS.DaldeNia.DAL.Operation;
     using IS.DaldeNia.Platform.Common;

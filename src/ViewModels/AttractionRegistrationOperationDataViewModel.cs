@@ -29,11 +29,7 @@ using IS.DaldeNia.UI.Common.TypesTechReference;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Common.ViewModels.Controls;
 using IS.DaldeNia.UI.Common.Views;
-using IS.DaldeNia.UI.EPGU;
 using IS.DaldeNia.UI.Attraction.Views;
-using IS.DaldeNia.UI.Payment;
-using IS.DaldeNia.UI.EPGU.Converter;
-using IS.DaldeNia.UI.EPGU.Controls;
 using IS.DaldeNia.UI.Attraction;
 
 namespace IS.DaldeNia.UI.Attraction.ViewModels

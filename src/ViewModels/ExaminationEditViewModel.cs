@@ -9,7 +9,6 @@ using IS.DaldeNia.Platform.BLL.Param;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
-using IS.DaldeNia.DAL.EPGU;
 using System;
 
 namespace IS.DaldeNia.UI.Attraction.ViewModels

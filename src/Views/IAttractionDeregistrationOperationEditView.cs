@@ -1,5 +1,4 @@
 using IS.DaldeNia.Core.Data;
-using IS.DaldeNia.DAL.EPGU.Enums;
 using IS.DaldeNia.UI.Common.ViewModels;
 
 namespace IS.DaldeNia.UI.Attraction.Views
