@@ -1,0 +1,11 @@
+using DevExpress.XtraEditors;
+
+namespace IS.DaldeNia.UI.Common.WinControls
+{
+    /// <summary>
+    /// Текстовое поле, привязываемое к свойству модели через EditValue.
+    /// </summary>
+    public class DataTextEdit : TextEdit
+    {
+    }
+}
