@@ -6,6 +6,13 @@ namespace IS.DaldeNia.Platform.Core.Data
     /// </summary>
     public class PaidAction : DomainObject
     {
+        /// <summary>
+        /// Операция, в которой оказана услуга
+        /// </summary>
+        public long? Operation_Id { get; set; }
+
+        public Operation Operation { get; set; }
+
         public long? PaidActionType_Id { get; set; }
 
         public PaidActionType PaidActionType { get; set; }

@@ -1,0 +1,42 @@
+using System;
+using System.Collections.Generic;
+using IS.DaldeNia.Platform.Core.Data;
+
+namespace IS.DaldeNia.Core.Data
+{
+    /// <summary>
+    /// Аттракцион: постоянные сведения о нём, общие для всех его операций.
+    /// </summary>
+    public class Attraction : DomainObject
+    {
+        public long? AttractionMark_Id { get; set; }
+
+        public AttractionMark AttractionMark { get; set; }
+
+        public long? AttractionMarkOriginFactory_Id { get; set; }
+
+        public AttractionMarkOriginFactory AttractionMarkOriginFactory { get; set; }
+
+        public long? AttractionMarkOriginFactoryCertificate_Id { get; set; }
+
+        public AttractionMarkOriginFactoryCertificate AttractionMarkOriginFactoryCertificate { get; set; }
+
+        public List<AttractionTechnicalCheckup> AttractionTechnicalCheckup { get; set; } = new List<AttractionTechnicalCheckup>();
+
+        public int? DesignatedLifeInDays { get; set; }
+
+        public long? DesignatedLifeTimeUnitType_Id { get; set; }
+
+        public DesignatedLifeTimeUnitType DesignatedLifeTimeUnitType { get; set; }
+
+        public long? Inspectorate_Id { get; set; }
+
+        public Inspectorate Inspectorate { get; set; }
+
+        public int? IssueYear { get; set; }
+
+        public string PlacementMethod { get; set; }
+
+        public string RegistrationNumber { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using IS.DaldeNia.Platform.Core.Data;
+
+namespace IS.DaldeNia.Core.Data
+{
+    /// <summary>
+    /// Орган по сертификации, выдавший сертификат.
+    /// </summary>
+    public class AttractionCertificateCenter : DomainObject
+    {
+        public long? Inspectorate_Id { get; set; }
+
+        public Inspectorate Inspectorate { get; set; }
+
+        public bool IsActive { get; set; }
+
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using IS.DaldeNia.Platform.Core.Data;
+
+namespace IS.DaldeNia.Core.Data
+{
+    /// <summary>
+    /// Освидетельствование аттракциона, зарегистрированного другой инспекцией.
+    /// </summary>
+    public class AttractionCheckupOtherInspectorate : Operation
+    {
+        public long? AttractionCheckupResult_Id { get; set; }
+
+        public AttractionCheckupResult AttractionCheckupResult { get; set; }
+
+        public long? AttractionInstallationPosition_Id { get; set; }
+
+        public AttractionInstallationPosition AttractionInstallationPosition { get; set; }
+
+        public long? AttractionMark_Id { get; set; }
+
+        public AttractionMark AttractionMark { get; set; }
+
+        public long? AttractionMarkOriginFactory_Id { get; set; }
+
+        public AttractionMarkOriginFactory AttractionMarkOriginFactory { get; set; }
+
+        public long? AttractionMarkOriginFactoryCertificate_Id { get; set; }
+
+        public AttractionMarkOriginFactoryCertificate AttractionMarkOriginFactoryCertificate { get; set; }
+
+        public long? AttractionSupplier_Id { get; set; }
+
+        public AttractionSupplier AttractionSupplier { get; set; }
+
+        public bool IsCheckupPayment { get; set; }
+
+        public DateTime? NextCheckupDate { get; set; }
+
+        public string RegistrationCertificateNumber { get; set; }
+
+        public string SpecialMarks { get; set; }
+
+        public long? Tenant_Id { get; set; }
+
+        public Tenant Tenant { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using IS.DaldeNia.Platform.Core.Data;
+
+namespace IS.DaldeNia.Core.Data
+{
+    /// <summary>
+    /// Ограничение (запрет, арест) на регистрационные действия с аттракционом.
+    /// </summary>
+    public class AttractionConstraint : DomainObject
+    {
+        public long? Attraction_Id { get; set; }
+
+        public Attraction Attraction { get; set; }
+
+        public List<AttractionConstraintRemoval> AttractionConstraintRemoval { get; set; } = new List<AttractionConstraintRemoval>();
+
+        public long? Inspectorate_Id { get; set; }
+
+        public Inspectorate Inspectorate { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace IS.DaldeNia.Core.Data.Consts
+{
+    /// <summary>
+    /// Вид места установки аттракциона (строка выпадающего списка).
+    /// </summary>
+    public class AttractionPositionType
+    {
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+using IS.DaldeNia.Platform.Core.Data;
+
+namespace IS.DaldeNia.Core.Data.Domain.Attraction.Views
+{
+    /// <summary>
+    /// Строка списка марок (собирается запросом DAO, не таблица).
+    /// </summary>
+    [NotMapped]
+    public class AttractionMarkView : DomainObject
+    {
+        public string InspectorateCodeText { get; set; }
+
+        public string Name { get; set; }
+    }
+}
