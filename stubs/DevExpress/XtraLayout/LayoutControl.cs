@@ -43,13 +43,15 @@ namespace DevExpress.XtraLayout
     /// <summary>
     /// A panel that holds the controls of its items where the designer placed them, draws each item's
     /// caption beside (or above) its control and each bordered group's frame, hides the controls of
-    /// hidden items and disables those of disabled groups.
+    /// hidden items and disables those of disabled groups (and shows or enables again only those it
+    /// hid or disabled itself).
     /// </summary>
     public class LayoutControl : Panel, ISupportInitialize, IStyleController
     {
         private const int GroupHeader = 18;
         private const int GroupMargin = 4;
         private readonly HashSet<Control> _disabledByGroup = new HashSet<Control>();
+        private readonly HashSet<Control> _hiddenByItem = new HashSet<Control>();
         private LayoutControlGroup _root;
         private bool _initializing;
 
@@ -169,7 +171,15 @@ namespace DevExpress.XtraLayout
                     continue;
                 }
 
-                control.Visible = item.IsVisible;
+                if (!item.IsVisible)
+                {
+                    control.Visible = false;
+                    _hiddenByItem.Add(control);
+                }
+                else if (item.IsVisible && _hiddenByItem.Remove(control))
+                {
+                    control.Visible = true;
+                }
                 if (!group.IsEnabled && control.Enabled)
                 {
                     control.Enabled = false;
