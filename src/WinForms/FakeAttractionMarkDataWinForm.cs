@@ -1,12 +1,8 @@
-using Event = IS.DaldeNia.UI.Common.Event;
 using IS.DaldeNia.UI.Common.WinForms;
 using IS.DaldeNia.BLL.Common;
 using IS.DaldeNia.BLL.Attraction;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Common;
-using IS.DaldeNia.Platform.Common.Constants;
-using IS.DaldeNia.Platform.Common.DataFilter;
-using IS.DaldeNia.Platform.Common.DataFilter.V3;
 
 namespace IS.DaldeNia.UI.Attraction.WinForms {
     /// <summary>

@@ -1,0 +1,13 @@
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.UI.Common.WinForms;
+
+namespace IS.DaldeNia.UI.Attraction.WinForms
+{
+    /// <summary>
+    /// Adds no members of its own; a non-generic base for AttractionInfoWinForm, so all editing comes
+    /// from AbstractEditWinForm.
+    /// </summary>
+    public class FakeAttractionInfoWinForm : AbstractEditWinForm<AttractionView>
+    {
+    }
+}
