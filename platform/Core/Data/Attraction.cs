@@ -35,7 +35,7 @@ namespace IS.DaldeNia.Core.Data
 
         public int? IssueYear { get; set; }
 
-        public string PlacementMethod { get; set; }
+        public int? PlacementMethod { get; set; }
 
         public string RegistrationNumber { get; set; }
     }

@@ -18,7 +18,7 @@ namespace IS.DaldeNia.Core.Data
 
         public DateTime? NextCheckupDate { get; set; }
 
-        public string Number { get; set; }
+        public int? Number { get; set; }
 
         public string Serie { get; set; }
     }

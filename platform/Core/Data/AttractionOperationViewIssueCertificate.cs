@@ -21,5 +21,7 @@ namespace IS.DaldeNia.Core.Data
         public long? OperationType_Id { get; set; }
 
         public string OperationTypeName { get; set; }
+
+        public string PersonName { get; set; }
     }
 }

@@ -90,7 +90,7 @@ namespace IS.DaldeNia.Core.Data
 
         public int? IsArchive { get; set; }
 
-        public bool IsInConstraint { get; set; }
+        public bool? IsInConstraint { get; set; }
 
         public bool IsSuspended { get; set; }
 
@@ -140,7 +140,7 @@ namespace IS.DaldeNia.Core.Data
 
         public string PersonZipCode { get; set; }
 
-        public string PlacementMethod { get; set; }
+        public int? PlacementMethod { get; set; }
 
         public string PotentialBiomechanicalRisk { get; set; }
 

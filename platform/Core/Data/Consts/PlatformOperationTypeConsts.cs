@@ -1,4 +1,4 @@
-namespace IS.DaldeNia.Platform.Core.Data.Consts
+namespace IS.DaldeNia.Core.Data.Consts
 {
     /// <summary>
     /// Номера типов операций (OperationType.Id), которые код выбирает по имени.
