@@ -13,5 +13,7 @@ namespace IS.DaldeNia.Core.Data
         public Inspectorate Inspectorate { get; set; }
 
         public bool IsActive { get; set; }
+
+        public string Name { get; set; }
     }
 }

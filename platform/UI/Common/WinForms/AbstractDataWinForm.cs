@@ -124,10 +124,18 @@ namespace IS.DaldeNia.UI.Common.WinForms
 
             foreach (var item in items)
             {
-                _selected?.Invoke(item as T);
+                _selected?.Invoke(GetSelectedItem(item));
             }
             DialogResult = DialogResult.OK;
             Close();
+        }
+
+        /// <summary>
+        /// Запись, которую даёт выбранная строка таблицы.
+        /// </summary>
+        protected virtual T GetSelectedItem(object row)
+        {
+            return row as T;
         }
 
         /// <summary>

@@ -11,5 +11,7 @@ namespace IS.DaldeNia.Core.Data.Domain.Attraction
     public class AttractionMarkGroupTreeNode : DomainObject
     {
         public int GroupLevel { get; set; }
+
+        public string Name { get; set; }
     }
 }
