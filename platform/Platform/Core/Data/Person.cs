@@ -14,5 +14,10 @@ namespace IS.DaldeNia.Platform.Core.Data
         public string Name { get; set; }
 
         public string Number { get; set; }
+
+        /// <summary>
+        /// Лицо на сторожевом контроле: операции по его аттракционам запрещены
+        /// </summary>
+        public bool IsGuardControl { get; set; }
     }
 }

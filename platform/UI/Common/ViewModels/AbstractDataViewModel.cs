@@ -422,6 +422,22 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         }
 
         /// <summary>
+        /// Стоит ли лицо personId на сторожевом контроле, запрещающем операции по его
+        /// аттракционам; если стоит, пользователь получает сообщение
+        /// </summary>
+        protected bool CheckGuardControlByPerson(long personId)
+        {
+            var person = _context.DbSet<Person>().Find(personId);
+            if (person == null || !person.IsGuardControl)
+            {
+                return false;
+            }
+            _view.ShowMessage("Лицо находится на сторожевом контроле. Операции по его аттракционам запрещены.", "Внимание",
+                MessageBoxButton.OK, MessageBoxImage.Exclamation);
+            return true;
+        }
+
+        /// <summary>
         /// Запись для формы редактирования: сама строка, если она — запись TEntity, иначе запись
         /// с её Id (форма загрузит её сама)
         /// </summary>

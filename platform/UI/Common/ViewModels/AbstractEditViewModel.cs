@@ -17,7 +17,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
     /// загружается заново по Id в единицу работы модели; сохранение проверяет запись и
     /// записывает её в базу данных, после чего форма закрывается с сохранённой записью.
     /// </summary>
-    public abstract class AbstractEditViewModel<T, TDAO, TView> : AbstractViewModel<T>, IAbstractEditViewModel<T>
+    public abstract partial class AbstractEditViewModel<T, TDAO, TView> : AbstractViewModel<T>, IAbstractEditViewModel<T>
         where T : DomainObject, new()
         where TDAO : AbstractDAO<T>
         where TView : IEditView
