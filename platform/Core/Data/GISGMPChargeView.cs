@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel.DataAnnotations.Schema;
 using IS.DaldeNia.Platform.Core.Data;
 
 namespace IS.DaldeNia.Core.Data
@@ -7,6 +8,7 @@ namespace IS.DaldeNia.Core.Data
     /// Начисление ГИС ГМП с числом услуг, уже привязанных к нему.
     /// Строится из GISGMPCharge и PaidAction (GISGMPChargeDAO).
     /// </summary>
+    [NotMapped]
     public class GISGMPChargeView : DomainObject
     {
         public long? Person_Id { get; set; }

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel.DataAnnotations.Schema;
 using IS.DaldeNia.Platform.Core.Data;
 
 namespace IS.DaldeNia.Core.Data
@@ -7,6 +8,7 @@ namespace IS.DaldeNia.Core.Data
     /// Платёжный документ лица вместе с суммой уже оплаченных им услуг.
     /// Строится из PaymentDocument и PaidAction (PaymentDocumentDAO).
     /// </summary>
+    [NotMapped]
     public class PersonPaymentView : DomainObject
     {
         public long? Person_Id { get; set; }
