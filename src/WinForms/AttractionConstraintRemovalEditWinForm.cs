@@ -1,30 +1,20 @@
 using IS.DaldeNia.Core.Data;
-using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Attraction.ViewModels;
-using IS.DaldeNia.UI.Common.ViewModels;
 
 namespace IS.DaldeNia.UI.Attraction.WinForms
 {
     /// <summary>
-    /// Снятие ограничения с аттракциона (properties[0] — снимаемое ограничение)
+    /// Снятие ограничения с аттракциона (при создании properties[0] — снимаемое ограничение,
+    /// которое форма показывает).
     /// </summary>
-    public partial class AttractionConstraintRemovalEditWinForm : AttractionEditWinForm<AttractionConstraintRemoval>
+    public class AttractionConstraintRemovalEditWinForm : DictionaryEditWinForm<AttractionConstraintRemoval>
     {
-        /// <summary>
-        /// Конструктор
-        /// </summary>
         public AttractionConstraintRemovalEditWinForm()
+            : base("Снятие ограничения с аттракциона", (executeType, item, properties, view) => new AttractionConstraintRemovalEditViewModel(executeType, item, properties, view))
         {
-            InitializeComponent();
-        }
-
-        /// <summary>
-        /// Создаёт модель представления и привязывает к ней поля формы.
-        /// </summary>
-        protected override IAbstractEditViewModel<AttractionConstraintRemoval> CreateEditViewModel(ExecuteType executeType, AttractionConstraintRemoval item, object[] properties)
-        {
-            var viewModel = new AttractionConstraintRemovalEditViewModel(executeType, item, properties, this);
-            return Bind(viewModel);
+            AddTextField("Вид ограничения", "AttractionConstraint.CarConstraintType.Name", false).Properties.ReadOnly = true;
+            AddDateField("Дата наложения", "AttractionConstraint.ConstraintDate").Properties.ReadOnly = true;
+            AddDateField("Дата снятия", "RemovalDate");
         }
     }
 }

@@ -1,9 +1,9 @@
-using System;
+using DevExpress.XtraEditors;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Attraction.ViewModels;
 using IS.DaldeNia.UI.Attraction.Views;
-using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Common.Views;
 using IS.DaldeNia.UI.EPGU.WinForms;
@@ -12,22 +12,22 @@ using IS.DaldeNia.UI.Payment.WinForms;
 namespace IS.DaldeNia.UI.Attraction.WinForms
 {
     /// <summary>
-    /// Снятие аттракциона с учёта (properties: лицо PersonView, Id аттракциона и, при обработке
-    /// заявления с портала, Id заявления); заявление с портала открывается отсюда же.
+    /// Снятие аттракциона с учёта (при создании properties: лицо PersonView, Id аттракциона и, при
+    /// обработке заявления с портала, Id заявления); заявление с портала открывается отсюда же.
     /// </summary>
-    public partial class AttractionDeregistrationOperationEditWinForm : AttractionEditWinForm<AttractionDeregistrationOperation>, IAttractionDeregistrationOperationEditView, IEditOperationView
+    public class AttractionDeregistrationOperationEditWinForm : DictionaryEditWinForm<AttractionDeregistrationOperation>, IAttractionDeregistrationOperationEditView, IEditOperationView
     {
-        /// <summary>
-        /// Модель представления
-        /// </summary>
         private AttractionDeregistrationOperationEditViewModel _viewModel;
 
-        /// <summary>
-        /// Конструктор
-        /// </summary>
         public AttractionDeregistrationOperationEditWinForm()
+            : base("Снятие аттракциона с учёта", (executeType, item, properties, view) => new AttractionDeregistrationOperationEditViewModel(executeType, item, properties, (IAttractionDeregistrationOperationEditView)view))
         {
-            InitializeComponent();
+            AddDateField("Дата операции", "OperationDate");
+            AddLookUpField("Основание снятия с учёта", "AttractionDeregistrationReason", "AttractionDeregistrationReasonCollection");
+            AddTextField("Примечание", "Note", false);
+            var btnStatement = new SimpleButton { Text = "Открыть" };
+            btnStatement.Click += (sender, e) => _viewModel.OpenStatement();
+            AddField("Заявление с портала", btnStatement, "Enabled", "HasEPGUStatement", true);
         }
 
         /// <summary>
@@ -37,13 +37,6 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
             () => new AttractionMarkDataWinForm(), () => new AttractionSupplierDataWinForm(), () => new TenantDataWinForm(),
             () => new AttractionInstallationPositionDataWinForm(), () => new AttractionRegisterDataWinForm(), () => new AttractionDeregistrationOperationDataWinForm());
 
-        protected override IAbstractEditViewModel<AttractionDeregistrationOperation> CreateEditViewModel(ExecuteType executeType, AttractionDeregistrationOperation item, object[] properties)
-        {
-            _viewModel = new AttractionDeregistrationOperationEditViewModel(executeType, item, properties, this);
-            attractionDeregistrationReasonBindingSource.DataSource = _viewModel.AttractionDeregistrationReasonCollection;
-            return Bind(_viewModel);
-        }
-
         IExecutableForm<PersonPaymentView> IEditOperationView.AddPaymentDocumentForm => new PaymentDocumentEditWinForm();
 
         IExecutableDataForm<PersonPaymentView> IEditOperationView.PaymentDocumentDataSelectForm => new PaymentDocumentDataSelectWinForm();
@@ -52,9 +45,10 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
 
         IExecutableDataForm<GISGMPChargeView> IEditOperationView.SelectedChargeDataForm => new SelectedChargeDataWinForm();
 
-        private void btnStatement_Click(object sender, EventArgs e)
+        protected override IAbstractEditViewModel<AttractionDeregistrationOperation> CreateEditViewModel(ExecuteType executeType, AttractionDeregistrationOperation item, object[] properties)
         {
-            _viewModel.OpenStatement();
+            _viewModel = (AttractionDeregistrationOperationEditViewModel)base.CreateEditViewModel(executeType, item, properties);
+            return _viewModel;
         }
     }
 }

@@ -1,3 +1,4 @@
+using DevExpress.XtraEditors;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Attraction.ViewModels;
@@ -6,26 +7,25 @@ using IS.DaldeNia.UI.Common.ViewModels;
 namespace IS.DaldeNia.UI.Attraction.WinForms
 {
     /// <summary>
-    /// Приостановление регистрации аттракциона (properties[0] — Id аттракциона); причина выбирается из справочника или вводится
+    /// Приостановление регистрации аттракциона (при создании properties[0] — Id аттракциона);
+    /// причина выбирается из справочника причин или вводится.
     /// </summary>
-    public partial class AttractionSuspensionEditWinForm : AttractionEditWinForm<AttractionSuspension>
+    public class AttractionSuspensionEditWinForm : DictionaryEditWinForm<AttractionSuspension>
     {
-        /// <summary>
-        /// Конструктор
-        /// </summary>
+        private readonly ComboBoxEdit cbReason = new ComboBoxEdit();
+
         public AttractionSuspensionEditWinForm()
+            : base("Приостановление регистрации аттракциона", (executeType, item, properties, view) => new AttractionSuspensionEditViewModel(executeType, item, properties, view))
         {
-            InitializeComponent();
+            AddDateField("Дата приостановления", "DateSuspension");
+            AddField("Причина", cbReason, "EditValue", "Reason", false);
         }
 
-        /// <summary>
-        /// Создаёт модель представления и привязывает к ней поля формы.
-        /// </summary>
         protected override IAbstractEditViewModel<AttractionSuspension> CreateEditViewModel(ExecuteType executeType, AttractionSuspension item, object[] properties)
         {
-            var viewModel = new AttractionSuspensionEditViewModel(executeType, item, properties, this);
-            cbReason.Properties.Items.AddRange(viewModel.SuspensionReasons);
-            return Bind(viewModel);
+            var viewModel = base.CreateEditViewModel(executeType, item, properties);
+            cbReason.Properties.Items.AddRange(((AttractionSuspensionEditViewModel)viewModel).SuspensionReasons);
+            return viewModel;
         }
     }
 }
