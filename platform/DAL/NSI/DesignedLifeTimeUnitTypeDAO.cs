@@ -1,0 +1,15 @@
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Platform.DAL.Common;
+
+namespace IS.DaldeNia.DAL.NSI
+{
+    /// <summary>
+    /// Единицы срока службы
+    /// </summary>
+    public class DesignedLifeTimeUnitTypeDAO : AbstractDAO<DesignedLifeTimeUnitType>
+    {
+        public DesignedLifeTimeUnitTypeDAO(UnitOfWork unitOfWork) : base(unitOfWork)
+        {
+        }
+    }
+}

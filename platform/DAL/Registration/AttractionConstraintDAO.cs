@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using System.Linq;
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Platform.DAL.Common;
+using Microsoft.EntityFrameworkCore;
+
+namespace IS.DaldeNia.DAL.Registration
+{
+    /// <summary>
+    /// Ограничения аттракционов
+    /// </summary>
+    public class AttractionConstraintDAO : AbstractDAO<AttractionConstraint>
+    {
+        public AttractionConstraintDAO(UnitOfWork unitOfWork) : base(unitOfWork)
+        {
+        }
+
+        /// <summary>
+        /// Ограничения аттракциона с их снятиями, последние первыми
+        /// </summary>
+        public List<AttractionConstraint> Get(long attractionId)
+        {
+            return Query.Include(x => x.CarConstraintType)
+                        .Include(x => x.AttractionConstraintRemoval)
+                        .Where(x => x.Attraction_Id == attractionId)
+                        .OrderByDescending(x => x.ConstraintDate)
+                        .ToList();
+        }
+
+        /// <summary>
+        /// Действующее снятие ограничения (последнее из загруженных), null если ограничение не снято
+        /// </summary>
+        public static AttractionConstraintRemoval GetCurrentRemoval(AttractionConstraint constraint)
+        {
+            return constraint.AttractionConstraintRemoval.OrderByDescending(x => x.Id).FirstOrDefault();
+        }
+    }
+}
