@@ -6,7 +6,7 @@ namespace IS.DaldeNia.DAL.NSI
     /// <summary>
     /// Единицы срока службы
     /// </summary>
-    public class DesignedLifeTimeUnitTypeDAO : AbstractDAO<DesignedLifeTimeUnitType>
+    public class DesignedLifeTimeUnitTypeDAO : AbstractDAO<DesignatedLifeTimeUnitType>
     {
         public DesignedLifeTimeUnitTypeDAO(UnitOfWork unitOfWork) : base(unitOfWork)
         {
