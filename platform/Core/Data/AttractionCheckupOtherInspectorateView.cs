@@ -10,5 +10,16 @@ namespace IS.DaldeNia.Core.Data
     [NotMapped]
     public class AttractionCheckupOtherInspectorateView : DomainObject
     {
+        public string AttractionCheckupResult { get; set; }
+
+        public string AttractionMark { get; set; }
+
+        public DateTime CheckupDate { get; set; }
+
+        public string InspectorName { get; set; }
+
+        public DateTime? NextCheckupDate { get; set; }
+
+        public string RegistrationCertificateNumber { get; set; }
     }
 }

@@ -15,6 +15,12 @@ namespace IS.DaldeNia.Core.Data
 
         public List<AttractionConstraintRemoval> AttractionConstraintRemoval { get; set; } = new List<AttractionConstraintRemoval>();
 
+        public long? CarConstraintType_Id { get; set; }
+
+        public CarConstraintType CarConstraintType { get; set; }
+
+        public DateTime? ConstraintDate { get; set; }
+
         public long? Inspectorate_Id { get; set; }
 
         public Inspectorate Inspectorate { get; set; }

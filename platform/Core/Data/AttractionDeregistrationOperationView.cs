@@ -10,5 +10,18 @@ namespace IS.DaldeNia.Core.Data
     [NotMapped]
     public class AttractionDeregistrationOperationView : DomainObject
     {
+        public long? Attraction_Id { get; set; }
+
+        public string AttractionMark { get; set; }
+
+        public string DeregistrationReason { get; set; }
+
+        public string InspectorName { get; set; }
+
+        public string Note { get; set; }
+
+        public DateTime? OperationDate { get; set; }
+
+        public string PersonName { get; set; }
     }
 }

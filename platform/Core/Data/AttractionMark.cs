@@ -12,6 +12,10 @@ namespace IS.DaldeNia.Core.Data
 
         public AttractionMarkGroup AttractionMarkGroup { get; set; }
 
+        public long? AttractionRiskGroup_Id { get; set; }
+
+        public AttractionRiskGroup AttractionRiskGroup { get; set; }
+
         public long? Inspectorate_Id { get; set; }
 
         public Inspectorate Inspectorate { get; set; }

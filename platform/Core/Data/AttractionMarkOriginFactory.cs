@@ -8,6 +8,21 @@ namespace IS.DaldeNia.Core.Data
     /// </summary>
     public class AttractionMarkOriginFactory : DomainObject
     {
+        public AttractionMarkOriginFactory()
+        {
+        }
+
+        public AttractionMarkOriginFactory(bool isDefault, AttractionMark attractionMark, AttractionOriginFactory attractionOriginFactory)
+        {
+            IsDefault = isDefault;
+            AttractionMark = attractionMark;
+            AttractionOriginFactory = attractionOriginFactory;
+        }
+
+        public long? AttractionMark_Id { get; set; }
+
+        public AttractionMark AttractionMark { get; set; }
+
         public long? AttractionOriginFactory_Id { get; set; }
 
         public AttractionOriginFactory AttractionOriginFactory { get; set; }

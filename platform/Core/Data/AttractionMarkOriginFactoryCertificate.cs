@@ -8,6 +8,20 @@ namespace IS.DaldeNia.Core.Data
     /// </summary>
     public class AttractionMarkOriginFactoryCertificate : DomainObject
     {
+        public AttractionMarkOriginFactoryCertificate()
+        {
+        }
+
+        public AttractionMarkOriginFactoryCertificate(AttractionMarkOriginFactory attractionMarkOriginFactory, AttractionCertificate attractionCertificate)
+        {
+            AttractionMarkOriginFactory = attractionMarkOriginFactory;
+            AttractionCertificate = attractionCertificate;
+        }
+
+        public long? AttractionMarkOriginFactory_Id { get; set; }
+
+        public AttractionMarkOriginFactory AttractionMarkOriginFactory { get; set; }
+
         public long? AttractionCertificate_Id { get; set; }
 
         public AttractionCertificate AttractionCertificate { get; set; }

@@ -14,6 +14,11 @@ namespace IS.DaldeNia.Core.Data
 
         public bool IsActive { get; set; }
 
+        /// <summary>
+        /// ФИО работника
+        /// </summary>
+        public string Name { get; set; }
+
         public long? Person_Id { get; set; }
 
         public Person Person { get; set; }

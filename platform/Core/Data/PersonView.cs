@@ -32,7 +32,7 @@ namespace IS.DaldeNia.Core.Data
 
         public string Name { get; set; }
 
-        public string Number { get; set; }
+        public long? Number { get; set; }
 
         public string Ogrn { get; set; }
 

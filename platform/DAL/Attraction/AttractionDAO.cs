@@ -6,7 +6,7 @@ namespace IS.DaldeNia.DAL.Attraction
     /// <summary>
     /// Аттракционы
     /// </summary>
-    public class AttractionDAO : AbstractDAO<Attraction>
+    public class AttractionDAO : AbstractDAO<Core.Data.Attraction>
     {
         public AttractionDAO(UnitOfWork unitOfWork) : base(unitOfWork)
         {

@@ -96,7 +96,7 @@ namespace IS.DaldeNia.DAL.Attraction
                 }
                 ReferenceHelper.Repoint<AttractionMarkOriginFactoryCertificate>(_unitOfWork, new List<long> { certificate.Id }, same.Id);
                 _unitOfWork.SaveChanges();
-                certificates.Remove(certificate);
+                _unitOfWork.DbSet<AttractionMarkOriginFactoryCertificate>().Remove(certificate);
             }
             _unitOfWork.SaveChanges();
             ReferenceHelper.Repoint<AttractionMarkOriginFactory>(_unitOfWork, duplicateIds, keptId);

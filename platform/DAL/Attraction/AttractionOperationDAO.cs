@@ -83,7 +83,7 @@ namespace IS.DaldeNia.DAL.Attraction
         /// Операции регистрации и снятия с учёта аттракциона за период (границы без значения не
         /// ограничивают), по дате
         /// </summary>
-        public List<Operation> GetAttractionOperations(long attractionId, DateTime? dateFrom = null, DateTime? dateTo = null)
+        public List<Platform.Core.Data.Operation> GetAttractionOperations(long attractionId, DateTime? dateFrom = null, DateTime? dateTo = null)
         {
             var registrations = Query.Include(x => x.OperationType).Include(x => x.Inspector).Include(x => x.Inspectorate)
                 .Where(x => x.Attraction_Id == attractionId)
@@ -96,7 +96,7 @@ namespace IS.DaldeNia.DAL.Attraction
                 .Where(x => dateFrom == null || x.OperationDate >= dateFrom)
                 .Where(x => dateTo == null || x.OperationDate <= dateTo)
                 .ToList();
-            return registrations.Cast<Operation>().Concat(deregistrations)
+            return registrations.Cast<Platform.Core.Data.Operation>().Concat(deregistrations)
                 .OrderBy(x => x.OperationDate).ThenBy(x => x.Id)
                 .ToList();
         }

@@ -28,7 +28,7 @@ namespace IS.DaldeNia.DAL.Attraction
 
         public override List<AttractionView> GetAll()
         {
-            return Build(null);
+            return Views(new AttractionRegistry(_unitOfWork).Get(null));
         }
 
         /// <summary>
@@ -39,7 +39,7 @@ namespace IS.DaldeNia.DAL.Attraction
             var attractionId = _unitOfWork.DbSet<AttractionOperation>().Where(x => x.Id == operationId).Select(x => x.Attraction_Id).FirstOrDefault();
             var registrations = new AttractionRegistry(_unitOfWork).Get(x => x.Attraction_Id == attractionId)
                 .Where(x => x.OperationIds.Contains(operationId)).ToList();
-            return Build(registrations).FirstOrDefault();
+            return Views(registrations).FirstOrDefault();
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace IS.DaldeNia.DAL.Attraction
         public AttractionView GetByAttractionId(long attractionId)
         {
             var registration = new AttractionRegistry(_unitOfWork).GetActive(attractionId);
-            return registration == null ? null : Build(new List<AttractionRegistry.Registration> { registration }).First();
+            return registration == null ? null : Views(new List<AttractionRegistry.Registration> { registration }).First();
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace IS.DaldeNia.DAL.Attraction
         /// </summary>
         public List<AttractionView> Get(long personNumber, bool isArchive)
         {
-            return Build(x => x.Person.Number == personNumber)
+            return Rows(x => x.Person.Number == personNumber)
                 .Where(x => x.PersonNumber == personNumber && !x.View.IsTempRegistration && (x.View.IsArchive == 1) == isArchive)
                 .Select(x => x.View).ToList();
         }
@@ -68,7 +68,7 @@ namespace IS.DaldeNia.DAL.Attraction
         public List<AttractionView> GetTempRegistration(long personNumber, bool isArchive)
         {
             var today = DateTime.Today;
-            return Build(x => x.Person.Number == personNumber)
+            return Rows(x => x.Person.Number == personNumber)
                 .Where(x => x.PersonNumber == personNumber && x.View.IsTempRegistration)
                 .Where(x => (x.View.IsArchive == 1 || x.View.DateEndRegistration < today) == isArchive)
                 .Select(x => x.View).ToList();
@@ -82,7 +82,7 @@ namespace IS.DaldeNia.DAL.Attraction
         public List<AttractionView> GetAttractionSearch(DateTime? startDate, DateTime? endDate, long? inspectorateId, int selectType,
                                                         DateTime startDateDereg, DateTime endDateDereg)
         {
-            var views = Build(inspectorateId.HasValue ? (Expression<Func<AttractionOperation, bool>>)(x => x.Inspectorate_Id == inspectorateId) : null)
+            var views = Rows(inspectorateId.HasValue ? (Expression<Func<AttractionOperation, bool>>)(x => x.Inspectorate_Id == inspectorateId) : null)
                 .Select(x => x.View)
                 .Where(x => !inspectorateId.HasValue || x.Inspectorate_Id == inspectorateId)
                 .Where(x => startDate == null || x.RegistrationDate >= startDate)
@@ -105,10 +105,10 @@ namespace IS.DaldeNia.DAL.Attraction
         public List<AttractionView> GetAttractionToSuspension(long? inspectorateId)
         {
             var today = DateTime.Today;
-            return Build(inspectorateId.HasValue ? (Expression<Func<AttractionOperation, bool>>)(x => x.Inspectorate_Id == inspectorateId) : null)
+            return Rows(inspectorateId.HasValue ? (Expression<Func<AttractionOperation, bool>>)(x => x.Inspectorate_Id == inspectorateId) : null)
                 .Select(x => x.View)
                 .Where(x => !inspectorateId.HasValue || x.Inspectorate_Id == inspectorateId)
-                .Where(x => x.IsArchive != 1 && !x.IsSuspended && x.NextCheckupDate < today)
+                .Where(x => x.IsArchive != 1 && x.IsSuspended != true && x.NextCheckupDate < today)
                 .ToList();
         }
 
@@ -171,7 +171,7 @@ namespace IS.DaldeNia.DAL.Attraction
 
         private List<Row> Supervised(DateTime? startDate, DateTime? endDate)
         {
-            var rows = Build((Expression<Func<AttractionOperation, bool>>)null)
+            var rows = Rows((Expression<Func<AttractionOperation, bool>>)null)
                 .Where(x => !x.View.IsTempRegistration)
                 .Where(x => endDate == null || x.View.RegistrationDate <= endDate)
                 .Where(x => x.View.DeregistrationDate == null || endDate != null && x.View.DeregistrationDate > endDate)
@@ -195,17 +195,20 @@ namespace IS.DaldeNia.DAL.Attraction
             public AttractionTechnicalCheckup TechnicalCheckup;
         }
 
-        private List<AttractionView> Build(List<AttractionRegistry.Registration> registrations)
+        private List<AttractionView> Views(List<AttractionRegistry.Registration> registrations)
         {
-            return Build(registrations ?? new AttractionRegistry(_unitOfWork).Get(null), true).Select(x => x.View).ToList();
+            return Rows(registrations).Select(x => x.View).ToList();
         }
 
-        private List<Row> Build(Expression<Func<AttractionOperation, bool>> filter)
+        /// <summary>
+        /// Строки регистраций аттракционов, операции которых отбирает filter (null — всех)
+        /// </summary>
+        private List<Row> Rows(Expression<Func<AttractionOperation, bool>> filter)
         {
-            return Build(new AttractionRegistry(_unitOfWork).Get(filter), true);
+            return Rows(new AttractionRegistry(_unitOfWork).Get(filter));
         }
 
-        private List<Row> Build(List<AttractionRegistry.Registration> registrations, bool unused)
+        private List<Row> Rows(List<AttractionRegistry.Registration> registrations)
         {
             var lastIds = registrations.Select(x => x.Last.Id).ToList();
             var operations = _unitOfWork.DbSet<AttractionOperation>()

@@ -14,7 +14,7 @@ namespace IS.DaldeNia.DAL.Common
         /// <summary>
         /// Prepares the operation for SaveChanges and returns the note for the user (empty when none).
         /// </summary>
-        public static string Prepare(UnitOfWork unitOfWork, Operation operation, long inspectorId, bool isEdit,
+        public static string Prepare(UnitOfWork unitOfWork, Platform.Core.Data.Operation operation, long inspectorId, bool isEdit,
                                      long? paymentDocumentId, long? chargeId, long? oldChargeId)
         {
             if (!isEdit)

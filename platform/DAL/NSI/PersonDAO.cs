@@ -1,5 +1,5 @@
 using System.Linq;
-using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
 
 namespace IS.DaldeNia.DAL.NSI

@@ -6,7 +6,7 @@ namespace IS.DaldeNia.DAL.Operation
     /// <summary>
     /// Операции
     /// </summary>
-    public class OperationDAO : AbstractDAO<Operation>
+    public class OperationDAO : AbstractDAO<Platform.Core.Data.Operation>
     {
         public OperationDAO(UnitOfWork unitOfWork) : base(unitOfWork)
         {

@@ -13,5 +13,7 @@ namespace IS.DaldeNia.Core.Data.Domain.Attraction
         public int GroupLevel { get; set; }
 
         public string Name { get; set; }
+
+        public long? ParentId { get; set; }
     }
 }

@@ -12,7 +12,7 @@ namespace IS.DaldeNia.Core.Data.Domain.Attraction.Views
     {
         public int CountAttraction { get; set; }
 
-        public bool HasCheckupCountAttraction { get; set; }
+        public int HasCheckupCountAttraction { get; set; }
 
         public string PersonAddress { get; set; }
 

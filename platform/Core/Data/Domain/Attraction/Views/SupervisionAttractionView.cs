@@ -15,15 +15,15 @@ namespace IS.DaldeNia.Core.Data.Domain.Attraction.Views
 
         public long? AttractionMark_Id { get; set; }
 
-        public AttractionMark AttractionMark { get; set; }
+        public string AttractionMark { get; set; }
 
         public long? AttractionMarkGroup_Id { get; set; }
 
-        public AttractionMarkGroup AttractionMarkGroup { get; set; }
+        public string AttractionMarkGroup { get; set; }
 
         public long? AttractionRiskGroup_Id { get; set; }
 
-        public AttractionRiskGroup AttractionRiskGroup { get; set; }
+        public string AttractionRiskGroup { get; set; }
 
         public string CheckupSerieNumber { get; set; }
 
