@@ -4,6 +4,7 @@ using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Attraction.ViewModels;
 using IS.DaldeNia.UI.Attraction.Views;
+using IS.DaldeNia.UI.Attraction.WinControls;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Common.Views;
 using IS.DaldeNia.UI.EPGU.WinForms;
@@ -17,6 +18,7 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
     /// </summary>
     public class AttractionDeregistrationOperationEditWinForm : DictionaryEditWinForm<AttractionDeregistrationOperation>, IAttractionDeregistrationOperationEditView, IEditOperationView
     {
+        private readonly OperationPaymentControl paymentControl = new OperationPaymentControl();
         private AttractionDeregistrationOperationEditViewModel _viewModel;
 
         public AttractionDeregistrationOperationEditWinForm()
@@ -28,6 +30,9 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
             var btnStatement = new SimpleButton { Text = "Открыть" };
             btnStatement.Click += (sender, e) => _viewModel.OpenStatement();
             AddField("Заявление с портала", btnStatement, "Enabled", "HasEPGUStatement", true);
+            Controls.Add(paymentControl);
+            Controls.SetChildIndex(paymentControl, 1);
+            Height += paymentControl.Height;
         }
 
         /// <summary>
@@ -48,6 +53,7 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
         protected override IAbstractEditViewModel<AttractionDeregistrationOperation> CreateEditViewModel(ExecuteType executeType, AttractionDeregistrationOperation item, object[] properties)
         {
             _viewModel = (AttractionDeregistrationOperationEditViewModel)base.CreateEditViewModel(executeType, item, properties);
+            paymentControl.Bind(_viewModel.AddPaymentDocumentCommand, _viewModel.SelectPaymentDocumentCommand, _viewModel.SelectChargeCommand, _viewModel.ShowPaidActionsCommand);
             return _viewModel;
         }
     }

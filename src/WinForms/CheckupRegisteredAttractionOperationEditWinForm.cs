@@ -3,6 +3,7 @@ using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Attraction.ViewModels;
+using IS.DaldeNia.UI.Attraction.WinControls;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Common.Views;
 using IS.DaldeNia.UI.Payment.WinForms;
@@ -22,11 +23,19 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
         private CheckupRegisteredAttractionOperationEditViewModel _viewModel;
 
         /// <summary>
+        /// Кнопки оплаты операции
+        /// </summary>
+        private readonly OperationPaymentControl paymentControl = new OperationPaymentControl();
+
+        /// <summary>
         /// Конструктор
         /// </summary>
         public CheckupRegisteredAttractionOperationEditWinForm()
         {
             InitializeComponent();
+            Controls.Add(paymentControl);
+            Controls.SetChildIndex(paymentControl, 1);
+            Height += paymentControl.Height;
         }
 
         protected override IAbstractEditViewModel<CheckupRegisteredAttractionOperation> CreateEditViewModel(ExecuteType executeType, CheckupRegisteredAttractionOperation item, object[] properties)
@@ -44,6 +53,7 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
 
             layoutControl1.OptionsView.IsReadOnly = _viewModel.IsReadOnly ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
             attractionCheckupResultBindingSource.DataSource = _viewModel.AttractionCheckupResultCollection;
+            paymentControl.Bind(_viewModel.AddPaymentDocumentCommand, _viewModel.SelectPaymentDocumentCommand, _viewModel.SelectChargeCommand, _viewModel.ShowPaidActionsCommand);
             editFormButtonsControl1.ViewModel = _viewModel;
             editFormButtonsControl1.ViewModelBindingSource = viewModelBindingSource;
             modelBindingSource.DataSource = _viewModel.Model;
