@@ -32,6 +32,23 @@ namespace IS.DaldeNia.UI.Common
         }
 
         /// <summary>
+        /// Вести копии (сканы) документов записей: настройка UsePhotocopy = "1".
+        /// </summary>
+        public static bool UsePhotocopy
+        {
+            get { return ConfigurationManager.AppSettings["UsePhotocopy"] == "1"; }
+        }
+
+        /// <summary>
+        /// Печатать в свидетельстве о регистрации аттракциона ФИО начальника инспекции:
+        /// настройка IsPrintFIODirectorInSVRattr = "1".
+        /// </summary>
+        public static bool IsPrintFIODirectorInSVRattr
+        {
+            get { return ConfigurationManager.AppSettings["IsPrintFIODirectorInSVRattr"] == "1"; }
+        }
+
+        /// <summary>
         /// Папка, в которую сохраняются отчёты и бланки; относительный путь отсчитывается от папки программы.
         /// </summary>
         public static string ReportFolder

@@ -44,6 +44,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         private MyCommand _showCommand;
         private MyCommand _refreshCommand;
         private RangeListCollectionView _dataCollection;
+        private ObservableCollection<BarModel> _bars;
 
         /// <summary>
         /// Список для работы (записи можно менять)
@@ -60,9 +61,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             _view = view;
             _isEditing = executeType != DataFormExecuteType.View;
             Client = GetDAO<TDAO>();
-            Bars = new ObservableCollection<BarModel>();
             CreateDataCollection();
-            CreateToolBar();
             RefreshCollection();
         }
 
@@ -72,9 +71,20 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         protected TDAO Client { get; private set; }
 
         /// <summary>
-        /// Панели инструментов списка
+        /// Панели инструментов списка; строятся при первом обращении, когда модель уже создана
         /// </summary>
-        public ObservableCollection<BarModel> Bars { get; private set; }
+        public ObservableCollection<BarModel> Bars
+        {
+            get
+            {
+                if (_bars == null)
+                {
+                    _bars = new ObservableCollection<BarModel>();
+                    CreateToolBar();
+                }
+                return _bars;
+            }
+        }
 
         /// <summary>
         /// Строки списка

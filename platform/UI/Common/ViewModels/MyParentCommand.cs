@@ -14,6 +14,11 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         Command,
 
         /// <summary>
+        /// Пункт, открывающий форму операции
+        /// </summary>
+        View,
+
+        /// <summary>
         /// Пункт, открывающий своё меню
         /// </summary>
         CommandWithMenu,
