@@ -6,7 +6,7 @@ using IS.DaldeNia.Platform.DAL.Common;
 namespace IS.DaldeNia.UI.Payment.WinForms
 {
     /// <summary>
-    /// Платные услуги операции: properties[0] — услуги операции (IEnumerable&lt;PaidAction&gt;).
+    /// Платные услуги операции: properties[0] — операция (Operation).
     /// </summary>
     public class PaidActionOperationDataForm : RecordSelectForm<PaidAction>
     {
@@ -25,7 +25,7 @@ namespace IS.DaldeNia.UI.Payment.WinForms
             {
                 _typeNames = new PaidActionTypeDAO(unitOfWork).GetAll().ToDictionary(x => x.Id, x => x.Name);
             }
-            return (Filter as IEnumerable<PaidAction>)?.ToList() ?? new List<PaidAction>();
+            return (Filter as Operation)?.PaidAction.ToList() ?? new List<PaidAction>();
         }
     }
 }
