@@ -116,11 +116,17 @@ namespace IS.DaldeNia.DAL.Attraction
                 if (operation.Attraction != null && operation.Attraction.Id == 0)
                     operation.Attraction.Inspectorate_Id = operation.Attraction.Inspectorate?.Id ?? inspectorateId;
             }
+            // A suspension lifted by a renewal not yet saved points to the renewal's unsaved Id (0).
+            if (operation.Id == 0)
+            {
+                foreach (var suspension in _unitOfWork.ChangeTracker.Entries<AttractionSuspension>().Select(x => x.Entity)
+                             .Where(x => x.AttractionRenewalOperation_Id == 0).ToList())
+                {
+                    suspension.AttractionRenewalOperation_Id = null;
+                    suspension.AttractionRenewalOperation = operation;
+                }
+            }
             message = OperationSaver.Prepare(_unitOfWork, operation, inspectorId, isEdit, paymentDocumentId, chargeId, oldChargeId);
-            // A suspension lifted by a renewal not yet saved points to the renewal's unsaved Id.
-            foreach (var suspension in _unitOfWork.ChangeTracker.Entries<AttractionSuspension>().Select(x => x.Entity)
-                         .Where(x => x.AttractionRenewalOperation_Id == operation.Id && x.AttractionRenewalOperation == null && operation.Id == 0))
-                suspension.AttractionRenewalOperation = operation;
             _unitOfWork.SaveChanges();
         }
 
