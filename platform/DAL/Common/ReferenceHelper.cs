@@ -49,11 +49,14 @@ namespace IS.DaldeNia.DAL.Common
         }
 
         /// <summary>
-        /// Deletes the rows ids of T and, first, every row that refers to them, down to the last
-        /// referring row. Saved with the unit of work.
+        /// Stores the pending changes, then deletes the rows ids of T and, first, every row that refers
+        /// to them, down to the last referring row. The deletion is saved with the unit of work.
         /// </summary>
         public static void DeleteWithDependents<T>(UnitOfWork unitOfWork, ICollection<long> ids) where T : DomainObject
         {
+            // The referring rows are read from the database: references already moved away count
+            // only once they are stored.
+            unitOfWork.SaveChanges();
             DeleteWithDependents(unitOfWork, typeof(T), ids);
         }
 
