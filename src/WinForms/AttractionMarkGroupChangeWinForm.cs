@@ -1,5 +1,5 @@
 using System;
-using System.Windows.Forms;
+using System.Collections.Generic;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Domain.Attraction;
 using IS.DaldeNia.DAL.Attraction;
@@ -7,29 +7,32 @@ using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Attraction.ViewModels;
 using IS.DaldeNia.UI.Attraction.Views;
-using IS.DaldeNia.UI.Common.WinForms;
+using IS.DaldeNia.UI.Payment.WinForms;
 
 namespace IS.DaldeNia.UI.Attraction.WinForms
 {
     /// <summary>
     /// Выбор новой группы для марок: дерево групп списком с отступом по уровню.
     /// </summary>
-    public partial class AttractionMarkGroupChangeWinForm : AbstractViewWinForm, IAttractionMarkGroupChangeView
+    public class AttractionMarkGroupChangeWinForm : RecordSelectForm<AttractionMarkGroupTreeNode>, IAttractionMarkGroupChangeView
     {
         /// <summary>
         /// ViewModel представления
         /// </summary>
-        private readonly AttractionMarkGroupChangeViewModel _viewModel;
+        private readonly AttractionMarkGroupChangeViewModel _viewModel = new AttractionMarkGroupChangeViewModel();
 
         public AttractionMarkGroupChangeWinForm()
+            : base("Смена группы марок", false)
         {
-            InitializeComponent();
-            _viewModel = new AttractionMarkGroupChangeViewModel();
-            var groups = _viewModel.AttractionMarkGroupCollection;
-            lbMarkGroup.DataSource = groups.SourceCollection;
-            lbMarkGroup.SelectedItem = groups.CurrentItem;
-            // The chosen line becomes the current group of the view model, which gives its id.
-            lbMarkGroup.SelectedIndexChanged += (sender, e) => groups.MoveCurrentTo(lbMarkGroup.SelectedItem);
+            AddColumn("Группа", node => new string(' ', 4 * node.GroupLevel) + node.Name);
+        }
+
+        /// <summary>
+        /// Группы марок модели представления
+        /// </summary>
+        protected override List<AttractionMarkGroupTreeNode> LoadRecords()
+        {
+            return (List<AttractionMarkGroupTreeNode>)_viewModel.AttractionMarkGroupCollection.SourceCollection;
         }
 
         /// <summary>
@@ -37,7 +40,15 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
         /// </summary>
         public long? Execute()
         {
-            return ShowDialog() == DialogResult.OK ? _viewModel.MarkGroupId : null;
+            long? id = null;
+            // The chosen group becomes the current one of the view model, which gives its id.
+            Execute(DataFormExecuteType.Select, node =>
+            {
+                _viewModel.AttractionMarkGroupCollection.MoveCurrentTo(node);
+                id = _viewModel.MarkGroupId;
+            });
+            _viewModel.Dispose();
+            return id;
         }
 
         /// <summary>
@@ -56,21 +67,6 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
             {
                 executed?.Invoke(new AttractionMarkGroupDAO(unitOfWork).GetById(id.Value));
             }
-        }
-
-        /// <summary>
-        /// Группа показывается с отступом по своему уровню в дереве.
-        /// </summary>
-        private void lbMarkGroup_Format(object sender, ListControlConvertEventArgs e)
-        {
-            var node = (AttractionMarkGroupTreeNode)e.ListItem;
-            e.Value = new string(' ', 4 * node.GroupLevel) + node.Name;
-        }
-
-        protected override void OnFormClosed(FormClosedEventArgs e)
-        {
-            base.OnFormClosed(e);
-            _viewModel.Dispose();
         }
     }
 }
