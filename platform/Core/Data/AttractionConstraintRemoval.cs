@@ -15,5 +15,10 @@ namespace IS.DaldeNia.Core.Data
         public long? Inspectorate_Id { get; set; }
 
         public Inspectorate Inspectorate { get; set; }
+
+        /// <summary>
+        /// Дата снятия ограничения
+        /// </summary>
+        public DateTime? RemovalDate { get; set; }
     }
 }

@@ -21,5 +21,10 @@ namespace IS.DaldeNia.Core.Data
         public long? Inspector_Id { get; set; }
 
         public Inspector Inspector { get; set; }
+
+        /// <summary>
+        /// Причина приостановления (из справочника причин или введённая)
+        /// </summary>
+        public string Reason { get; set; }
     }
 }
