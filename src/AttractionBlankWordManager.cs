@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.Helpers;
-using IS.DaldeNia.UI.Common.ViewModels;
 using System.Windows;
 using Microsoft.Office.Interop.Excel;
 using IS.DaldeNia.Core.Configuration;

@@ -5,7 +5,7 @@ namespace IS.DaldeNia.UI.Attraction
     /// <summary>
     /// Главное окно: меню справочников, учёта и отчётов модуля аттракционов.
     /// </summary>
-    public class MainWinForm : Form
+    public partial class MainWinForm : Form
     {
         private readonly MenuStrip _menu = new MenuStrip();
         private readonly ToolStripMenuItem _dictionariesMenu = new ToolStripMenuItem("Справочники");
@@ -20,6 +20,7 @@ namespace IS.DaldeNia.UI.Attraction
             _menu.Items.AddRange(new ToolStripItem[] { _dictionariesMenu, _registrationMenu, _reportsMenu });
             MainMenuStrip = _menu;
             Controls.Add(_menu);
+            AddReportItems();
         }
     }
 }
