@@ -1,5 +1,7 @@
 using System;
+using System.Configuration;
 using System.Windows.Forms;
+using IS.DaldeNia.Platform.DAL.Common;
 
 namespace IS.DaldeNia.UI.Attraction
 {
@@ -11,6 +13,13 @@ namespace IS.DaldeNia.UI.Attraction
         [STAThread]
         public static void Main()
         {
+            // The database named by App.config is opened (and made on first start), and the
+            // session is given to the inspector that App.config names.
+            using (var unitOfWork = new UnitOfWork())
+            {
+                Current.SignIn(unitOfWork, long.Parse(ConfigurationManager.AppSettings["InspectorId"]));
+            }
+
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new MainWinForm());

@@ -92,7 +92,7 @@ namespace IS.DaldeNia.Core.Data
 
         public bool? IsInConstraint { get; set; }
 
-        public bool IsSuspended { get; set; }
+        public bool? IsSuspended { get; set; }
 
         public bool IsTempRegistration { get; set; }
 

@@ -7,6 +7,8 @@ namespace IS.DaldeNia.Platform.Core.Data
     /// </summary>
     public class Inspectorate : DomainObject
     {
+        public string BossName { get; set; }
+
         public int Code { get; set; }
 
         public bool IsMain { get; set; }

@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using IS.DaldeNia.Platform.Core.Data;
+using Microsoft.EntityFrameworkCore;
 
 namespace IS.DaldeNia.Platform.DAL.Common
 {
@@ -16,16 +18,76 @@ namespace IS.DaldeNia.Platform.DAL.Common
             _unitOfWork = unitOfWork;
         }
 
-        protected IQueryable<T> Query => _unitOfWork.DbSet<T>();
+        /// <summary>
+        /// Rows of the entity; a DAO of a row that is built by a query (…View) overrides it with that query.
+        /// </summary>
+        protected virtual IQueryable<T> Query => _unitOfWork.DbSet<T>();
 
         public virtual T GetById(long id)
         {
             return Query.FirstOrDefault(x => x.Id == id);
         }
 
+        /// <summary>
+        /// Row by a foreign key value; no row when the key is empty.
+        /// </summary>
+        public T GetById(long? id)
+        {
+            return id.HasValue ? GetById(id.Value) : null;
+        }
+
         public virtual List<T> GetAll()
         {
             return Query.ToList();
+        }
+
+        /// <summary>
+        /// Adds a new row to the unit of work; it is stored by the next SaveChanges.
+        /// </summary>
+        public void Add(T entity)
+        {
+            _unitOfWork.DbSet<T>().Add(entity);
+        }
+
+        /// <summary>
+        /// Marks a stored row for deletion by the next SaveChanges. A row that was never stored cannot be deleted.
+        /// </summary>
+        public void Delete(T entity)
+        {
+            if (entity.Id == 0)
+            {
+                throw new ApplicationException("Запись не сохранена и не может быть удалена.");
+            }
+            _unitOfWork.DbSet<T>().Remove(entity);
+        }
+
+        /// <summary>
+        /// Drops a row from the unit of work only: nothing is written for it.
+        /// </summary>
+        public void DeleteFromLocal(T entity)
+        {
+            _unitOfWork.Entry(entity).State = EntityState.Detached;
+        }
+
+        public void DeleteAndCommit(T entity)
+        {
+            _unitOfWork.DbSet<T>().Remove(entity);
+            _unitOfWork.SaveChanges();
+        }
+
+        public void DeleteAndCommit(long id)
+        {
+            DeleteAndCommit(_unitOfWork.DbSet<T>().Single(x => x.Id == id));
+        }
+
+        /// <summary>
+        /// Marks a dictionary row as no longer in use (IsActive = false) and stores it; the row stays in the database.
+        /// </summary>
+        public void DeactivateAndCommit(long id)
+        {
+            var entity = _unitOfWork.DbSet<T>().Single(x => x.Id == id);
+            typeof(T).GetProperty("IsActive").SetValue(entity, false);
+            _unitOfWork.SaveChanges();
         }
     }
 }

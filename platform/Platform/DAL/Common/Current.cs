@@ -23,7 +23,7 @@ namespace IS.DaldeNia.Platform.DAL.Common
         /// </summary>
         public static bool IsMain => Inspectorate.IsMain;
 
-        public static string InspectorateCode => Inspectorate.Code.ToString();
+        public static int InspectorateCode => Inspectorate.Code;
 
         public static string RegionCode => Inspectorate.RegionCode;
 

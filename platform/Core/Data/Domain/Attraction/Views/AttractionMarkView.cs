@@ -10,7 +10,7 @@ namespace IS.DaldeNia.Core.Data.Domain.Attraction.Views
     [NotMapped]
     public class AttractionMarkView : DomainObject
     {
-        public string InspectorateCodeText { get; set; }
+        public int? InspectorateCodeText { get; set; }
 
         public string Name { get; set; }
     }

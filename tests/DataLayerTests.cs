@@ -1,0 +1,120 @@
+using System;
+using System.Linq;
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Platform.Core.Data;
+using IS.DaldeNia.Platform.DAL.Common;
+using Microsoft.EntityFrameworkCore;
+using Xunit;
+
+namespace Attraction.Tests
+{
+    public class DataLayerTests
+    {
+        private class TenantDAO : AbstractDAO<Tenant>
+        {
+            public TenantDAO(UnitOfWork unitOfWork) : base(unitOfWork)
+            {
+            }
+        }
+
+        public DataLayerTests()
+        {
+            TestDatabase.Use();
+        }
+
+        private static long AddTenant()
+        {
+            using (var unitOfWork = new UnitOfWork())
+            {
+                var tenant = new Tenant { Name = "Арендатор", IsActive = true, Inspectorate_Id = 1 };
+                new TenantDAO(unitOfWork).Add(tenant);
+                unitOfWork.SaveChanges();
+                return tenant.Id;
+            }
+        }
+
+        [Fact]
+        public void MissingIdGivesNoRow()
+        {
+            using (var unitOfWork = new UnitOfWork())
+            {
+                var dao = new TenantDAO(unitOfWork);
+                Assert.Null(dao.GetById(long.MaxValue));
+                Assert.Null(dao.GetById((long?)null));
+            }
+        }
+
+        [Fact]
+        public void DeactivatedRowIsKeptButNotActive()
+        {
+            var id = AddTenant();
+            using (var unitOfWork = new UnitOfWork())
+            {
+                new TenantDAO(unitOfWork).DeactivateAndCommit(id);
+            }
+            using (var unitOfWork = new UnitOfWork())
+            {
+                Assert.False(new TenantDAO(unitOfWork).GetById(id).IsActive);
+            }
+        }
+
+        [Fact]
+        public void DeletedRowIsGone()
+        {
+            var id = AddTenant();
+            using (var unitOfWork = new UnitOfWork())
+            {
+                new TenantDAO(unitOfWork).DeleteAndCommit(id);
+            }
+            using (var unitOfWork = new UnitOfWork())
+            {
+                Assert.Null(new TenantDAO(unitOfWork).GetById(id));
+            }
+        }
+
+        [Fact]
+        public void UnsavedRowCannotBeDeletedFromStorage()
+        {
+            using (var unitOfWork = new UnitOfWork())
+            {
+                Assert.Throws<ApplicationException>(() => new TenantDAO(unitOfWork).Delete(new Tenant()));
+            }
+        }
+
+        [Fact]
+        public void ForeignKeyAndNavigationAgreeAfterSave()
+        {
+            long byNavigation, byKey;
+            using (var unitOfWork = new UnitOfWork())
+            {
+                var inspectorate = unitOfWork.DbSet<Inspectorate>().Single(x => x.Id == 1);
+                var first = new AttractionMark { Name = "Колесо обозрения", Inspectorate = inspectorate };
+                var second = new AttractionMark { Name = "Карусель", Inspectorate_Id = 1 };
+                unitOfWork.DbSet<AttractionMark>().AddRange(first, second);
+                unitOfWork.SaveChanges();
+                byNavigation = first.Id;
+                byKey = second.Id;
+            }
+            using (var unitOfWork = new UnitOfWork())
+            {
+                var marks = unitOfWork.DbSet<AttractionMark>().Include(x => x.Inspectorate)
+                                      .Where(x => x.Id == byNavigation || x.Id == byKey).ToList();
+                Assert.All(marks, x => Assert.Equal(1, x.Inspectorate_Id));
+                Assert.All(marks, x => Assert.Equal(1, x.Inspectorate.Id));
+            }
+        }
+
+        [Fact]
+        public void NewDatabaseHasSeedRowsAndTheSessionInspector()
+        {
+            using (var unitOfWork = new UnitOfWork())
+            {
+                Assert.Equal("0", unitOfWork.DbSet<RegionOption>().Single(x => x.Id == 322).ValueData);
+                Assert.NotNull(unitOfWork.DbSet<OperationType>().SingleOrDefault(x => x.Id == 94));
+                Current.SignIn(unitOfWork, 1);
+                Assert.Equal(1, Current.Inspectorate_Id);
+                Assert.True(Current.UserHasRights(unitOfWork.GetTableName<AttractionOperation>(), "DL"));
+            }
+        }
+    }
+}
