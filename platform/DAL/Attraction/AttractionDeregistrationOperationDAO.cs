@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.Platform.DAL.Common;
 
 namespace IS.DaldeNia.DAL.Attraction
@@ -10,6 +12,23 @@ namespace IS.DaldeNia.DAL.Attraction
     {
         public AttractionDeregistrationOperationDAO(UnitOfWork unitOfWork) : base(unitOfWork)
         {
+        }
+
+        /// <summary>
+        /// Удаляет операцию вместе с её услугами
+        /// </summary>
+        public new void DeleteAndCommit(AttractionDeregistrationOperation operation)
+        {
+            DeleteAndCommit(operation.Id);
+        }
+
+        /// <summary>
+        /// Удаляет операцию вместе с её услугами
+        /// </summary>
+        public new void DeleteAndCommit(long id)
+        {
+            ReferenceHelper.DeleteWithDependents<AttractionDeregistrationOperation>(_unitOfWork, new List<long> { id });
+            _unitOfWork.SaveChanges();
         }
     }
 }

@@ -16,6 +16,17 @@ namespace IS.DaldeNia.DAL.Attraction
         {
         }
 
+        /// <summary>
+        /// Удаляет завод марки вместе с его сертификатами. Завод, по которому зарегистрированы
+        /// аттракционы, база данных удалить не даст.
+        /// </summary>
+        public new void DeleteAndCommit(AttractionMarkOriginFactory link)
+        {
+            _unitOfWork.DbSet<AttractionMarkOriginFactoryCertificate>().RemoveRange(
+                _unitOfWork.DbSet<AttractionMarkOriginFactoryCertificate>().AsTracking().Where(x => x.AttractionMarkOriginFactory_Id == link.Id).ToList());
+            base.DeleteAndCommit(link);
+        }
+
         public override AttractionMarkOriginFactory GetById(long id)
         {
             return Query.Include(x => x.AttractionOriginFactory).Include(x => x.AttractionMark).FirstOrDefault(x => x.Id == id);

@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.Platform.DAL.Common;
 using Microsoft.EntityFrameworkCore;
 
@@ -12,6 +14,23 @@ namespace IS.DaldeNia.DAL.Attraction
     {
         public CheckupRegisteredAttractionOperationDAO(UnitOfWork unitOfWork) : base(unitOfWork)
         {
+        }
+
+        /// <summary>
+        /// Удаляет операцию вместе с её услугами
+        /// </summary>
+        public new void DeleteAndCommit(CheckupRegisteredAttractionOperation operation)
+        {
+            DeleteAndCommit(operation.Id);
+        }
+
+        /// <summary>
+        /// Удаляет операцию вместе с её услугами
+        /// </summary>
+        public new void DeleteAndCommit(long id)
+        {
+            ReferenceHelper.DeleteWithDependents<CheckupRegisteredAttractionOperation>(_unitOfWork, new List<long> { id });
+            _unitOfWork.SaveChanges();
         }
 
         public override CheckupRegisteredAttractionOperation GetById(long id)

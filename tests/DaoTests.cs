@@ -1,0 +1,320 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.DAL.Attraction;
+using IS.DaldeNia.DAL.Common;
+using IS.DaldeNia.DAL.Registration;
+using IS.DaldeNia.Platform.Core.Data;
+using IS.DaldeNia.Platform.DAL.Common;
+using Microsoft.EntityFrameworkCore;
+using Xunit;
+
+namespace Attraction.Tests
+{
+    /// <summary>
+    /// Rows for the DAO tests. Each test makes its own inspectorate, person and attractions, so the
+    /// tests share the database without seeing each other's rows.
+    /// </summary>
+    internal class DaoTestData
+    {
+        private static readonly Random Numbers = new Random();
+
+        public readonly Inspectorate Inspectorate;
+        public readonly Person Person;
+
+        public DaoTestData()
+        {
+            TestDatabase.Use();
+            using (var unitOfWork = new UnitOfWork())
+            {
+                Inspectorate = new Inspectorate { Name = "Инспекция " + Guid.NewGuid(), Code = 7 };
+                Person = new Person { Name = "Владелец", Number = Numbers.Next(1000000, int.MaxValue), PersonGroup_Id = 2, Inspectorate = Inspectorate };
+                unitOfWork.Add(Person);
+                unitOfWork.SaveChanges();
+            }
+        }
+
+        /// <summary>
+        /// A saved registration (type 1) of a new attraction of a new mark, on the given date
+        /// </summary>
+        public AttractionOperation Register(DateTime date, AttractionMark mark = null)
+        {
+            using (var unitOfWork = new UnitOfWork())
+            {
+                var operation = new AttractionOperation
+                {
+                    OperationDate = date,
+                    OperationType_Id = 1,
+                    Person_Id = Person.Id,
+                    AttractionSvr = "АБ 000123",
+                    Attraction = new IS.DaldeNia.Core.Data.Attraction
+                    {
+                        AttractionMark = mark != null ? unitOfWork.DbSet<AttractionMark>().AsTracking().Single(x => x.Id == mark.Id)
+                                                      : new AttractionMark { Name = "Колесо", IsActive = true }
+                    }
+                };
+                var message = "";
+                new AttractionOperationDAO(unitOfWork).SaveAttractionRegistrationOperation(operation, 1, Inspectorate.Id, "wp", false, ref message,
+                                                                                          Person.Number.Value, null, null, null);
+                return operation;
+            }
+        }
+
+        /// <summary>
+        /// A saved operation that follows parent (a change, type 2, or a renewal, type 95)
+        /// </summary>
+        public AttractionOperation Follow(AttractionOperation parent, long operationType, DateTime date)
+        {
+            using (var unitOfWork = new UnitOfWork())
+            {
+                var operation = new AttractionOperation
+                {
+                    OperationDate = date, OperationType_Id = operationType, Person_Id = Person.Id,
+                    Attraction_Id = parent.Attraction_Id, Parent_Id = parent.Id, Inspectorate_Id = Inspectorate.Id
+                };
+                unitOfWork.Add(operation);
+                unitOfWork.SaveChanges();
+                return operation;
+            }
+        }
+
+        public T Add<T>(T row) where T : DomainObject
+        {
+            using (var unitOfWork = new UnitOfWork())
+            {
+                unitOfWork.Add(row);
+                unitOfWork.SaveChanges();
+                return row;
+            }
+        }
+
+        public static int Count<T>(Func<T, bool> filter) where T : class
+        {
+            using (var unitOfWork = new UnitOfWork())
+                return unitOfWork.DbSet<T>().AsEnumerable().Count(filter);
+        }
+    }
+
+    public class DictionaryDaoTests
+    {
+        [Fact]
+        public void ListIsFilteredByInspectorateAndActivity()
+        {
+            var data = new DaoTestData();
+            var other = data.Add(new Inspectorate { Name = "Другая инспекция" });
+            var own = data.Add(new Tenant { Name = "Свой", IsActive = true, Inspectorate_Id = data.Inspectorate.Id });
+            var inactive = data.Add(new Tenant { Name = "Бывший", IsActive = false, Inspectorate_Id = data.Inspectorate.Id });
+            var foreign = data.Add(new Tenant { Name = "Чужой", IsActive = true, Inspectorate_Id = other.Id });
+            using (var unitOfWork = new UnitOfWork())
+            {
+                var dao = new TenantDAO(unitOfWork);
+                var local = dao.Get(data.Inspectorate, false, true).Select(x => x.Id).ToList();
+                Assert.Contains(own.Id, local);
+                Assert.DoesNotContain(inactive.Id, local);
+                Assert.DoesNotContain(foreign.Id, local);
+
+                var chosen = dao.Get(data.Inspectorate, true, false).Select(x => x.Id).ToList();
+                Assert.Equal(new[] { own.Id, inactive.Id }, chosen.OrderBy(x => x));
+
+                var all = dao.Get((object)null, true, false).Select(x => x.Id).ToList();
+                Assert.Contains(foreign.Id, all);
+                Assert.Contains(inactive.Id, all);
+            }
+        }
+
+        [Fact]
+        public void ConcatMarksMovesAttractionsAndMergesFactories()
+        {
+            var data = new DaoTestData();
+            var factory = data.Add(new AttractionOriginFactory { Name = "Завод", IsActive = true });
+            var certificate = data.Add(new AttractionCertificate { Name = "Сертификат", IsActive = true, AttractionOriginFactory_Id = factory.Id });
+            var main = data.Add(new AttractionMark { Name = "Основная", IsActive = true });
+            var merged = data.Add(new AttractionMark { Name = "Дубль", IsActive = true });
+            var mainLink = data.Add(new AttractionMarkOriginFactory { AttractionMark_Id = main.Id, AttractionOriginFactory_Id = factory.Id, IsDefault = true });
+            var mergedLink = data.Add(new AttractionMarkOriginFactory { AttractionMark_Id = merged.Id, AttractionOriginFactory_Id = factory.Id, IsDefault = true });
+            data.Add(new AttractionMarkOriginFactoryCertificate { AttractionMarkOriginFactory_Id = mergedLink.Id, AttractionCertificate_Id = certificate.Id });
+            var attraction = data.Register(DateTime.Today, merged).Attraction_Id;
+
+            using (var unitOfWork = new UnitOfWork(false))
+                new AttractionMarkDAO(unitOfWork).ConcatMarks(new List<long> { main.Id, merged.Id }, main.Id);
+
+            Assert.Equal(0, DaoTestData.Count<AttractionMark>(x => x.Id == merged.Id));
+            Assert.Equal(1, DaoTestData.Count<IS.DaldeNia.Core.Data.Attraction>(x => x.Id == attraction && x.AttractionMark_Id == main.Id));
+            Assert.Equal(1, DaoTestData.Count<AttractionMarkOriginFactory>(x => x.AttractionMark_Id == main.Id));
+            Assert.Equal(1, DaoTestData.Count<AttractionMarkOriginFactoryCertificate>(x => x.AttractionMarkOriginFactory_Id == mainLink.Id));
+        }
+
+        [Fact]
+        public void CertificateOfTwoMarksIsInUse()
+        {
+            var data = new DaoTestData();
+            var factory = data.Add(new AttractionOriginFactory { Name = "Завод", IsActive = true });
+            var certificate = data.Add(new AttractionCertificate { Name = "Общий", IsActive = true, AttractionOriginFactory_Id = factory.Id });
+            foreach (var name in new[] { "Первая", "Вторая" })
+            {
+                var mark = data.Add(new AttractionMark { Name = name, IsActive = true });
+                var link = data.Add(new AttractionMarkOriginFactory { AttractionMark_Id = mark.Id, AttractionOriginFactory_Id = factory.Id });
+                using (var unitOfWork = new UnitOfWork())
+                {
+                    var dao = new AttractionMarkOriginFactoryCertificateDAO(unitOfWork);
+                    Assert.True(dao.CheckNotInUse(certificate.Id));
+                    dao.AddCertificateToMarkOriginFactoryCertificate(unitOfWork.DbSet<AttractionCertificate>().Single(x => x.Id == certificate.Id),
+                        new AttractionMarkOriginFactoryCertificate { AttractionMarkOriginFactory_Id = link.Id });
+                }
+            }
+            using (var unitOfWork = new UnitOfWork())
+                Assert.False(new AttractionMarkOriginFactoryCertificateDAO(unitOfWork).CheckNotInUse(certificate.Id));
+        }
+    }
+
+    public class OperationDaoTests
+    {
+        [Fact]
+        public void RegistrationSaveLinksOperationToItsNewAttraction()
+        {
+            var data = new DaoTestData();
+            var operation = data.Register(new DateTime(2024, 3, 1));
+            using (var unitOfWork = new UnitOfWork())
+            {
+                var saved = new AttractionOperationDAO(unitOfWork).GetById(operation.Id);
+                Assert.NotNull(saved.Attraction);
+                Assert.Equal(data.Inspectorate.Id, saved.Attraction.Inspectorate_Id);
+                Assert.Equal(data.Inspectorate.Id, saved.Inspectorate_Id);
+                Assert.Equal(1L, saved.Inspector_Id);
+                var view = new AttractionViewDAO(unitOfWork).GetByAttractionId(saved.Attraction_Id.Value);
+                Assert.Equal(operation.Id, view.Id);
+                Assert.Equal("АБ", view.DratSerie);
+                Assert.Equal(123, view.DratNumber);
+            }
+        }
+
+        [Fact]
+        public void RenewalLiftsSuspensionAndItsDeletionRestoresIt()
+        {
+            var data = new DaoTestData();
+            var registration = data.Register(new DateTime(2024, 1, 10));
+            var suspension = data.Add(new AttractionSuspension { Attraction_Id = registration.Attraction_Id, DateSuspension = new DateTime(2024, 2, 1) });
+            AttractionOperation renewal;
+            using (var unitOfWork = new UnitOfWork())
+            {
+                var dao = new AttractionOperationDAO(unitOfWork);
+                renewal = new AttractionOperation { OperationDate = new DateTime(2024, 3, 1), OperationType_Id = 95, Person_Id = data.Person.Id };
+                renewal.Parent = dao.GetActiveOperation(unitOfWork.DbSet<IS.DaldeNia.Core.Data.Attraction>().Single(x => x.Id == registration.Attraction_Id));
+                renewal.Parent.CopyTo(renewal);
+                // As the edit form does: the suspension gets the renewal's Id before the save.
+                new AttractionSuspensionDAO(unitOfWork).GetById(suspension.Id).AttractionRenewalOperation_Id = renewal.Id;
+                var message = "";
+                dao.SaveAttractionRegistrationOperation(renewal, 1, data.Inspectorate.Id, "wp", false, ref message, data.Person.Number.Value, null, null, null);
+                Assert.Equal("АБ 000123", dao.GetPreviousSVR(renewal));
+            }
+            using (var unitOfWork = new UnitOfWork())
+            {
+                Assert.Null(new AttractionSuspensionDAO(unitOfWork).GetByAttractionId(registration.Attraction_Id.Value));
+                Assert.False(new AttractionViewDAO(unitOfWork).GetByAttractionId(registration.Attraction_Id.Value).IsSuspended);
+                var dao = new AttractionOperationDAO(unitOfWork);
+                Assert.Throws<ApplicationException>(() => dao.DeleteRegistrationOperation(dao.GetById(registration.Id)));
+                dao.DeleteRenewalOperation(dao.GetById(renewal.Id));
+            }
+            using (var unitOfWork = new UnitOfWork())
+            {
+                Assert.Equal(suspension.Id, new AttractionSuspensionDAO(unitOfWork).GetByAttractionId(registration.Attraction_Id.Value).Id);
+                Assert.Equal(registration.Id, new AttractionOperationDAO(unitOfWork).GetActiveOperation(registration.Attraction).Id);
+            }
+        }
+
+        [Fact]
+        public void DeletedChangeHandsItsCheckupsBackToThePreviousOperation()
+        {
+            var data = new DaoTestData();
+            var registration = data.Register(new DateTime(2024, 1, 10));
+            var change = data.Follow(registration, 2, new DateTime(2024, 5, 1));
+            var checkup = data.Add(new CheckupRegisteredAttractionOperation { AttractionOperation_Id = change.Id, OperationDate = new DateTime(2024, 6, 1) });
+            using (var unitOfWork = new UnitOfWork())
+            {
+                var dao = new AttractionOperationDAO(unitOfWork);
+                dao.DeleteChangeOperation(dao.GetById(change.Id));
+            }
+            Assert.Equal(0, DaoTestData.Count<AttractionOperation>(x => x.Id == change.Id));
+            Assert.Equal(1, DaoTestData.Count<CheckupRegisteredAttractionOperation>(x => x.Id == checkup.Id && x.AttractionOperation_Id == registration.Id));
+        }
+
+        [Fact]
+        public void DeletedRegistrationLeavesNothingBehind()
+        {
+            var data = new DaoTestData();
+            var registration = data.Register(new DateTime(2024, 1, 10));
+            var attractionId = registration.Attraction_Id;
+            data.Add(new Examination { AttractionOperation_Id = registration.Id });
+            var paidAction = data.Add(new CheckupRegisteredAttractionOperation { AttractionOperation_Id = registration.Id, PaidAction = { new PaidAction() } }).PaidAction[0];
+            data.Add(new AttractionSuspension { Attraction_Id = attractionId });
+            var removal = data.Add(new AttractionConstraint { Attraction_Id = attractionId, AttractionConstraintRemoval = { new AttractionConstraintRemoval() } }).AttractionConstraintRemoval[0];
+            data.Add(new OsagoAttraction { Attraction_Id = attractionId });
+            using (var unitOfWork = new UnitOfWork())
+            {
+                var dao = new AttractionOperationDAO(unitOfWork);
+                dao.DeleteRegistrationOperation(dao.GetById(registration.Id));
+            }
+            Assert.Equal(0, DaoTestData.Count<IS.DaldeNia.Core.Data.Attraction>(x => x.Id == attractionId));
+            Assert.Equal(0, DaoTestData.Count<AttractionOperation>(x => x.Attraction_Id == attractionId));
+            Assert.Equal(0, DaoTestData.Count<Examination>(x => x.AttractionOperation_Id == registration.Id));
+            Assert.Equal(0, DaoTestData.Count<CheckupRegisteredAttractionOperation>(x => x.AttractionOperation_Id == registration.Id));
+            Assert.Equal(0, DaoTestData.Count<AttractionSuspension>(x => x.Attraction_Id == attractionId));
+            Assert.Equal(0, DaoTestData.Count<AttractionConstraint>(x => x.Attraction_Id == attractionId));
+            Assert.Equal(0, DaoTestData.Count<AttractionConstraintRemoval>(x => x.Id == removal.Id));
+            Assert.Equal(0, DaoTestData.Count<OsagoAttraction>(x => x.Attraction_Id == attractionId));
+            Assert.Equal(0, DaoTestData.Count<PaidAction>(x => x.Id == paidAction.Id));
+        }
+
+        [Fact]
+        public void DeletedCheckupTakesItsFeesAlong()
+        {
+            var data = new DaoTestData();
+            var registration = data.Register(new DateTime(2024, 1, 10));
+            var checkup = data.Add(new CheckupRegisteredAttractionOperation { AttractionOperation_Id = registration.Id, PaidAction = { new PaidAction() } });
+            using (var unitOfWork = new UnitOfWork())
+                new CheckupRegisteredAttractionOperationDAO(unitOfWork).DeleteAndCommit(checkup.Id);
+            Assert.Equal(0, DaoTestData.Count<CheckupRegisteredAttractionOperation>(x => x.Id == checkup.Id));
+            Assert.Equal(0, DaoTestData.Count<PaidAction>(x => x.Id == checkup.PaidAction[0].Id));
+        }
+
+        [Fact]
+        public void PersonsAttractionsSplitIntoRegisteredAndArchived()
+        {
+            var data = new DaoTestData();
+            var kept = data.Register(new DateTime(2024, 1, 10));
+            var removed = data.Register(new DateTime(2024, 1, 11));
+            data.Add(new AttractionDeregistrationOperation { Attraction_Id = removed.Attraction_Id, OperationDate = new DateTime(2024, 4, 1), OperationType_Id = 3 });
+            using (var unitOfWork = new UnitOfWork())
+            {
+                var dao = new AttractionViewDAO(unitOfWork);
+                Assert.Equal(new[] { kept.Id }, dao.Get(data.Person.Number.Value, false).Select(x => x.Id));
+                var archived = dao.Get(data.Person.Number.Value, true).Single();
+                Assert.Equal(removed.Id, archived.Id);
+                Assert.Equal(new DateTime(2024, 4, 1), archived.DeregistrationDate);
+                var operations = new AttractionOperationDAO(unitOfWork).GetAttractionOperations(removed.Attraction_Id.Value);
+                Assert.IsType<AttractionDeregistrationOperation>(operations.Last());
+            }
+        }
+
+        [Fact]
+        public void CheckupByOwnerReportCountsPresentAndCheckedAttractions()
+        {
+            var data = new DaoTestData();
+            var date = new DateTime(2024, 12, 31);
+            var checkedOne = data.Register(new DateTime(2024, 1, 10));
+            data.Register(new DateTime(2024, 1, 11));
+            var removed = data.Register(new DateTime(2023, 1, 12));
+            data.Add(new CheckupRegisteredAttractionOperation { AttractionOperation_Id = checkedOne.Id, OperationDate = new DateTime(2024, 6, 1) });
+            data.Add(new AttractionDeregistrationOperation { Attraction_Id = removed.Attraction_Id, OperationDate = new DateTime(2024, 4, 1) });
+            using (var unitOfWork = new UnitOfWork(false))
+            {
+                var row = new AttractionOperationDAO(unitOfWork).AttractionCheckupByOwnerOnYear(data.Inspectorate.Id, date).Single();
+                Assert.Equal(data.Person.Number.ToString(), row.PersonNumber);
+                Assert.Equal(3, row.CountAttraction);
+                Assert.Equal(2, row.PresentCountAttraction);
+                Assert.Equal(1, row.HasCheckupCountAttraction);
+            }
+        }
+    }
+}
