@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using System.Waf.Foundation;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.DAL.Attraction;
 using IS.DaldeNia.Core.Data;

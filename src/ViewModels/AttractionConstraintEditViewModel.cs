@@ -7,16 +7,12 @@ using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.DAL.Attraction;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
-using IS.DaldeNia.Platform.Core.Data.Infrastructure.ParamQuery;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.Platform.BLL;
 using IS.DaldeNia.Platform.BLL.Param;
 using IS.DaldeNia.Platform.BLL.Common;
-using IS.DaldeNia.Platform.DAL.Common.DataLoader;
-using IS.DaldeNia.UI.Common.ViewModels.Editors;
-using IS.DaldeNia.Platform.Core.Data.Entities.QueryParam;
 
 namespace IS.DaldeNia.UI.Attraction.ViewModels
 {

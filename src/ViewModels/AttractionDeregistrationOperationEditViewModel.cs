@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Data;
 using IS.DaldeNia.UI.Common.ViewModels;
-using System.Waf.Foundation;
 using IS.DaldeNia.UI.Attraction.Views;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Attraction;

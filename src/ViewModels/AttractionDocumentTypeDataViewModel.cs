@@ -1,6 +1,5 @@
 #region
 using IS.DaldeNia.Core.Data;
-using IS.DaldeNia.Core.Data.Enum;
 using IS.DaldeNia.DAL.Attraction;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.ViewModels;

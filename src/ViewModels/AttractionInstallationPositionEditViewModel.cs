@@ -1,5 +1,3 @@
-using IS.DaldeNia.Platform.BLL.DAO;
-using IS.DaldeNia.Platform.Common.ViewModels;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
@@ -7,18 +5,13 @@ using IS.DaldeNia.DAL.Attraction;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.DAL.Operation;
-using IS.DaldeNia.Core.Data.SecurityModel;
-using IS.DaldeNia.Core.Data.Domain.NSI;
 using System.Windows;
 using IS.DaldeNia.Platform.Common;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.UI.Common.ViewModels.Controls;
 
 using Bar = IS.DaldeNia.UI.Common.ViewModels.Controls.BarModel;
-using IS.DaldeNia.Platform.Common.Delegates;
 using IS.DaldeNia.Platform.Core.Data.Enum;
-using IS.DaldeNia.UI.Common.ViewModels.DevExpress;
-using IS.DaldeNia.UI.Common.Commands;
 using IS.DaldeNia.Core.Data.Domain.Attraction.Views;
 using IS.DaldeNia.UI.Common;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using IS.DaldeNia.Platform.BLL.DAO;
-using IS.DaldeNia.Platform.Common.ViewModels;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
@@ -10,18 +8,13 @@ using IS.DaldeNia.DAL.Attraction;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.DAL.Operation;
-using IS.DaldeNia.Core.Data.SecurityModel;
-using IS.DaldeNia.Core.Data.Domain.NSI;
 using System.Windows;
 using System.Windows.Data;
 using IS.DaldeNia.Platform.Common;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.UI.Common.ViewModels.Controls;
 using Bar = IS.DaldeNia.UI.Common.ViewModels.Controls.BarModel;
-using IS.DaldeNia.Platform.Common.Delegates;
 using IS.DaldeNia.Platform.Core.Data.Enum;
-using IS.DaldeNia.UI.Common.ViewModels.DevExpress;
-using IS.DaldeNia.UI.Common.Commands;
 using System.Linq;
 using System.ComponentModel;
 using IS.DaldeNia.UI.Common;
@@ -30,9 +23,7 @@ using IS.DaldeNia.Core.Data.Domain.Attraction.Views;
 using IS.DaldeNia.UI.Attraction.Views;
 
 using System.Windows.Controls;
-using IS.DaldeNia.Platform.Common.Utility;
 using Enumerable = System.Linq.Enumerable;
-using IS.DaldeNia.UI.Attraction.Cards;
 using IS.DaldeNia.UI.Attraction.WinForms;
 
 namespace IS.DaldeNia.UI.Attraction.ViewModels

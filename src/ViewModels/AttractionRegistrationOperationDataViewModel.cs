@@ -25,7 +25,6 @@ using IS.DaldeNia.Platform.Common;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common;
-using IS.DaldeNia.UI.Common.TypesTechReference;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Common.ViewModels.Controls;
 using IS.DaldeNia.UI.Common.Views;

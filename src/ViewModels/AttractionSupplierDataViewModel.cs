@@ -3,7 +3,6 @@ using System;
 using System.Windows;
 using System.Windows.Data;
 using IS.DaldeNia.Core.Data;
-using IS.DaldeNia.Core.Data.Enum;
 using IS.DaldeNia.DAL.Attraction;
 using IS.DaldeNia.Platform.Common;
 using IS.DaldeNia.Platform.Core.Data;

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
-using IS.DaldeNia.Core.Data.Enum;
 using IS.DaldeNia.DAL.Attraction;
 using IS.DaldeNia.Platform.BLL.Common;
 using IS.DaldeNia.Platform.Core.Data;

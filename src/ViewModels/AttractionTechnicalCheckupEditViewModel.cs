@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq.Expressions;
 using IS.DaldeNia.BLL.Attraction;
 using IS.DaldeNia.Core.Data;
-using IS.DaldeNia.Core.Data.Enum;
 using IS.DaldeNia.DAL.Attraction;
 using IS.DaldeNia.DAL.Operation;
 using IS.DaldeNia.Platform.BLL.Common;

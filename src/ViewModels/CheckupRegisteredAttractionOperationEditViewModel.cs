@@ -18,7 +18,6 @@ using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Common.ViewModels.Controls;
-using IS.DaldeNia.UI.Common.ViewModels.Editors;
 using IS.DaldeNia.BLL.Attraction;
 
 namespace IS.DaldeNia.UI.Attraction.ViewModels

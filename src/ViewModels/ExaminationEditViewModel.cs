@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Data;
 using IS.DaldeNia.BLL.Attraction;
 using IS.DaldeNia.Core.Data;
-using IS.DaldeNia.Core.Data.Infrastructure;
 using IS.DaldeNia.DAL.Attraction;
 using IS.DaldeNia.Platform.BLL.Common;
 using IS.DaldeNia.Platform.BLL.Param;

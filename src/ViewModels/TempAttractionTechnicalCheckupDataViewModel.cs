@@ -4,8 +4,6 @@ using System.ComponentModel;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Attraction;
 using IS.DaldeNia.Platform.Core.Data;
-using IS.DaldeNia.Platform.Core.Data.Entities.QueryParam;
-using IS.DaldeNia.Platform.DAL.Common.DataLoader;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Common.ViewModels.Controls;
 using IS.DaldeNia.UI.Attraction.Views;

@@ -5,7 +5,6 @@ using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Attraction;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
-using IS.DaldeNia.Platform.Core.Data.Infrastructure.ParamQuery;
 using IS.DaldeNia.Platform.Common;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
