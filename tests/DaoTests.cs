@@ -298,6 +298,28 @@ namespace Attraction.Tests
         }
 
         [Fact]
+        public void SupervisionReportListsChangedAttractionsAndTheirOwnersOnce()
+        {
+            var data = new DaoTestData();
+            var first = data.Register(new DateTime(2024, 3, 1));
+            var second = data.Register(new DateTime(2024, 3, 2));
+            var unchanged = data.Register(new DateTime(2023, 3, 2));
+            using (var unitOfWork = new UnitOfWork(false))
+            {
+                var dao = new AttractionViewDAO(unitOfWork);
+                var from = new DateTime(2024, 1, 1);
+                var to = new DateTime(2024, 12, 31);
+                var ids = dao.ReportSupervisionAttraction(from, to).Select(x => x.Id).ToList();
+                Assert.Contains(first.Id, ids);
+                Assert.Contains(second.Id, ids);
+                Assert.DoesNotContain(unchanged.Id, ids);
+                var owner = dao.ReportSupervisionPerson(from, to).Single(x => x.Id == data.Person.Id);
+                Assert.Equal("ЮЛ", owner.PersonGroupName);
+                Assert.Equal(new DateTime(2024, 3, 1), owner.RegistrationDate);
+            }
+        }
+
+        [Fact]
         public void CheckupByOwnerReportCountsPresentAndCheckedAttractions()
         {
             var data = new DaoTestData();

@@ -53,11 +53,9 @@ namespace IS.DaldeNia.DAL.Attraction
         /// </summary>
         public List<AttractionMark> AllAttractionMarksByCertificate(long certificateId)
         {
-            return _unitOfWork.DbSet<AttractionMarkOriginFactoryCertificate>()
-                .Where(x => x.AttractionCertificate_Id == certificateId)
-                .Select(x => x.AttractionMarkOriginFactory.AttractionMark)
-                .Include(x => x.AttractionMarkGroup)
-                .Distinct()
+            var links = _unitOfWork.DbSet<AttractionMarkOriginFactoryCertificate>();
+            return _unitOfWork.DbSet<AttractionMark>().Include(x => x.AttractionMarkGroup)
+                .Where(x => links.Any(y => y.AttractionCertificate_Id == certificateId && y.AttractionMarkOriginFactory.AttractionMark_Id == x.Id))
                 .OrderBy(x => x.Name)
                 .ToList();
         }

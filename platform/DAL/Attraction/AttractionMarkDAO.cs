@@ -75,11 +75,9 @@ namespace IS.DaldeNia.DAL.Attraction
         /// </summary>
         public List<AttractionMark> Get(AttractionOriginFactory factory)
         {
-            return _unitOfWork.DbSet<AttractionMarkOriginFactory>()
-                .Where(x => x.AttractionOriginFactory_Id == factory.Id)
-                .Select(x => x.AttractionMark)
-                .Include(x => x.AttractionMarkGroup)
-                .Distinct()
+            var links = _unitOfWork.DbSet<AttractionMarkOriginFactory>();
+            return Query.Include(x => x.AttractionMarkGroup)
+                .Where(x => links.Any(y => y.AttractionMark_Id == x.Id && y.AttractionOriginFactory_Id == factory.Id))
                 .OrderBy(x => x.Name)
                 .ToList();
         }
