@@ -23,9 +23,17 @@ namespace IS.DaldeNia.Platform.Common
         /// <summary>
         /// Последний миг дня date
         /// </summary>
-        public static DateTime? EndOfDay(DateTime? date)
+        public static DateTime? EndOfDay(this DateTime? date)
         {
             return date?.EndOfDay();
+        }
+
+        /// <summary>
+        /// Дата для печати: "05.03.2024"; пустая строка, если даты нет
+        /// </summary>
+        public static string GetDate(DateTime? date)
+        {
+            return date.HasValue ? date.Value.ToString("dd.MM.yyyy") : string.Empty;
         }
 
         /// <summary>
