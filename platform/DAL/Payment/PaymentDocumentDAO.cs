@@ -21,8 +21,8 @@ namespace IS.DaldeNia.DAL.Payment
         /// </summary>
         public List<PersonPaymentView> GetPersonPaymentViews(long? personId)
         {
-            return Views(Query.Where(x => personId == null || x.Person_Id == personId))
-                .OrderByDescending(x => x.PaymentDate).ThenByDescending(x => x.Id).ToList();
+            return Views(Query.Where(x => personId == null || x.Person_Id == personId)
+                .OrderByDescending(x => x.PaymentDate).ThenByDescending(x => x.Id));
         }
 
         public PersonPaymentView GetPersonPaymentView(long id)
@@ -30,19 +30,27 @@ namespace IS.DaldeNia.DAL.Payment
             return Views(Query.Where(x => x.Id == id)).FirstOrDefault();
         }
 
-        private IQueryable<PersonPaymentView> Views(IQueryable<PaymentDocument> documents)
+        /// <summary>
+        /// Строки документов с суммой их услуг; суммы складываются после чтения, так как SQLite
+        /// не суммирует decimal
+        /// </summary>
+        private List<PersonPaymentView> Views(IQueryable<PaymentDocument> documents)
         {
-            var paidActions = _unitOfWork.DbSet<PaidAction>();
-            return documents.Select(x => new PersonPaymentView
+            List<PersonPaymentView> views = documents.Select(x => new PersonPaymentView
             {
                 Id = x.Id,
                 Person_Id = x.Person_Id,
                 Number = x.Number,
                 PaymentDate = x.PaymentDate,
                 Amount = x.Amount,
-                Payer = x.Payer,
-                UsedAmount = paidActions.Where(p => p.PaymentDocument_Id == x.Id).Sum(p => p.Price) ?? 0
-            });
+                Payer = x.Payer
+            }).ToList();
+            List<long?> ids = views.Select(x => (long?)x.Id).ToList();
+            var prices = _unitOfWork.DbSet<PaidAction>().Where(p => ids.Contains(p.PaymentDocument_Id))
+                .Select(p => new { p.PaymentDocument_Id, p.Price }).ToList()
+                .ToLookup(p => p.PaymentDocument_Id.Value, p => p.Price ?? 0);
+            views.ForEach(x => x.UsedAmount = prices[x.Id].Sum());
+            return views;
         }
     }
 }
