@@ -301,7 +301,8 @@ namespace Attraction.Tests
         public void SupervisionReportListsChangedAttractionsAndTheirOwnersOnce()
         {
             var data = new DaoTestData();
-            var first = data.Register(new DateTime(2024, 3, 1));
+            var mark = data.Add(new AttractionMark { Name = "Горка", IsActive = true, AttractionRiskGroup = new AttractionRiskGroup { Name = "Высокий риск" } });
+            var first = data.Register(new DateTime(2024, 3, 1), mark);
             var second = data.Register(new DateTime(2024, 3, 2));
             var unchanged = data.Register(new DateTime(2023, 3, 2));
             using (var unitOfWork = new UnitOfWork(false))
@@ -309,7 +310,9 @@ namespace Attraction.Tests
                 var dao = new AttractionViewDAO(unitOfWork);
                 var from = new DateTime(2024, 1, 1);
                 var to = new DateTime(2024, 12, 31);
-                var ids = dao.ReportSupervisionAttraction(from, to).Select(x => x.Id).ToList();
+                var rows = dao.ReportSupervisionAttraction(from, to);
+                Assert.Equal("Высокий риск", rows.Single(x => x.Id == first.Id).AttractionRiskGroup);
+                var ids = rows.Select(x => x.Id).ToList();
                 Assert.Contains(first.Id, ids);
                 Assert.Contains(second.Id, ids);
                 Assert.DoesNotContain(unchanged.Id, ids);

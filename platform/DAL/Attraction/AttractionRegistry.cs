@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
-using Microsoft.EntityFrameworkCore;
 
 namespace IS.DaldeNia.DAL.Attraction
 {
@@ -48,7 +47,6 @@ namespace IS.DaldeNia.DAL.Attraction
             var all = operations.OrderBy(x => x.OperationDate).ThenBy(x => x.Id).ToList();
             var ids = all.Select(x => x.Attraction_Id).Distinct().ToList();
             var deregistrations = _unitOfWork.DbSet<AttractionDeregistrationOperation>()
-                .Include(x => x.AttractionDeregistrationReason)
                 .Where(x => ids.Contains(x.Attraction_Id))
                 .OrderBy(x => x.OperationDate).ThenBy(x => x.Id)
                 .ToList();

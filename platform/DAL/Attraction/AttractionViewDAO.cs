@@ -129,7 +129,7 @@ namespace IS.DaldeNia.DAL.Attraction
                 AttractionMark = x.View.AttractionMark,
                 AttractionMarkGroup_Id = x.View.AttractionMarkGroup_Id,
                 AttractionMarkGroup = x.View.AttractionMarkGroup,
-                AttractionRiskGroup = x.Registration.Last.Attraction?.AttractionMark?.AttractionRiskGroup?.Name,
+                AttractionRiskGroup = x.Operation.Attraction?.AttractionMark?.AttractionRiskGroup?.Name,
                 InstallationPositionName = x.View.InstallationPositionName,
                 InstallationPositionAddress = x.View.InstallationPositionAddress,
                 IssuedDrat = x.View.IssuedDrat,
@@ -190,7 +190,7 @@ namespace IS.DaldeNia.DAL.Attraction
         {
             public AttractionView View;
             public long? PersonNumber;
-            public AttractionRegistry.Registration Registration;
+            public AttractionOperation Operation;
             public Person Person;
             public AttractionTechnicalCheckup TechnicalCheckup;
         }
@@ -333,7 +333,7 @@ namespace IS.DaldeNia.DAL.Attraction
                     Inn = person?.Inn,
                     Ogrn = person?.Ogrn,
                 };
-                rows.Add(new Row { View = view, PersonNumber = person?.Number, Registration = registration, Person = person });
+                rows.Add(new Row { View = view, PersonNumber = person?.Number, Operation = last, Person = person });
             }
             return rows.OrderBy(x => x.View.RegistrationDate).ThenBy(x => x.View.Id).ToList();
         }
