@@ -181,7 +181,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         protected SpecialDocumentViewModel CreateSpecialDocumentViewModel(long specialDocumentType_Id, SpecialDocument specialDocument = null,
             bool isEnabled = true, bool loadIssued = false)
         {
-            return new SpecialDocumentViewModel(_context, _view, Model, specialDocumentType_Id, specialDocument,
+            return new SpecialDocumentViewModel(_context, Model, specialDocumentType_Id, specialDocument,
                 isEnabled && !IsReadOnly, loadIssued || ExecuteType != ExecuteType.Add);
         }
 

@@ -1,11 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
-using System.Windows;
 using System.Windows.Input;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
-using IS.DaldeNia.UI.Common.Views;
 using Microsoft.EntityFrameworkCore;
 
 namespace IS.DaldeNia.UI.Common.ViewModels
@@ -13,15 +11,14 @@ namespace IS.DaldeNia.UI.Common.ViewModels
     /// <summary>
     /// Бланк строгой отчётности одного вида, выдаваемый по операции. Пока выдача включена
     /// (HasSpecialDocument), за операцией закреплён первый свободный бланк этого вида из пачек
-    /// инспекции пользователя; выключение возвращает бланк в свободные. Закрепление
-    /// сохраняется вместе с операцией.
+    /// инспекции пользователя; если свободных бланков нет, выдача не включается. Выключение
+    /// возвращает бланк в свободные. Закрепление сохраняется вместе с операцией.
     /// </summary>
     public class SpecialDocumentViewModel : INotifyPropertyChanged
     {
         private readonly UnitOfWork _context;
         private readonly Operation _operation;
         private readonly long _specialDocumentType_Id;
-        private readonly IView _view;
         private SpecialDocument _specialDocument;
         private bool _hasSpecialDocument;
         private bool _isEnabled;
@@ -31,11 +28,10 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         /// specialDocument — уже выбранный бланк; isEnabled — пользователь может отказаться от
         /// выдачи или выбрать другой бланк; loadIssued — показать бланк, уже выданный по операции.
         /// </summary>
-        public SpecialDocumentViewModel(UnitOfWork context, IView view, Operation operation, long specialDocumentType_Id,
+        public SpecialDocumentViewModel(UnitOfWork context, Operation operation, long specialDocumentType_Id,
             SpecialDocument specialDocument, bool isEnabled, bool loadIssued)
         {
             _context = context;
-            _view = view;
             _operation = operation;
             _specialDocumentType_Id = specialDocumentType_Id;
             _isEnabled = isEnabled;
@@ -83,6 +79,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
                 if (value)
                 {
                     TakeFreeDocument();
+                    _hasSpecialDocument = SpecialDocument != null;
                 }
                 else
                 {
@@ -137,14 +134,11 @@ namespace IS.DaldeNia.UI.Common.ViewModels
                 .ThenBy(x => x.Number)
                 .AsEnumerable()
                 .FirstOrDefault(x => x.Operation == null && x != _specialDocument);
-            if (document == null)
+            if (document != null)
             {
-                _view?.ShowMessage("В инспекции нет свободных бланков для выдачи.", "Внимание", MessageBoxButton.OK,
-                    MessageBoxImage.Exclamation);
-                return;
+                document.Operation = _operation;
+                SpecialDocument = document;
             }
-            document.Operation = _operation;
-            SpecialDocument = document;
         }
 
         private void ReleaseDocument()
