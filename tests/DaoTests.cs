@@ -279,6 +279,17 @@ namespace Attraction.Tests
         }
 
         [Fact]
+        public void DeletedConstraintTakesItsRemovalAlong()
+        {
+            var data = new DaoTestData();
+            var attractionId = data.Register(new DateTime(2024, 1, 10)).Attraction_Id;
+            var constraint = data.Add(new AttractionConstraint { Attraction_Id = attractionId, AttractionConstraintRemoval = { new AttractionConstraintRemoval() } });
+            using (var unitOfWork = new UnitOfWork())
+                new AttractionConstraintDAO(unitOfWork).DeleteAndCommit(constraint.Id);
+            Assert.Equal(0, DaoTestData.Count<AttractionConstraintRemoval>(x => x.Id == constraint.AttractionConstraintRemoval[0].Id));
+        }
+
+        [Fact]
         public void PersonsAttractionsSplitIntoRegisteredAndArchived()
         {
             var data = new DaoTestData();

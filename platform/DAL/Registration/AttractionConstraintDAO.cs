@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.Platform.DAL.Common;
 using Microsoft.EntityFrameworkCore;
 
@@ -13,6 +14,15 @@ namespace IS.DaldeNia.DAL.Registration
     {
         public AttractionConstraintDAO(UnitOfWork unitOfWork) : base(unitOfWork)
         {
+        }
+
+        /// <summary>
+        /// Удаляет ограничение вместе с его снятиями
+        /// </summary>
+        public new void DeleteAndCommit(long id)
+        {
+            ReferenceHelper.DeleteWithDependents<AttractionConstraint>(_unitOfWork, new List<long> { id });
+            _unitOfWork.SaveChanges();
         }
 
         /// <summary>
