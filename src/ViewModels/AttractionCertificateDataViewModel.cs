@@ -113,7 +113,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
         protected override void AskAndDelete()
         {
             if (_view.ShowMessage("Вы уверены, что хотите деактивировать запись?", MessageBoxButton.YesNo, MessageBoxImage.Warning) == MessageBoxResult.Yes)
-                base.Delete();
+                Delete();
         }
         #endregion
 

@@ -141,7 +141,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
             {
                 try
                 {
-                    base.Delete();
+                    Delete();
                 }
                 catch (ApplicationException ex)
                 {

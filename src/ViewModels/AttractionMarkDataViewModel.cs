@@ -333,7 +333,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
             {
                 try
                 {
-                    base.Delete();
+                    Delete();
                 }
                 catch (ApplicationException ex)
                 {

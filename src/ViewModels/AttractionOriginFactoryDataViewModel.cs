@@ -97,7 +97,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
             if (_view.ShowMessage("Вы уверены, что хотите деактивировать запись?", MessageBoxButton.YesNo, MessageBoxImage.Warning) == MessageBoxResult.Yes)
                 try
                 {
-                    base.Delete();
+                    Delete();
                 }
                 catch (System.ApplicationException e)
                 {
