@@ -11,7 +11,13 @@ namespace IS.DaldeNia.Core.Data
     {
         public long? AttractionMark_Id { get; set; }
 
-        public AttractionMark AttractionMark { get; set; }
+        private AttractionMark _attractionMark;
+
+        public AttractionMark AttractionMark
+        {
+            get { return _attractionMark; }
+            set { SetProperty(ref _attractionMark, value); }
+        }
 
         public long? AttractionMarkOriginFactory_Id { get; set; }
 
@@ -38,5 +44,7 @@ namespace IS.DaldeNia.Core.Data
         public int? PlacementMethod { get; set; }
 
         public string RegistrationNumber { get; set; }
+
+        public string DesignatedResource { get; set; }
     }
 }

@@ -32,7 +32,7 @@ namespace IS.DaldeNia.Core.Data
 
         public AttractionSupplier AttractionSupplier { get; set; }
 
-        public bool IsCheckupPayment { get; set; }
+        public bool? IsCheckupPayment { get; set; }
 
         public DateTime? NextCheckupDate { get; set; }
 
@@ -43,5 +43,17 @@ namespace IS.DaldeNia.Core.Data
         public long? Tenant_Id { get; set; }
 
         public Tenant Tenant { get; set; }
+
+        public DateTime? ContractOfSaleDate { get; set; }
+
+        public string ContractOfSaleNumber { get; set; }
+
+        public int? IssueYear { get; set; }
+
+        public string LeaseContractNumber { get; set; }
+
+        public string Note { get; set; }
+
+        public string WorkNumber { get; set; }
     }
 }

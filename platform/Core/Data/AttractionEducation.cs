@@ -19,5 +19,10 @@ namespace IS.DaldeNia.Core.Data
         public long? Qualification_Id { get; set; }
 
         public Qualification Qualification { get; set; }
+
+        /// <summary>
+        /// Дата окончания обучения
+        /// </summary>
+        public DateTime? EndDate { get; set; }
     }
 }

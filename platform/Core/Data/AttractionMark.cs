@@ -23,5 +23,17 @@ namespace IS.DaldeNia.Core.Data
         public bool IsActive { get; set; }
 
         public string Name { get; set; }
+
+        public string AttractionDocumentTypeName { get; set; }
+
+        public string AttractionMarkGroupText { get; set; }
+
+        public string DocumentNumber { get; set; }
+
+        public string Features { get; set; }
+
+        public string Note { get; set; }
+
+        public string Scope { get; set; }
     }
 }

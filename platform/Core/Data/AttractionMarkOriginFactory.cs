@@ -28,5 +28,10 @@ namespace IS.DaldeNia.Core.Data
         public AttractionOriginFactory AttractionOriginFactory { get; set; }
 
         public bool IsDefault { get; set; }
+
+        /// <summary>
+        /// Название завода для выпадающего списка
+        /// </summary>
+        public string Fullname => AttractionOriginFactory?.Name;
     }
 }

@@ -25,5 +25,10 @@ namespace IS.DaldeNia.Core.Data
         public long? AttractionCertificate_Id { get; set; }
 
         public AttractionCertificate AttractionCertificate { get; set; }
+
+        /// <summary>
+        /// Название сертификата для выпадающего списка
+        /// </summary>
+        public string Fullname => AttractionCertificate?.Name;
     }
 }

@@ -36,7 +36,13 @@ namespace IS.DaldeNia.Core.Data
 
         public string ContractOfSaleType { get; set; }
 
-        public string CustomSvrSerieNumber { get; set; }
+        private string _customSvrSerieNumber;
+
+        public string CustomSvrSerieNumber
+        {
+            get { return _customSvrSerieNumber; }
+            set { SetProperty(ref _customSvrSerieNumber, value); }
+        }
 
         public DateTime? DateEndPlacement { get; set; }
 
@@ -46,7 +52,40 @@ namespace IS.DaldeNia.Core.Data
 
         public long? EmpoweredIdentityDocumentType_Id { get; set; }
 
-        public IdentityDocumentType EmpoweredIdentityDocumentType { get; set; }
+        private IdentityDocumentType _empoweredIdentityDocumentType;
+
+        public IdentityDocumentType EmpoweredIdentityDocumentType
+        {
+            get { return _empoweredIdentityDocumentType; }
+            set { SetProperty(ref _empoweredIdentityDocumentType, value); }
+        }
+
+        private string _empoweredIdentityDocumentIssued;
+
+        /// <summary>
+        /// Кем выдан документ, удостоверяющий личность представителя
+        /// </summary>
+        public string EmpoweredIdentityDocumentIssued
+        {
+            get { return _empoweredIdentityDocumentIssued; }
+            set { SetProperty(ref _empoweredIdentityDocumentIssued, value); }
+        }
+
+        private DateTime? _empoweredIdentityDocumentIssueDate;
+
+        public DateTime? EmpoweredIdentityDocumentIssueDate
+        {
+            get { return _empoweredIdentityDocumentIssueDate; }
+            set { SetProperty(ref _empoweredIdentityDocumentIssueDate, value); }
+        }
+
+        private string _empoweredIdentityDocumentNumber;
+
+        public string EmpoweredIdentityDocumentNumber
+        {
+            get { return _empoweredIdentityDocumentNumber; }
+            set { SetProperty(ref _empoweredIdentityDocumentNumber, value); }
+        }
 
         public DateTime? ExpiryDate { get; set; }
 
@@ -82,12 +121,21 @@ namespace IS.DaldeNia.Core.Data
 
         public string PassportSerie { get; set; }
 
-        public long? PotentialBiomechanicalRisk_Id { get; set; }
+        private long? _potentialBiomechanicalRisk_Id;
+
+        public long? PotentialBiomechanicalRisk_Id
+        {
+            get { return _potentialBiomechanicalRisk_Id; }
+            set { SetProperty(ref _potentialBiomechanicalRisk_Id, value); }
+        }
 
         [ForeignKey(nameof(PotentialBiomechanicalRisk_Id))]
         public PotentialBiomechanicalRiskType PotentialBiomechanicalRiskType { get; set; }
 
-        public string RegistrationCertificateMask { get; set; }
+        /// <summary>
+        /// Образец номера свидетельства о регистрации аттракциона: серия из двух букв и шесть цифр
+        /// </summary>
+        public const string RegistrationCertificateMask = @"[А-Я]{2} \d{6}";
 
         public List<SubmittedDocument> SubmittedDocument { get; set; } = new List<SubmittedDocument>();
 
@@ -95,10 +143,30 @@ namespace IS.DaldeNia.Core.Data
 
         public long? Tenant_Id { get; set; }
 
-        public Tenant Tenant { get; set; }
+        private Tenant _tenant;
+
+        public Tenant Tenant
+        {
+            get { return _tenant; }
+            set { SetProperty(ref _tenant, value); }
+        }
 
         public string WorkNumber { get; set; }
 
+
+        public int? AttractionInstallationPositionType { get; set; }
+
+        public string EmpoweredAuthorityDocument { get; set; }
+
+        public string EmpoweredFirstname { get; set; }
+
+        public string EmpoweredMiddlename { get; set; }
+
+        public string EmpoweredSurname { get; set; }
+
+        public string PassportDocumentType { get; set; }
+
+        public string PassportEmpowered { get; set; }
 
         /// <summary>
         /// Переносит в другую операцию сведения об аттракционе из этой операции.
@@ -107,7 +175,9 @@ namespace IS.DaldeNia.Core.Data
         {
             foreach (var property in typeof(AttractionOperation).GetProperties())
             {
-                if (property.DeclaringType == typeof(AttractionOperation) && property.CanWrite && property.Name != nameof(Parent) && property.Name != nameof(Parent_Id))
+                // The operation's own documents stay with it; only the attraction's data is copied.
+                if (property.DeclaringType == typeof(AttractionOperation) && property.CanWrite && property.Name != nameof(Parent)
+                    && property.Name != nameof(Parent_Id) && property.Name != nameof(SubmittedDocument))
                 {
                     property.SetValue(target, property.GetValue(this));
                 }

@@ -8,6 +8,20 @@ namespace IS.DaldeNia.Core.Data
     /// </summary>
     public class AttractionOriginFactory : DomainObject
     {
+        public AttractionOriginFactory()
+        {
+        }
+
+        public AttractionOriginFactory(string name, string address, bool isActive, bool isImport, long inspectorate_Id, Inspectorate inspectorate)
+        {
+            Name = name;
+            Address = address;
+            IsActive = isActive;
+            IsImport = isImport;
+            Inspectorate_Id = inspectorate_Id;
+            Inspectorate = inspectorate;
+        }
+
         public string Address { get; set; }
 
         public long? Inspectorate_Id { get; set; }

@@ -12,7 +12,13 @@ namespace IS.DaldeNia.Core.Data
 
         public Attraction Attraction { get; set; }
 
-        public DateTime? CheckupDate { get; set; }
+        private DateTime? _checkupDate;
+
+        public DateTime? CheckupDate
+        {
+            get { return _checkupDate; }
+            set { SetProperty(ref _checkupDate, value); }
+        }
 
         public DateTime? EndCheckupDate { get; set; }
 

@@ -159,5 +159,35 @@ namespace IS.DaldeNia.Core.Data
         public string TenantName { get; set; }
 
         public string WorkNumber { get; set; }
+
+        public string AttractionInstallationPositionTypeName { get; set; }
+
+        public DateTime? ContractOfSaleDate { get; set; }
+
+        public string ContractOfSaleNumber { get; set; }
+
+        public string ContractOfSaleType { get; set; }
+
+        public DateTime? DateEndPlacement { get; set; }
+
+        public string DesignatedResource { get; set; }
+
+        public string PassportNumber { get; set; }
+
+        public string PassportSerie { get; set; }
+
+        public string PlacementMethodName { get; set; }
+
+        public string RegistrationNumber { get; set; }
+
+        public string SupplierName { get; set; }
+
+        public DateTime? TechnicalCheckupDate { get; set; }
+
+        public string TechnicalCheckupIssueOrganization { get; set; }
+
+        public string TechnicalCheckupSerieNumber { get; set; }
+
+        public DateTime? TechnicalEndCheckupDate { get; set; }
     }
 }

@@ -16,7 +16,7 @@ namespace IS.DaldeNia.Core.Data
 
         public AttractionOperation AttractionOperation { get; set; }
 
-        public bool IsCheckupPayment { get; set; }
+        public bool? IsCheckupPayment { get; set; }
 
         public DateTime? NextCheckupDate { get; set; }
 

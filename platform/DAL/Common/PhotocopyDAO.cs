@@ -1,4 +1,4 @@
-using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
 
 namespace IS.DaldeNia.DAL.Common

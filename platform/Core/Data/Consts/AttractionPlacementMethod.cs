@@ -5,6 +5,8 @@ namespace IS.DaldeNia.Core.Data.Consts
     /// </summary>
     public class AttractionPlacementMethod
     {
+        public int Number { get; set; }
+
         public string Name { get; set; }
     }
 }

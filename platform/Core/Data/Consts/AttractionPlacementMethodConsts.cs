@@ -9,8 +9,8 @@ namespace IS.DaldeNia.Core.Data.Consts
     {
         public static List<AttractionPlacementMethod> PlacementMethodList => new List<AttractionPlacementMethod>
         {
-            new AttractionPlacementMethod { Name = "Стационарный" },
-            new AttractionPlacementMethod { Name = "Передвижной" }
+            new AttractionPlacementMethod { Number = 0, Name = "Стационарный" },
+            new AttractionPlacementMethod { Number = 1, Name = "Передвижной" }
         };
     }
 }

@@ -9,8 +9,8 @@ namespace IS.DaldeNia.Core.Data.Consts
     {
         public static List<AttractionPositionType> PositionList => new List<AttractionPositionType>
         {
-            new AttractionPositionType { Name = "Парк" },
-            new AttractionPositionType { Name = "Вне парка" }
+            new AttractionPositionType { Number = 1, Name = "Парк" },
+            new AttractionPositionType { Number = 2, Name = "Вне парка" }
         };
     }
 }

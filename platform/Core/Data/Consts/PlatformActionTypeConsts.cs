@@ -1,4 +1,4 @@
-namespace IS.DaldeNia.Platform.Core.Data.Consts
+namespace IS.DaldeNia.Core.Data.Consts
 {
     /// <summary>
     /// Действия инспекции, за которые взимается плата (PaidActionType.ActionType_Id).

@@ -1,7 +1,4 @@
-using System;
-using IS.DaldeNia.Platform.Core.Data;
-
-namespace IS.DaldeNia.Core.Data
+namespace IS.DaldeNia.Platform.Core.Data
 {
     /// <summary>
     /// Копия (скан) документа.

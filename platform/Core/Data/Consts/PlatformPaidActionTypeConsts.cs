@@ -1,4 +1,4 @@
-namespace IS.DaldeNia.Platform.Core.Data.Consts
+namespace IS.DaldeNia.Core.Data.Consts
 {
     /// <summary>
     /// Виды платных услуг (PaidActionType.Id) за регистрацию аттракциона по классам
