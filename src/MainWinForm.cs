@@ -20,6 +20,7 @@ namespace IS.DaldeNia.UI.Attraction
             _menu.Items.AddRange(new ToolStripItem[] { _dictionariesMenu, _registrationMenu, _reportsMenu });
             MainMenuStrip = _menu;
             Controls.Add(_menu);
+            AddDictionaryItems();
             AddReportItems();
         }
     }
