@@ -214,6 +214,15 @@ namespace Attraction.Tests
         }
 
         [Fact]
+        public void CouponOfHmaoSplitsTheCertificateIntoSerieAndNumber()
+        {
+            MakeRide();
+            string coupon = RunWord(() => AttractionBlankWordManager.PrintTO_HMAO(Rides()[0], false, "1"));
+            Assert.Contains("Серия АА    № 000042", coupon);
+            Assert.Contains("Следующий осмотр: " + Checked.AddYears(1).ToString("MMMM yyyy г."), coupon);
+        }
+
+        [Fact]
         public void CertificateOfActionsAddsATableRowForEachOperation()
         {
             var operations = new List<AttractionOperationViewIssueCertificate>

@@ -9,11 +9,13 @@ namespace IS.DaldeNia.UI.Common
     public static partial class MdiManager
     {
         /// <summary>
-        /// Показывает сообщение с кнопками и значком (их значения те же, что у окна сообщений WinForms).
+        /// Показывает сообщение с кнопками и значком. Их перечисления (окна сообщений WPF) имеют те же значения,
+        /// что у окна сообщений WinForms; они принимаются как Enum, чтобы класс не зависел от WPF.
         /// </summary>
-        public static System.Windows.MessageBoxResult ShowMessage(string text, string caption, System.Windows.MessageBoxButton button, System.Windows.MessageBoxImage image)
+        public static void ShowMessage(string text, string caption, Enum button, Enum image)
         {
-            return (System.Windows.MessageBoxResult)System.Windows.Forms.MessageBox.Show(text, caption, (System.Windows.Forms.MessageBoxButtons)button, (System.Windows.Forms.MessageBoxIcon)image);
+            System.Windows.Forms.MessageBox.Show(text, caption, (System.Windows.Forms.MessageBoxButtons)Convert.ToInt32(button),
+                                                 (System.Windows.Forms.MessageBoxIcon)Convert.ToInt32(image));
         }
 
         /// <summary>
