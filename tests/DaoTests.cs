@@ -47,13 +47,14 @@ namespace Attraction.Tests
                     OperationDate = date,
                     OperationType_Id = 1,
                     Person_Id = Person.Id,
-                    AttractionSvr = "АБ 000123",
                     Attraction = new IS.DaldeNia.Core.Data.Attraction
                     {
                         AttractionMark = mark != null ? unitOfWork.DbSet<AttractionMark>().AsTracking().Single(x => x.Id == mark.Id)
                                                       : new AttractionMark { Name = "Колесо", IsActive = true }
                     }
                 };
+                // The certificate is issued on a blank, as the registration form does.
+                unitOfWork.Add(new SpecialDocument { Number = 123, Operation = operation, SpecialDocumentBlock = Block("АБ", 2) });
                 var message = "";
                 new AttractionOperationDAO(unitOfWork).SaveAttractionRegistrationOperation(operation, 1, Inspectorate.Id, "wp", false, ref message,
                                                                                           Person.Number.Value, null, null, null);
@@ -77,6 +78,11 @@ namespace Attraction.Tests
                 unitOfWork.SaveChanges();
                 return operation;
             }
+        }
+
+        public SpecialDocumentBlock Block(string serie, long specialDocumentType)
+        {
+            return new SpecialDocumentBlock { Serie = serie, SpecialDocumentType_Id = specialDocumentType, Inspectorate_Id = Inspectorate.Id };
         }
 
         public T Add<T>(T row) where T : DomainObject
@@ -287,6 +293,25 @@ namespace Attraction.Tests
             using (var unitOfWork = new UnitOfWork())
                 new AttractionConstraintDAO(unitOfWork).DeleteAndCommit(constraint.Id);
             Assert.Equal(0, DaoTestData.Count<AttractionConstraintRemoval>(x => x.Id == constraint.AttractionConstraintRemoval[0].Id));
+        }
+
+        [Fact]
+        public void CheckupListTakesCouponsAndOtherInspectoratesCheckupsOfTheCertificate()
+        {
+            var data = new DaoTestData();
+            var registration = data.Register(new DateTime(2024, 1, 10));
+            var checkup = data.Add(new CheckupRegisteredAttractionOperation { AttractionOperation_Id = registration.Id, OperationDate = new DateTime(2024, 2, 1) });
+            data.Add(new SpecialDocument { Number = 42, Operation_Id = checkup.Id, SpecialDocumentBlock = data.Block("ТО", 3) });
+            var other = data.Add(new AttractionCheckupOtherInspectorate { Person_Id = data.Person.Id, RegistrationCertificateNumber = "АБ 000123", OperationDate = new DateTime(2024, 3, 1) });
+            data.Add(new AttractionCheckupOtherInspectorate { Person_Id = data.Person.Id, RegistrationCertificateNumber = "ВГ 000001" });
+            using (var unitOfWork = new UnitOfWork(false))
+            {
+                var rows = new AttractionCheckupOperationViewDAO(unitOfWork).Get(registration.Attraction_Id.Value, "АБ 000123", data.Person.Number.Value);
+                Assert.Equal(new[] { other.Id, checkup.Id }, rows.Select(x => x.Id));
+                Assert.True(rows[0].IsOtherInspectorate);
+                Assert.Equal("ТО", rows[1].Serie);
+                Assert.Equal(42, rows[1].Number);
+            }
         }
 
         [Fact]

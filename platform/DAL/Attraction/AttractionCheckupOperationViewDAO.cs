@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Platform.Core.Data;
+using IS.DaldeNia.Platform.Core.Data.Consts;
 using IS.DaldeNia.Platform.DAL.Common;
 
 namespace IS.DaldeNia.DAL.Attraction
@@ -53,26 +55,44 @@ namespace IS.DaldeNia.DAL.Attraction
             return registered.Concat(other).OrderBy(x => x.CheckupDate).ToList();
         }
 
-        private static List<AttractionCheckupOperationView> Registered(IQueryable<CheckupRegisteredAttractionOperation> checkups)
+        private IQueryable<SpecialDocument> Coupons
         {
+            get
+            {
+                return _unitOfWork.DbSet<SpecialDocument>()
+                    .Where(x => x.SpecialDocumentBlock.SpecialDocumentType_Id == PlatformSpecialDocumentTypeConsts.AdmissionTicket);
+            }
+        }
+
+        /// <summary>
+        /// Освидетельствования с талонами, выданными на них
+        /// </summary>
+        private List<AttractionCheckupOperationView> Registered(IQueryable<CheckupRegisteredAttractionOperation> checkups)
+        {
+            var coupons = Coupons;
             return checkups.Select(x => new AttractionCheckupOperationView
             {
                 Id = x.Id,
                 Attraction_Id = x.AttractionOperation.Attraction_Id,
                 CheckupDate = x.OperationDate,
                 NextCheckupDate = x.NextCheckupDate,
+                Serie = coupons.Where(y => y.Operation_Id == x.Id).Select(y => y.SpecialDocumentBlock.Serie).FirstOrDefault(),
+                Number = coupons.Where(y => y.Operation_Id == x.Id).Select(y => y.Number).FirstOrDefault(),
                 IsOtherInspectorate = false
             }).ToList();
         }
 
-        private static List<AttractionCheckupOperationView> OtherInspectorate(IQueryable<AttractionCheckupOtherInspectorate> checkups, long? attractionId)
+        private List<AttractionCheckupOperationView> OtherInspectorate(IQueryable<AttractionCheckupOtherInspectorate> checkups, long? attractionId)
         {
+            var coupons = Coupons;
             return checkups.Select(x => new AttractionCheckupOperationView
             {
                 Id = x.Id,
                 Attraction_Id = attractionId,
                 CheckupDate = x.OperationDate,
                 NextCheckupDate = x.NextCheckupDate,
+                Serie = coupons.Where(y => y.Operation_Id == x.Id).Select(y => y.SpecialDocumentBlock.Serie).FirstOrDefault(),
+                Number = coupons.Where(y => y.Operation_Id == x.Id).Select(y => y.Number).FirstOrDefault(),
                 IsOtherInspectorate = true
             }).ToList();
         }

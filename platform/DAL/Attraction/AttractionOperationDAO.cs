@@ -5,6 +5,7 @@ using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Domain.Attraction.Views;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.Platform.Core.Data;
+using IS.DaldeNia.Platform.Core.Data.Consts;
 using IS.DaldeNia.Platform.DAL.Common;
 using Microsoft.EntityFrameworkCore;
 
@@ -103,7 +104,8 @@ namespace IS.DaldeNia.DAL.Attraction
 
         /// <summary>
         /// Сохраняет операцию регистрации: новая получает инспектора и инспекцию, новый аттракцион —
-        /// инспекцию; возобновление снимает приостановление, к которому оно привязано; услуги
+        /// инспекцию; выданные на бланках свидетельство и знак записываются в операцию; возобновление
+        /// снимает приостановление, к которому оно привязано; услуги
         /// привязываются к платёжному документу и начислению. В message — замечание для пользователя.
         /// </summary>
         public void SaveAttractionRegistrationOperation(AttractionOperation operation, long inspectorId, long inspectorateId, string workplaceCode,
@@ -125,6 +127,15 @@ namespace IS.DaldeNia.DAL.Attraction
                     suspension.AttractionRenewalOperation_Id = null;
                     suspension.AttractionRenewalOperation = operation;
                 }
+            }
+            // The certificate and the plate issued on blanks are kept on the operation as text.
+            foreach (var document in _unitOfWork.ChangeTracker.Entries<SpecialDocument>().Select(x => x.Entity).Where(x => x.Operation == operation))
+            {
+                var type = document.SpecialDocumentBlock?.SpecialDocumentType_Id;
+                if (type == PlatformSpecialDocumentTypeConsts.Drat)
+                    operation.AttractionSvr = document.SerieNumber;
+                else if (type == PlatformSpecialDocumentTypeConsts.GrzAttraction)
+                    operation.AttractionGrz = document.SerieNumber;
             }
             message = OperationSaver.Prepare(_unitOfWork, operation, inspectorId, isEdit, paymentDocumentId, chargeId, oldChargeId);
             _unitOfWork.SaveChanges();
