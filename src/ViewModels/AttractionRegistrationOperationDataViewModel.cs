@@ -278,7 +278,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 			                                	// only. dateTimeFrom limits just the issued
 			                                	// checkups.
 			                                	var listAttraction = attrViewBLL.GetRegistredAndDeregistAttrByPerson(_currentPerson.Number.Value, dateTimeTo);
-			                                	AttractionReportManager.PrintIssuedCheckup(listAttractionCheckup, listAttraction, Current.Inspector.FullName, dateTimeTo, dateTimeFrom, ClientOptionManager.TemplatesType);
+			                                	AttractionReportManager.PrintIssuedCheckup(listAttractionCheckup, listAttraction, Current.Inspectorate.LongPrintName, dateTimeFrom, dateTimeTo, ClientOptionManager.TemplatesType);
 			                                });
 		}
 		
