@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.DAL.Attraction;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
 using Microsoft.EntityFrameworkCore;
@@ -10,13 +11,6 @@ namespace Attraction.Tests
 {
     public class DataLayerTests
     {
-        private class TenantDAO : AbstractDAO<Tenant>
-        {
-            public TenantDAO(UnitOfWork unitOfWork) : base(unitOfWork)
-            {
-            }
-        }
-
         public DataLayerTests()
         {
             TestDatabase.Use();
@@ -54,7 +48,9 @@ namespace Attraction.Tests
             }
             using (var unitOfWork = new UnitOfWork())
             {
-                Assert.False(new TenantDAO(unitOfWork).GetById(id).IsActive);
+                var dao = new TenantDAO(unitOfWork);
+                Assert.False(dao.GetById(id).IsActive);
+                Assert.DoesNotContain(dao.Get(null, true, true), x => x.Id == id);
             }
         }
 
