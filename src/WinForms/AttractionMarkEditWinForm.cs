@@ -49,9 +49,9 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
             // The combo is bound through Text, so a saved name that is not in this list still
             // displays. BeginUpdate and EndUpdate batch the additions.
             this.cbType.Properties.Items.BeginUpdate();
-            foreach (AttractionDocumentType item in _viewModel.listAttractionDocumentType)
+            foreach (AttractionDocumentType documentType in _viewModel.listAttractionDocumentType)
             {
-                this.cbType.Properties.Items.Add(item.Name);
+                this.cbType.Properties.Items.Add(documentType.Name);
             }
             this.cbType.Properties.Items.EndUpdate();
 
