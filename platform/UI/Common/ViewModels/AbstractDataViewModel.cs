@@ -22,7 +22,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
     public abstract class AbstractDataViewModel<TItem, TEntity, TDAO, TView> : AbstractViewModel<TItem>
         where TItem : DomainObject
         where TEntity : DomainObject, new()
-        where TDAO : class
+        where TDAO : AbstractDAO<TItem>
         where TView : IDataView<TEntity>
     {
         protected const string AddCaption = "Добавить";
@@ -305,11 +305,12 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         }
 
         /// <summary>
-        /// Перезагружает список и делает текущей строку item (по Id). Каждый список задаёт свой
-        /// отбор строк.
+        /// Перезагружает список и делает текущей строку item (по Id). Без своего отбора в списке
+        /// все записи DAO списка.
         /// </summary>
         protected virtual void RefreshCollection(TItem item)
         {
+            CollectionHelper.Refresh(DataCollection, Client.GetAll(), item);
         }
 
         /// <summary>
@@ -464,7 +465,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
     /// </summary>
     public abstract class AbstractDataViewModel<T, TDAO, TView> : AbstractDataViewModel<T, T, TDAO, TView>
         where T : DomainObject, new()
-        where TDAO : class
+        where TDAO : AbstractDAO<T>
         where TView : IDataView<T>
     {
         protected AbstractDataViewModel(TView view) : base(view)

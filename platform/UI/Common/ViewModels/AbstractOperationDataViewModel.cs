@@ -2,6 +2,7 @@ using System.Linq;
 using System.Windows;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Core.Data;
+using IS.DaldeNia.Platform.DAL.Common;
 
 namespace IS.DaldeNia.UI.Common.ViewModels
 {
@@ -12,7 +13,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
     public abstract class AbstractOperationDataViewModel<TItem, TEntity, TDAO, TView> : AbstractDataViewModel<TItem, TEntity, TDAO, TView>
         where TItem : DomainObject
         where TEntity : DomainObject, new()
-        where TDAO : class
+        where TDAO : AbstractDAO<TItem>
         where TView : IDataView<TEntity>
     {
         private readonly PersonView _person;
@@ -74,7 +75,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
     /// </summary>
     public abstract class AbstractOperationDataViewModel<T, TDAO, TView> : AbstractOperationDataViewModel<T, T, TDAO, TView>
         where T : DomainObject, new()
-        where TDAO : class
+        where TDAO : AbstractDAO<T>
         where TView : IDataView<T>
     {
         protected AbstractOperationDataViewModel(TView view, PersonView person) : base(view, person)

@@ -16,7 +16,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
     public abstract class AbstractRegisterDataViewModel<TItem, TEntity, TDAO, TView> : AbstractDataViewModel<TItem, TEntity, TDAO, TView>
         where TItem : DomainObject
         where TEntity : DomainObject, new()
-        where TDAO : class
+        where TDAO : AbstractDAO<TItem>
         where TView : IDataView<TEntity>
     {
         /// <summary>
