@@ -85,14 +85,14 @@ namespace IS.DaldeNia.UI.Common.ViewModels
 
         /// <summary>
         /// Записи другой инспекции менять нельзя: для такой записи пользователь получает
-        /// сообщение и результат false. Запись без инспекции (нет свойства Inspectorate_Id или
-        /// оно пусто) может менять любой.
+        /// сообщение и результат false. Главная инспекция меняет записи всех инспекций; запись без
+        /// инспекции (нет свойства Inspectorate_Id или оно пусто) может менять любой.
         /// </summary>
         protected bool CheckCanEdit(DomainObject item)
         {
             var property = item.GetType().GetProperty("Inspectorate_Id");
             var inspectorateId = property == null ? null : property.GetValue(item);
-            if (inspectorateId == null || Convert.ToInt64(inspectorateId) == Current.Inspectorate_Id)
+            if (inspectorateId == null || Current.IsMain || Convert.ToInt64(inspectorateId) == Current.Inspectorate_Id)
             {
                 return true;
             }
