@@ -14,10 +14,46 @@ namespace IS.DaldeNia.UI.Attraction
         /// </summary>
         private void AddDictionaryItems()
         {
+            _dictionariesMenu.DropDownItems.Add("Арендаторы", null, Tenants_Click);
+            _dictionariesMenu.DropDownItems.Add("Владельцы аттракционов", null, Owners_Click);
+            _dictionariesMenu.DropDownItems.Add("Поставщики аттракционов", null, Suppliers_Click);
+            _dictionariesMenu.DropDownItems.Add("Учебные заведения", null, Institutions_Click);
+            _dictionariesMenu.DropDownItems.Add("Квалификации", null, Qualifications_Click);
+            _dictionariesMenu.DropDownItems.Add("Места установки аттракционов", null, InstallationPositions_Click);
             _dictionariesMenu.DropDownItems.Add("Центры проверки аттракционов", null, CertificateCenters_Click);
             _dictionariesMenu.DropDownItems.Add("Причины приостановления", null, SuspensionReasons_Click);
             _dictionariesMenu.DropDownItems.Add("Группы риска аттракционов", null, RiskGroups_Click);
             _dictionariesMenu.DropDownItems.Add("Типы документов аттракционов", null, DocumentTypes_Click);
+        }
+
+        private void Tenants_Click(object sender, EventArgs e)
+        {
+            new TenantDataWinForm { Owner = this }.Execute(DataFormExecuteType.Normal, null);
+        }
+
+        private void Owners_Click(object sender, EventArgs e)
+        {
+            new AttractionOwnerDataWinForm { Owner = this }.Execute(DataFormExecuteType.Normal, null);
+        }
+
+        private void Suppliers_Click(object sender, EventArgs e)
+        {
+            new AttractionSupplierDataWinForm { Owner = this }.Execute(DataFormExecuteType.Normal, null);
+        }
+
+        private void Institutions_Click(object sender, EventArgs e)
+        {
+            new InstitutionDataWinForm { Owner = this }.Execute(DataFormExecuteType.Normal, null);
+        }
+
+        private void Qualifications_Click(object sender, EventArgs e)
+        {
+            new QualificationDataWinForm { Owner = this }.Execute(DataFormExecuteType.Normal, null);
+        }
+
+        private void InstallationPositions_Click(object sender, EventArgs e)
+        {
+            new AttractionInstallationPositionDataWinForm { Owner = this }.Execute(DataFormExecuteType.Normal, null);
         }
 
         private void CertificateCenters_Click(object sender, EventArgs e)
