@@ -1,4 +1,5 @@
 using System;
+using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Attraction.WinForms;
 
@@ -20,10 +21,13 @@ namespace IS.DaldeNia.UI.Attraction
             _dictionariesMenu.DropDownItems.Add("Учебные заведения", null, Institutions_Click);
             _dictionariesMenu.DropDownItems.Add("Квалификации", null, Qualifications_Click);
             _dictionariesMenu.DropDownItems.Add("Места установки аттракционов", null, InstallationPositions_Click);
+            _dictionariesMenu.DropDownItems.Add("Заводы-изготовители", null, OriginFactories_Click);
+            _dictionariesMenu.DropDownItems.Add("Сертификаты", null, Certificates_Click);
             _dictionariesMenu.DropDownItems.Add("Центры проверки аттракционов", null, CertificateCenters_Click);
             _dictionariesMenu.DropDownItems.Add("Причины приостановления", null, SuspensionReasons_Click);
             _dictionariesMenu.DropDownItems.Add("Группы риска аттракционов", null, RiskGroups_Click);
             _dictionariesMenu.DropDownItems.Add("Типы документов аттракционов", null, DocumentTypes_Click);
+            _dictionariesMenu.DropDownItems.Add("Персонал", null, Staff_Click);
         }
 
         private void Tenants_Click(object sender, EventArgs e)
@@ -56,6 +60,24 @@ namespace IS.DaldeNia.UI.Attraction
             new AttractionInstallationPositionDataWinForm { Owner = this }.Execute(DataFormExecuteType.Normal, null);
         }
 
+        private void OriginFactories_Click(object sender, EventArgs e)
+        {
+            new AttractionOriginFactoryDataWinForm { Owner = this }.Execute(DataFormExecuteType.Normal, null);
+        }
+
+        /// <summary>
+        /// Сертификаты ведутся по заводу-изготовителю: сначала выбирается завод.
+        /// </summary>
+        private void Certificates_Click(object sender, EventArgs e)
+        {
+            AttractionOriginFactory factory = null;
+            new AttractionOriginFactoryDataWinForm().Execute(DataFormExecuteType.Select, item => factory = item);
+            if (factory != null)
+            {
+                new AttractionCertificateDataWinForm { Owner = this }.Execute(DataFormExecuteType.Normal, null, factory);
+            }
+        }
+
         private void CertificateCenters_Click(object sender, EventArgs e)
         {
             new AttractionCertificateCenterDataWinForm { Owner = this }.Execute(DataFormExecuteType.Normal, null);
@@ -74,6 +96,19 @@ namespace IS.DaldeNia.UI.Attraction
         private void DocumentTypes_Click(object sender, EventArgs e)
         {
             new AttractionDocumentTypeDataWinForm { Owner = this }.Execute(DataFormExecuteType.Normal, null);
+        }
+
+        /// <summary>
+        /// Персонал ведётся по лицу, эксплуатирующему аттракционы: сначала выбирается лицо.
+        /// </summary>
+        private void Staff_Click(object sender, EventArgs e)
+        {
+            PersonView person = null;
+            new PersonSelectWinForm().Execute(DataFormExecuteType.Select, item => person = item);
+            if (person != null)
+            {
+                new AttractionPersonalDataWinForm { Owner = this }.Execute(DataFormExecuteType.Normal, null, person);
+            }
         }
     }
 }
