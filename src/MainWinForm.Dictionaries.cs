@@ -21,6 +21,7 @@ namespace IS.DaldeNia.UI.Attraction
             _dictionariesMenu.DropDownItems.Add("Учебные заведения", null, Institutions_Click);
             _dictionariesMenu.DropDownItems.Add("Квалификации", null, Qualifications_Click);
             _dictionariesMenu.DropDownItems.Add("Места установки аттракционов", null, InstallationPositions_Click);
+            _dictionariesMenu.DropDownItems.Add("Марки аттракционов", null, Marks_Click);
             _dictionariesMenu.DropDownItems.Add("Заводы-изготовители", null, OriginFactories_Click);
             _dictionariesMenu.DropDownItems.Add("Сертификаты", null, Certificates_Click);
             _dictionariesMenu.DropDownItems.Add("Центры проверки аттракционов", null, CertificateCenters_Click);
@@ -58,6 +59,11 @@ namespace IS.DaldeNia.UI.Attraction
         private void InstallationPositions_Click(object sender, EventArgs e)
         {
             new AttractionInstallationPositionDataWinForm { Owner = this }.Execute(DataFormExecuteType.Normal, null);
+        }
+
+        private void Marks_Click(object sender, EventArgs e)
+        {
+            new AttractionMarkDataWinForm { Owner = this }.Execute(DataFormExecuteType.Normal, null);
         }
 
         private void OriginFactories_Click(object sender, EventArgs e)

@@ -173,6 +173,15 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
             DataCollection = new RangeListCollectionView(new List<AttractionMarkView>());           
         }
 
+        /// <summary>
+        /// A new mark goes into the group chosen in the list; the mark editor reads it as
+        /// properties[0] when creating.
+        /// </summary>
+        protected override object[] EditFormProperties
+        {
+            get { return new object[] { CurrentAttractionMarkGroup }; }
+        }
+
         private void AttractionMarkGroupCollection_CurrentChanged(object sender, EventArgs e)
         {
             RefreshCollection();
