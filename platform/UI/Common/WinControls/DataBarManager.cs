@@ -66,23 +66,14 @@ namespace IS.DaldeNia.UI.Common.WinControls
             get { return _viewModel; }
             set
             {
-                if (_viewModel is INotifyPropertyChanged oldModel)
-                {
-                    oldModel.PropertyChanged -= OnViewModelPropertyChanged;
-                }
-                _viewModel = value;
-                if (value is INotifyPropertyChanged newModel)
-                {
-                    newModel.PropertyChanged += OnViewModelPropertyChanged;
-                }
+                _viewModel = ViewModelProperties.Resubscribe(_viewModel, value, OnViewModelPropertyChanged);
                 BarsCollection = ReadBars();
             }
         }
 
         private ObservableCollection<BarModel> ReadBars()
         {
-            var property = _viewModel == null ? null : TypeDescriptor.GetProperties(_viewModel)["Bars"];
-            return property?.GetValue(_viewModel) as ObservableCollection<BarModel>;
+            return ViewModelProperties.GetValue(_viewModel, "Bars") as ObservableCollection<BarModel>;
         }
 
         private void OnViewModelPropertyChanged(object sender, PropertyChangedEventArgs e)

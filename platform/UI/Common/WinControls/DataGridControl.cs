@@ -58,21 +58,13 @@ namespace IS.DaldeNia.UI.Common.WinControls
             get { return _viewModel; }
             set
             {
-                if (_viewModel is INotifyPropertyChanged oldModel)
-                {
-                    oldModel.PropertyChanged -= OnViewModelPropertyChanged;
-                }
-                _viewModel = value;
+                _viewModel = ViewModelProperties.Resubscribe(_viewModel, value, OnViewModelPropertyChanged);
                 if (value == null)
                 {
                     DataCollection = null;
                     return;
                 }
 
-                if (value is INotifyPropertyChanged newModel)
-                {
-                    newModel.PropertyChanged += OnViewModelPropertyChanged;
-                }
                 DataCollection = (ICollectionView)GetViewModelValue("DataCollection");
                 FocusItem(GetViewModelValue("SelectedItem"));
             }
@@ -127,8 +119,7 @@ namespace IS.DaldeNia.UI.Common.WinControls
 
         private object GetViewModelValue(string name)
         {
-            var property = TypeDescriptor.GetProperties(_viewModel)[name];
-            return property?.GetValue(_viewModel);
+            return ViewModelProperties.GetValue(_viewModel, name);
         }
 
         private void OnViewModelPropertyChanged(object sender, PropertyChangedEventArgs e)

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using System.Windows.Input;
 
 namespace IS.DaldeNia.UI.Common.WinControls
 {
@@ -46,15 +45,7 @@ namespace IS.DaldeNia.UI.Common.WinControls
             get { return _viewModel; }
             set
             {
-                if (_viewModel is INotifyPropertyChanged oldModel)
-                {
-                    oldModel.PropertyChanged -= OnViewModelPropertyChanged;
-                }
-                _viewModel = value;
-                if (value is INotifyPropertyChanged newModel)
-                {
-                    newModel.PropertyChanged += OnViewModelPropertyChanged;
-                }
+                _viewModel = ViewModelProperties.Resubscribe(_viewModel, value, OnViewModelPropertyChanged);
                 ShowDocument();
                 ViewModelChanged?.Invoke(this, EventArgs.Empty);
             }
@@ -149,8 +140,7 @@ namespace IS.DaldeNia.UI.Common.WinControls
 
         private object GetValue(string name)
         {
-            var property = _viewModel == null ? null : TypeDescriptor.GetProperties(_viewModel)[name];
-            return property?.GetValue(_viewModel);
+            return ViewModelProperties.GetValue(_viewModel, name);
         }
 
         private void OnViewModelPropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -170,11 +160,7 @@ namespace IS.DaldeNia.UI.Common.WinControls
 
         private void Run(string commandName)
         {
-            var command = GetValue(commandName) as ICommand;
-            if (command != null && command.CanExecute(null))
-            {
-                command.Execute(null);
-            }
+            ViewModelProperties.Execute(_viewModel, commandName);
         }
     }
 }

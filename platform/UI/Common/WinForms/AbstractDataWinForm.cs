@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.ViewModels;
@@ -106,12 +105,7 @@ namespace IS.DaldeNia.UI.Common.WinForms
                 return;
             }
 
-            var property = ViewModel == null ? null : TypeDescriptor.GetProperties(ViewModel)["ShowCommand"];
-            var command = property?.GetValue(ViewModel) as System.Windows.Input.ICommand;
-            if (command != null && command.CanExecute(null))
-            {
-                command.Execute(null);
-            }
+            ViewModelProperties.Execute(ViewModel, "ShowCommand");
         }
 
         private void SelectAndClose()
