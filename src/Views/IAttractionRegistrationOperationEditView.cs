@@ -1,9 +1,10 @@
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.UI.Common.ViewModels;
+using IS.DaldeNia.UI.Common.Views;
 
 namespace IS.DaldeNia.UI.Attraction.Views
 {
-    public interface IAttractionRegistrationOperationEditView : IEditView
+    public interface IAttractionRegistrationOperationEditView : IEditOperationView
     {
         /// <summary>
         /// Locks the technical checkup fields so they cannot be edited.

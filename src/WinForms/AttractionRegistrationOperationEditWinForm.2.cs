@@ -11,7 +11,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout.Utils;
 using IS.DaldeNia.Core.Data;
-using IS.DaldeNia.Platform.Common.Delegates;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Attraction.ViewModels;

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Linq;
 using System.Windows.Data;
@@ -16,6 +17,12 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         }
 
         /// <summary>
+        /// Строки исходного списка заменены, добавлены или удалены (исходный список сам об этом
+        /// не уведомляет)
+        /// </summary>
+        public event Action ListCollectionChanged;
+
+        /// <summary>
         /// Заменяет строки списка на items. Текущей становится запись с Id записи selectItem,
         /// а без неё — запись с Id прежней текущей строки; если такой нет — первая строка.
         /// </summary>
@@ -32,6 +39,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
                 }
             }
             Refresh();
+            ListCollectionChanged?.Invoke();
 
             var current = keep == null
                 ? null
@@ -63,6 +71,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
                 source.Add(item);
             }
             Refresh();
+            ListCollectionChanged?.Invoke();
             MoveCurrentTo(item);
         }
 
@@ -73,6 +82,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         {
             ((IList)SourceCollection).Clear();
             Refresh();
+            ListCollectionChanged?.Invoke();
         }
 
         /// <summary>
