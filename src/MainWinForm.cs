@@ -22,6 +22,7 @@ namespace IS.DaldeNia.UI.Attraction
             Controls.Add(_menu);
             AddDictionaryItems();
             AddReportItems();
+            AddRegistrationItems();
         }
     }
 }
