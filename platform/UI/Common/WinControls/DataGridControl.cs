@@ -36,6 +36,7 @@ namespace IS.DaldeNia.UI.Common.WinControls
                 if (_dataCollection != null)
                 {
                     ((INotifyCollectionChanged)_dataCollection).CollectionChanged -= OnDataCollectionChanged;
+                    _dataCollection.CurrentChanged -= OnDataCollectionCurrentChanged;
                 }
                 _dataCollection = value;
                 if (value == null)
@@ -44,6 +45,7 @@ namespace IS.DaldeNia.UI.Common.WinControls
                 }
 
                 ((INotifyCollectionChanged)value).CollectionChanged += OnDataCollectionChanged;
+                value.CurrentChanged += OnDataCollectionCurrentChanged;
                 ShowDataCollection();
             }
         }
@@ -137,6 +139,18 @@ namespace IS.DaldeNia.UI.Common.WinControls
         private void OnDataCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             ShowDataCollection();
+        }
+
+        /// <summary>
+        /// Текущая запись представления, выбранная моделью (например, сохранённая запись после
+        /// перезагрузки списка), становится выбранной строкой.
+        /// </summary>
+        private void OnDataCollectionCurrentChanged(object sender, EventArgs e)
+        {
+            if (!_synchronizing)
+            {
+                FocusItem(_dataCollection.CurrentItem);
+            }
         }
 
         /// <summary>
