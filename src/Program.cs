@@ -22,6 +22,10 @@ namespace IS.DaldeNia.UI.Attraction
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // A screen that fails to open is reported, and the main window stays with the others.
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+            Application.ThreadException += (sender, e) =>
+                MessageBox.Show(e.Exception.Message, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
             Application.Run(new MainWinForm());
         }
     }
