@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Core.Data.Consts;
 using IS.DaldeNia.DAL.Attraction;
+using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
 using Microsoft.EntityFrameworkCore;
@@ -110,6 +112,20 @@ namespace Attraction.Tests
                 Current.SignIn(unitOfWork, 1);
                 Assert.Equal(1, Current.Inspectorate_Id);
                 Assert.True(Current.UserHasRights(unitOfWork.GetTableName<AttractionOperation>(), "DL"));
+                Assert.False(Current.IsMain);
+
+                var persons = unitOfWork.DbSet<Person>().Where(x => x.Inspectorate_Id == 1 && x.Number != null).ToList();
+                Assert.All(new long[] { 1, 2, 3 }, group => Assert.Contains(persons, x => x.PersonGroup_Id == group));
+                Assert.All(persons.Where(x => x.PersonGroup_Id == 2), x => Assert.NotNull(new JuridicalPersonDAO(unitOfWork).GetById(x.Id)));
+                Assert.All(new long[] { 1, 2, 3 }, type => Assert.True(unitOfWork.DbSet<SpecialDocument>().Any(
+                    x => x.Operation_Id == null && x.SpecialDocumentBlock.SpecialDocumentType_Id == type && x.SpecialDocumentBlock.Inspectorate_Id == 1)));
+                Assert.All(new[] { 27L, PlatformOperationTypeConsts.CheckupDuplicateOperation }, id => Assert.NotNull(unitOfWork.DbSet<OperationType>().Find(id)));
+                Assert.NotEmpty(unitOfWork.DbSet<AttractionSuspensionReason>());
+
+                Current.SignIn(unitOfWork, 2);
+                Assert.True(Current.IsMain);
+                Assert.True(Current.UserHasRights(unitOfWork.GetTableName<AttractionSuspensionReason>(), "IN"));
+                Current.SignIn(unitOfWork, 1);
             }
         }
     }

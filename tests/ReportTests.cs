@@ -66,7 +66,7 @@ namespace Attraction.Tests
                 unitOfWork.DbSet<AttractionOperation>().Add(registration);
                 unitOfWork.DbSet<CheckupRegisteredAttractionOperation>().Add(new CheckupRegisteredAttractionOperation
                 {
-                    AttractionOperation = registration, OperationDate = Checked, NextCheckupDate = Checked.AddYears(1), OperationType_Id = 4
+                    AttractionOperation = registration, OperationDate = Checked, NextCheckupDate = Checked.AddYears(1), OperationType_Id = 27
                 });
                 unitOfWork.SaveChanges();
                 _inspectorateId = inspectorate.Id;
