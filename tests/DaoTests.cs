@@ -130,6 +130,23 @@ namespace Attraction.Tests
         }
 
         [Fact]
+        public void MarkListGivesRowsOfInspectorateAndActivity()
+        {
+            var data = new DaoTestData();
+            var own = data.Add(new AttractionMark { Name = "Своя", IsActive = true, Inspectorate_Id = data.Inspectorate.Id });
+            var inactive = data.Add(new AttractionMark { Name = "Старая", IsActive = false, Inspectorate_Id = data.Inspectorate.Id });
+            using (var unitOfWork = new UnitOfWork())
+            {
+                var dao = new AttractionMarkDAO(unitOfWork);
+                var row = Assert.Single(dao.Get(data.Inspectorate, null, true, true, false));
+                Assert.Equal((own.Id, "Своя", (int?)7), (row.Id, row.Name, row.InspectorateCodeText));
+                Assert.Equal(new[] { own.Id, inactive.Id }, dao.Get(data.Inspectorate, null, false, true, false).Select(x => x.Id));
+                Assert.Equal("Старая", dao.Get(inactive.Id).Name);
+                Assert.Equal(new[] { "Своя", "Старая" }, dao.GetByIds(new List<long> { inactive.Id, own.Id }).Select(x => x.Name));
+            }
+        }
+
+        [Fact]
         public void ConcatMarksMovesAttractionsAndMergesFactories()
         {
             var data = new DaoTestData();

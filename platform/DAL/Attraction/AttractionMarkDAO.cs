@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Core.Data.Domain.Attraction.Views;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
@@ -31,18 +32,18 @@ namespace IS.DaldeNia.DAL.Attraction
         }
 
         /// <summary>
-        /// Марка по идентификатору, с группой
+        /// Строка списка марок по идентификатору
         /// </summary>
-        public AttractionMark Get(long id)
+        public AttractionMarkView Get(long id)
         {
-            return GetById(id);
+            return Project(Query.Where(x => x.Id == id)).FirstOrDefault();
         }
 
         /// <summary>
         /// Марки группы (и её подгрупп; все марки, если группа не задана), видимые инспекции.
         /// В централизованном справочнике инспекция не учитывается.
         /// </summary>
-        public List<AttractionMark> Get(Inspectorate inspectorate, AttractionMarkGroup group, bool onlyActive, bool isMain, bool centralized)
+        public List<AttractionMarkView> Get(Inspectorate inspectorate, AttractionMarkGroup group, bool onlyActive, bool isMain, bool centralized)
         {
             var query = Filter(inspectorate, isMain, centralized, onlyActive);
             if (group != null)
@@ -50,7 +51,23 @@ namespace IS.DaldeNia.DAL.Attraction
                 var groupIds = GroupWithDescendants(group.Id);
                 query = query.Where(x => groupIds.Contains(x.AttractionMarkGroup_Id.Value));
             }
-            return query.Include(x => x.AttractionMarkGroup).OrderBy(x => x.Name).ToList();
+            return Project(query);
+        }
+
+        /// <summary>
+        /// Строки списка марок: наименование и код инспекции марки (у общих марок кода нет)
+        /// </summary>
+        private static List<AttractionMarkView> Project(IQueryable<AttractionMark> marks)
+        {
+            return marks
+                .OrderBy(x => x.Name)
+                .Select(x => new AttractionMarkView
+                {
+                    Id = x.Id,
+                    Name = x.Name,
+                    InspectorateCodeText = x.Inspectorate_Id == null ? (int?)null : x.Inspectorate.Code
+                })
+                .ToList();
         }
 
         private List<long> GroupWithDescendants(long groupId)
@@ -63,11 +80,11 @@ namespace IS.DaldeNia.DAL.Attraction
         }
 
         /// <summary>
-        /// Марки с данными идентификаторами
+        /// Строки списка марок с данными идентификаторами
         /// </summary>
-        public List<AttractionMark> GetByIds(List<long> ids)
+        public List<AttractionMarkView> GetByIds(List<long> ids)
         {
-            return WithGroup.Where(x => ids.Contains(x.Id)).OrderBy(x => x.Name).ToList();
+            return Project(Query.Where(x => ids.Contains(x.Id)));
         }
 
         /// <summary>
