@@ -26,7 +26,10 @@ namespace IS.DaldeNia.Core.Data
 
         public string AttractionDocumentTypeName { get; set; }
 
-        public string AttractionMarkGroupText { get; set; }
+        /// <summary>
+        /// Группа марки («Тип» в карточке марки)
+        /// </summary>
+        public string AttractionMarkGroupText => AttractionMarkGroup?.Name;
 
         public string DocumentNumber { get; set; }
 
