@@ -13,6 +13,7 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
         {
             AddTextField("Наименование", "Name", true);
             AddDateField("Дата начала действия", "StartDate");
+            AddDateField("Действителен до", "EndDate");
             AddLookUpField("Центр проверки", "AttractionCertificateCenter", "AttractionCertificateCenterCollection");
             AddCheckField("Активен", "IsActive");
         }

@@ -25,5 +25,7 @@ namespace IS.DaldeNia.Core.Data
         public string Name { get; set; }
 
         public DateTime? StartDate { get; set; }
+
+        public DateTime? EndDate { get; set; }
     }
 }
