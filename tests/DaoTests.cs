@@ -135,6 +135,7 @@ namespace Attraction.Tests
             var data = new DaoTestData();
             var own = data.Add(new AttractionMark { Name = "Своя", IsActive = true, Inspectorate_Id = data.Inspectorate.Id });
             var inactive = data.Add(new AttractionMark { Name = "Старая", IsActive = false, Inspectorate_Id = data.Inspectorate.Id });
+            var common = data.Add(new AttractionMark { Name = "Общая", IsActive = true });
             using (var unitOfWork = new UnitOfWork())
             {
                 var dao = new AttractionMarkDAO(unitOfWork);
@@ -142,7 +143,8 @@ namespace Attraction.Tests
                 Assert.Equal((own.Id, "Своя", (int?)7), (row.Id, row.Name, row.InspectorateCodeText));
                 Assert.Equal(new[] { own.Id, inactive.Id }, dao.Get(data.Inspectorate, null, false, true, false).Select(x => x.Id));
                 Assert.Equal("Старая", dao.Get(inactive.Id).Name);
-                Assert.Equal(new[] { "Своя", "Старая" }, dao.GetByIds(new List<long> { inactive.Id, own.Id }).Select(x => x.Name));
+                Assert.Equal(new[] { ("Общая", (int?)null), ("Своя", 7) },
+                             dao.GetByIds(new List<long> { own.Id, common.Id }).Select(x => (x.Name, x.InspectorateCodeText)));
             }
         }
 
