@@ -3,9 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Core.Data.Consts;
 using IS.DaldeNia.Core.Data.Domain.Attraction.Views;
 using IS.DaldeNia.DAL.Common;
+using IS.DaldeNia.Platform.Common;
 using IS.DaldeNia.Platform.Core.Data;
+using IS.DaldeNia.Platform.Core.Data.Consts;
 using IS.DaldeNia.Platform.DAL.Common;
 using Microsoft.EntityFrameworkCore;
 
@@ -82,6 +85,9 @@ namespace IS.DaldeNia.DAL.Attraction
         public List<AttractionView> GetAttractionSearch(DateTime? startDate, DateTime? endDate, long? inspectorateId, int selectType,
                                                         DateTime startDateDereg, DateTime endDateDereg)
         {
+            // The end days are taken whole: operations carry a time of day.
+            endDate = endDate.EndOfDay();
+            endDateDereg = endDateDereg.EndOfDay();
             var views = Rows(inspectorateId.HasValue ? (Expression<Func<AttractionOperation, bool>>)(x => x.Inspectorate_Id == inspectorateId) : null)
                 .Select(x => x.View)
                 .Where(x => !inspectorateId.HasValue || x.Inspectorate_Id == inspectorateId)
@@ -171,19 +177,14 @@ namespace IS.DaldeNia.DAL.Attraction
 
         private List<Row> Supervised(DateTime? startDate, DateTime? endDate)
         {
-            var rows = Rows((Expression<Func<AttractionOperation, bool>>)null)
+            endDate = endDate.EndOfDay();
+            return Rows((Expression<Func<AttractionOperation, bool>>)null)
                 .Where(x => !x.View.IsTempRegistration)
                 .Where(x => endDate == null || x.View.RegistrationDate <= endDate)
                 .Where(x => x.View.DeregistrationDate == null || endDate != null && x.View.DeregistrationDate > endDate)
                 .Where(x => startDate == null || x.View.LastDateEdit >= startDate)
                 .Where(x => endDate == null || x.View.LastDateEdit <= endDate)
                 .ToList();
-            var attractionIds = rows.Select(x => x.View.Attraction_Id).ToList();
-            var checkups = _unitOfWork.DbSet<AttractionTechnicalCheckup>().Where(x => attractionIds.Contains(x.Attraction_Id))
-                .OrderByDescending(x => x.CheckupDate).ToList();
-            foreach (var row in rows)
-                row.TechnicalCheckup = checkups.FirstOrDefault(x => x.Attraction_Id == row.View.Attraction_Id);
-            return rows;
         }
 
         private class Row
@@ -218,6 +219,7 @@ namespace IS.DaldeNia.DAL.Attraction
                 .Include(x => x.Attraction).ThenInclude(x => x.AttractionMarkOriginFactoryCertificate).ThenInclude(x => x.AttractionCertificate).ThenInclude(x => x.AttractionCertificateCenter)
                 .Include(x => x.Attraction).ThenInclude(x => x.DesignatedLifeTimeUnitType)
                 .Include(x => x.Person)
+                .Include(x => x.AttractionOwner)
                 .Include(x => x.Inspector)
                 .Include(x => x.Inspectorate)
                 .Include(x => x.Tenant)
@@ -238,6 +240,11 @@ namespace IS.DaldeNia.DAL.Attraction
             var checkups = _unitOfWork.DbSet<CheckupRegisteredAttractionOperation>()
                 .Where(x => chainIds.Contains(x.AttractionOperation_Id.Value))
                 .OrderByDescending(x => x.OperationDate).ThenByDescending(x => x.Id).ToList();
+            var checkupIds = checkups.Select(x => (long?)x.Id).ToList();
+            var coupons = _unitOfWork.DbSet<SpecialDocument>().Include(x => x.SpecialDocumentBlock)
+                .Where(x => checkupIds.Contains(x.Operation_Id) && x.SpecialDocumentBlock.SpecialDocumentType_Id == PlatformSpecialDocumentTypeConsts.AdmissionTicket).ToList();
+            var technicalCheckups = _unitOfWork.DbSet<AttractionTechnicalCheckup>().Where(x => attractionIds.Contains(x.Attraction_Id))
+                .OrderByDescending(x => x.CheckupDate).ToList();
             var today = DateTime.Today;
             var policies = _unitOfWork.DbSet<OsagoAttraction>()
                 .Where(x => attractionIds.Contains(x.Attraction_Id) && x.EndDate >= today).ToList();
@@ -251,6 +258,8 @@ namespace IS.DaldeNia.DAL.Attraction
                 var certificate = attraction?.AttractionMarkOriginFactoryCertificate?.AttractionCertificate;
                 var factory = attraction?.AttractionMarkOriginFactory?.AttractionOriginFactory;
                 var checkup = checkups.FirstOrDefault(x => registration.OperationIds.Contains(x.AttractionOperation_Id.Value));
+                var coupon = checkup == null ? null : coupons.FirstOrDefault(x => x.Operation_Id == checkup.Id);
+                var technicalCheckup = technicalCheckups.FirstOrDefault(x => x.Attraction_Id == last.Attraction_Id);
                 var constraint = constraints.FirstOrDefault(x => x.Attraction_Id == last.Attraction_Id);
                 var policy = policies.Where(x => x.Attraction_Id == last.Attraction_Id).OrderByDescending(x => x.StartDate).FirstOrDefault();
                 var person = last.Person;
@@ -283,6 +292,8 @@ namespace IS.DaldeNia.DAL.Attraction
                     AttractionMarkGroup = mark?.AttractionMarkGroup?.Name,
                     AttractionType = mark?.AttractionMarkGroup?.ParentAttractionMarkGroup?.Name,
                     AttractionSupplierName = last.AttractionSupplier?.Name,
+                    SupplierName = last.AttractionSupplier?.Name,
+                    AttractionOwnerName = last.AttractionOwner?.Name,
                     CurrentOriginFactory = factory?.Name,
                     CurrentOriginFactoryAddress = factory?.Address,
                     CurrentCertificate = certificate?.Name,
@@ -291,12 +302,24 @@ namespace IS.DaldeNia.DAL.Attraction
                     CurrentCertificateIssueCenter = certificate?.AttractionCertificateCenter?.Name,
                     IssueYear = attraction?.IssueYear,
                     PlacementMethod = attraction?.PlacementMethod,
+                    PlacementMethodName = AttractionPlacementMethodConsts.PlacementMethodList.FirstOrDefault(x => x.Number == attraction?.PlacementMethod)?.Name,
+                    DesignatedResource = attraction?.DesignatedResource,
+                    RegistrationNumber = attraction?.RegistrationNumber,
                     DesignatedLifeInDays = attraction?.DesignatedLifeInDays,
                     DesignatedLifeTimeUnitType_Id = attraction?.DesignatedLifeTimeUnitType_Id,
                     DesignatedLifeTimeUnitType = attraction?.DesignatedLifeTimeUnitType?.Name,
                     CheckupDate = checkup?.OperationDate,
                     NextCheckupDate = checkup?.NextCheckupDate,
+                    CheckupSerieNumber = coupon?.SerieNumber,
+                    TechnicalCheckupDate = technicalCheckup?.CheckupDate,
+                    TechnicalEndCheckupDate = technicalCheckup?.EndCheckupDate,
+                    TechnicalCheckupIssueOrganization = technicalCheckup?.IssueOrganization,
+                    TechnicalCheckupSerieNumber = technicalCheckup?.SerieNumber,
                     DateEndRegistration = last.DateEndRegistration,
+                    DateEndPlacement = last.DateEndPlacement,
+                    ContractOfSaleType = last.ContractOfSaleType,
+                    ContractOfSaleDate = last.ContractOfSaleDate,
+                    ContractOfSaleNumber = last.ContractOfSaleNumber,
                     ExpiryDate = last.ExpiryDate,
                     InventoryNumber = last.InventoryNumber,
                     LeaseContractNumber = last.LeaseContractNumber,
@@ -306,6 +329,9 @@ namespace IS.DaldeNia.DAL.Attraction
                     WorkNumber = last.WorkNumber,
                     PassportIssueDate = last.PassportIssueDate,
                     PassportSerieNumber = (string.IsNullOrEmpty(last.PassportSerie) ? "" : last.PassportSerie + " ") + last.PassportNumber,
+                    PassportSerie = last.PassportSerie,
+                    PassportNumber = last.PassportNumber,
+                    PassportEmpowered = last.PassportEmpowered,
                     ManufacturerCountry = last.ManufacturerCountry?.FullName,
                     PotentialBiomechanicalRisk = last.PotentialBiomechanicalRiskType == null ? null
                         : last.PotentialBiomechanicalRiskType.Code + " – " + last.PotentialBiomechanicalRiskType.Title,
@@ -319,6 +345,7 @@ namespace IS.DaldeNia.DAL.Attraction
                         : last.AttractionInstallationPosition.Name + " ' " + last.AttractionInstallationPosition.Address,
                     InstallationPositionName = last.AttractionInstallationPosition?.Name,
                     InstallationPositionAddress = last.AttractionInstallationPosition?.Address,
+                    AttractionInstallationPositionTypeName = AttractionPositionTypeConsts.PositionList.FirstOrDefault(x => x.Number == last.AttractionInstallationPositionType)?.Name,
                     TenantName = last.Tenant?.Name,
                     TenantAddress = last.Tenant?.Address,
                     Osago = policy == null ? null
@@ -333,7 +360,7 @@ namespace IS.DaldeNia.DAL.Attraction
                     Inn = person?.Inn,
                     Ogrn = person?.Ogrn,
                 };
-                rows.Add(new Row { View = view, PersonNumber = person?.Number, Operation = last, Person = person });
+                rows.Add(new Row { View = view, PersonNumber = person?.Number, Operation = last, Person = person, TechnicalCheckup = technicalCheckup });
             }
             return rows.OrderBy(x => x.View.RegistrationDate).ThenBy(x => x.View.Id).ToList();
         }
