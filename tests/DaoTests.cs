@@ -36,9 +36,10 @@ namespace Attraction.Tests
         }
 
         /// <summary>
-        /// A saved registration (type 1) of a new attraction of a new mark, on the given date
+        /// A saved registration (type 1) of a new attraction of a new mark, on the given date; fill sets
+        /// further fields before the save
         /// </summary>
-        public AttractionOperation Register(DateTime date, AttractionMark mark = null)
+        public AttractionOperation Register(DateTime date, AttractionMark mark = null, Action<AttractionOperation> fill = null)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -53,6 +54,7 @@ namespace Attraction.Tests
                                                       : new AttractionMark { Name = "Колесо", IsActive = true }
                     }
                 };
+                fill?.Invoke(operation);
                 // The certificate is issued on a blank, as the registration form does.
                 unitOfWork.Add(new SpecialDocument { Number = 123, Operation = operation, SpecialDocumentBlock = Block("АБ", 2) });
                 var message = "";
@@ -330,6 +332,59 @@ namespace Attraction.Tests
                 Assert.Equal(new DateTime(2024, 4, 1), archived.DeregistrationDate);
                 var operations = new AttractionOperationDAO(unitOfWork).GetAttractionOperations(removed.Attraction_Id.Value);
                 Assert.IsType<AttractionDeregistrationOperation>(operations.Last());
+            }
+        }
+
+        [Fact]
+        public void CardRowCarriesTheStoredFieldsAndTheOwner()
+        {
+            var data = new DaoTestData();
+            var registration = data.Register(new DateTime(2024, 1, 10), fill: x =>
+            {
+                x.Attraction.DesignatedResource = "10 лет";
+                x.Attraction.PlacementMethod = 1;
+                x.Attraction.RegistrationNumber = "Р-1";
+                x.AttractionInstallationPositionType = 2;
+                x.ContractOfSaleType = "Купля-продажа";
+                x.ContractOfSaleDate = new DateTime(2023, 12, 1);
+                x.ContractOfSaleNumber = "15";
+                x.DateEndPlacement = new DateTime(2024, 9, 1);
+                x.PassportSerie = "ПС";
+                x.PassportNumber = "77";
+                x.PassportEmpowered = "Завод";
+                x.AttractionSupplier = new AttractionSupplier { Name = "Поставщик" };
+                x.AttractionOwner = new AttractionOwner { Name = "Собственник" };
+            });
+            data.Add(new AttractionTechnicalCheckup { Attraction_Id = registration.Attraction_Id, CheckupDate = new DateTime(2024, 2, 1),
+                                                      EndCheckupDate = new DateTime(2025, 2, 1), IssueOrganization = "Центр", SerieNumber = "ТО-5" });
+            using (var unitOfWork = new UnitOfWork(false))
+            {
+                var row = new AttractionViewDAO(unitOfWork).GetById(registration.Id);
+                Assert.Equal(new object[] { "10 лет", "Передвижной", "Р-1", "Вне парка", "Купля-продажа", new DateTime(2023, 12, 1), "15",
+                                            new DateTime(2024, 9, 1), "ПС", "77", "Завод", "Поставщик", "Собственник",
+                                            new DateTime(2024, 2, 1), new DateTime(2025, 2, 1), "Центр", "ТО-5" },
+                             new object[] { row.DesignatedResource, row.PlacementMethodName, row.RegistrationNumber, row.AttractionInstallationPositionTypeName,
+                                            row.ContractOfSaleType, row.ContractOfSaleDate, row.ContractOfSaleNumber, row.DateEndPlacement,
+                                            row.PassportSerie, row.PassportNumber, row.PassportEmpowered, row.SupplierName, row.AttractionOwnerName,
+                                            row.TechnicalCheckupDate, row.TechnicalEndCheckupDate, row.TechnicalCheckupIssueOrganization, row.TechnicalCheckupSerieNumber });
+            }
+        }
+
+        [Fact]
+        public void RegisterSupervisionAndDeregistrationsTakeTheEndDayAndTheCheckupCoupon()
+        {
+            var data = new DaoTestData();
+            var day = new DateTime(2024, 5, 1);
+            var registration = data.Register(day.AddHours(14));
+            var checkup = data.Add(new CheckupRegisteredAttractionOperation { AttractionOperation_Id = registration.Id, OperationDate = day.AddHours(15) });
+            data.Add(new SpecialDocument { Number = 42, Operation_Id = checkup.Id, SpecialDocumentBlock = data.Block("ТО", 3) });
+            var removed = data.Add(new AttractionDeregistrationOperation { Attraction_Id = data.Register(day).Attraction_Id, OperationDate = day.AddHours(16), OperationType_Id = 3 });
+            using (var unitOfWork = new UnitOfWork(false))
+            {
+                var dao = new AttractionViewDAO(unitOfWork);
+                Assert.Equal("ТО 000042", dao.GetAttractionSearch(day, day, data.Inspectorate.Id, 1, day, day).Single(x => x.Id == registration.Id).CheckupSerieNumber);
+                Assert.Equal("ТО 000042", dao.ReportSupervisionAttraction(day, day).Single(x => x.Id == registration.Id).CheckupSerieNumber);
+                Assert.Contains(removed.Id, new AttractionDeregistrationOperationViewDAO(unitOfWork).Get(null, day, day).Select(x => x.Id));
             }
         }
 

@@ -5,6 +5,7 @@ using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Attraction;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.Platform.BLL;
+using IS.DaldeNia.Platform.Common;
 using IS.DaldeNia.Platform.DAL.Common;
 
 namespace IS.DaldeNia.BLL.Attraction
@@ -27,6 +28,7 @@ namespace IS.DaldeNia.BLL.Attraction
         /// </summary>
         public List<AttractionCheckupOperationView> GetAllSpecialDocumentByPersonNumber(long personNumber, DateTime? dateFrom, DateTime? dateTo)
         {
+            dateTo = dateTo.EndOfDay();
             return new AttractionCheckupOperationViewDAO(_unitOfWork).GetByPersonNumber(personNumber)
                 .Where(x => dateFrom == null || x.CheckupDate >= dateFrom)
                 .Where(x => dateTo == null || x.CheckupDate <= dateTo)

@@ -4,6 +4,7 @@ using System.Linq;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Attraction;
 using IS.DaldeNia.Platform.BLL;
+using IS.DaldeNia.Platform.Common;
 using IS.DaldeNia.Platform.DAL.Common;
 
 namespace IS.DaldeNia.BLL.Attraction
@@ -24,6 +25,7 @@ namespace IS.DaldeNia.BLL.Attraction
         public List<AttractionView> GetRegistredAndDeregistAttrByPerson(long personNumber, DateTime? dateTo)
         {
             var dao = new AttractionViewDAO(_unitOfWork);
+            dateTo = dateTo.EndOfDay();
             return dao.Get(personNumber, false).Concat(dao.Get(personNumber, true))
                       .Where(x => dateTo == null || x.RegistrationDate <= dateTo)
                       .OrderBy(x => x.RegistrationDate)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Platform.Common;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
 
@@ -33,6 +34,7 @@ namespace IS.DaldeNia.DAL.Attraction
         public List<AttractionDeregistrationOperationView> Get(Inspectorate inspectorate, DateTime? startDate, DateTime? endDate)
         {
             var inspectorateId = inspectorate?.Id;
+            endDate = endDate.EndOfDay();
             return Project(_unitOfWork.DbSet<AttractionDeregistrationOperation>()
                 .Where(x => inspectorateId == null || x.Inspector.Inspectorate_Id == inspectorateId)
                 .Where(x => startDate == null || x.OperationDate >= startDate)
