@@ -576,10 +576,10 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 				
 				if(CheckupRegisteredAttractionOperationDataModel != null)
 				{
-					CheckupRegisteredAttractionOperationDataModel.AttractionView = SelectedItem;
-					// CurrentPerson must be set before the checkup model refreshes with a non-null
+					// CurrentPerson is set before the checkup model refreshes with a non-null
 					// attraction, because its query reads CurrentPerson.Number.Value.
 					CheckupRegisteredAttractionOperationDataModel.CurrentPerson = _currentPerson;
+					CheckupRegisteredAttractionOperationDataModel.AttractionView = SelectedItem;
 				}
 
 				if(AttractionConstraintDataModel != null)
