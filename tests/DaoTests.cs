@@ -246,6 +246,26 @@ namespace Attraction.Tests
         }
 
         [Fact]
+        public void ChangeTakesTheExamsOfTheReplacedOperation()
+        {
+            var data = new DaoTestData();
+            var registration = data.Register(new DateTime(2024, 1, 10));
+            var examination = data.Add(new Examination { AttractionOperation_Id = registration.Id, ExaminationDate = new DateTime(2024, 2, 1) });
+            var change = new AttractionOperation { OperationDate = new DateTime(2024, 5, 1), OperationType_Id = 2, Person_Id = data.Person.Id };
+            using (var unitOfWork = new UnitOfWork())
+            {
+                // As the edit form does: the change starts from a copy of the active operation.
+                var dao = new AttractionOperationDAO(unitOfWork);
+                change.Parent = dao.GetActiveOperation(unitOfWork.DbSet<IS.DaldeNia.Core.Data.Attraction>().Single(x => x.Id == registration.Attraction_Id));
+                change.Parent.CopyTo(change);
+                var message = "";
+                dao.SaveAttractionRegistrationOperation(change, 1, data.Inspectorate.Id, "wp", false, ref message, data.Person.Number.Value, null, null, null);
+            }
+            using (var unitOfWork = new UnitOfWork())
+                Assert.Equal(examination.Id, new ExaminationDAO(unitOfWork).GetExaminationsByAttractionOperationID(change.Id).Single().Id);
+        }
+
+        [Fact]
         public void DeletedRegistrationLeavesNothingBehind()
         {
             var data = new DaoTestData();

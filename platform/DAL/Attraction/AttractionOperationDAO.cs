@@ -105,7 +105,8 @@ namespace IS.DaldeNia.DAL.Attraction
         /// <summary>
         /// Сохраняет операцию регистрации: новая получает инспектора и инспекцию, новый аттракцион —
         /// инспекцию; выданные на бланках свидетельство и знак записываются в операцию; возобновление
-        /// снимает приостановление, к которому оно привязано; услуги
+        /// снимает приостановление, к которому оно привязано; экспертизы заменённой операции переходят к
+        /// новой; услуги
         /// привязываются к платёжному документу и начислению. В message — замечание для пользователя.
         /// </summary>
         public void SaveAttractionRegistrationOperation(AttractionOperation operation, long inspectorId, long inspectorateId, string workplaceCode,
@@ -127,6 +128,13 @@ namespace IS.DaldeNia.DAL.Attraction
                     suspension.AttractionRenewalOperation_Id = null;
                     suspension.AttractionRenewalOperation = operation;
                 }
+            }
+            // The exams of the replaced operation go to the new one, as its deletion hands them back.
+            var parentId = operation.Parent?.Id ?? operation.Parent_Id;
+            if (operation.Id == 0 && parentId.HasValue)
+            {
+                foreach (var examination in _unitOfWork.DbSet<Examination>().AsTracking().Where(x => x.AttractionOperation_Id == parentId).ToList())
+                    examination.AttractionOperation = operation;
             }
             // The certificate and the plate issued on blanks are kept on the operation as text.
             foreach (var document in _unitOfWork.ChangeTracker.Entries<SpecialDocument>().Select(x => x.Entity).Where(x => x.Operation == operation))
