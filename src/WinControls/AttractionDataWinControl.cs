@@ -44,6 +44,14 @@ namespace IS.DaldeNia.UI.Attraction.WinControls
             colExpiryDate.Visible = _viewModel.ShowExpiryDate;
             colCheckupDate.Visible = colNextCheckupDate.Visible = _viewModel.ShowCheckUp;
 
+            // Операции различаются видом и инспектором, экспертизы — видом и заключением.
+            operationList.AddColumn("Дата", nameof(Operation.OperationDate));
+            operationList.AddColumn("Вид операции", "OperationType.Name");
+            operationList.AddColumn("Инспектор", "Inspector.InitialsName");
+            examinationList.AddColumn("Дата", nameof(Examination.ExaminationDate));
+            examinationList.AddColumn("Вид экспертизы", "ExaminationType.Name");
+            examinationList.AddColumn("Заключение", "ExaminationOpinion.Name");
+
             ShowList(checkupList, _viewModel.CheckupRegisteredAttractionOperationDataModel, typeof(AttractionCheckupOperationView));
             ShowList(constraintList, _viewModel.AttractionConstraintDataModel, typeof(AttractionConstraint));
             ShowList(personalList, _viewModel.AttractionPersonalDataViewModel, typeof(AttractionPersonal));
