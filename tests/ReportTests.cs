@@ -236,5 +236,34 @@ namespace Attraction.Tests
             Assert.Contains("1\tРегистрация\t" + Registered + "\tСВР: АА 000042 ГРЗ 1234 АВ 77", text);
             Assert.Contains("2\tСнятие с учета\t" + Checked + "\tСВР: ББ 1 ГРЗ ", text);
         }
+
+        [Fact]
+        public void CertificateOfActionsIsWrittenFromTheAttractionsOperationsByDate()
+        {
+            MakeRide();
+            var changed = Registered.AddDays(10);
+            var registered = Checked.AddDays(10);
+            long attractionId;
+            using (var unitOfWork = new UnitOfWork())
+            {
+                var registration = unitOfWork.DbSet<AttractionOperation>().Single();
+                attractionId = registration.Attraction_Id.Value;
+                unitOfWork.Add(new AttractionDeregistrationOperation { Attraction_Id = attractionId, OperationDate = Checked, OperationType_Id = 3, Person_Id = registration.Person_Id });
+                unitOfWork.Add(new AttractionOperation { Attraction_Id = attractionId, Parent_Id = registration.Id, OperationDate = changed, OperationType_Id = 2,
+                                                         Person_Id = registration.Person_Id, AttractionSvr = "АА 000043", AttractionGrz = "1234 АВ 77" });
+                // Registered again after the deregistration.
+                unitOfWork.Add(new AttractionOperation { Attraction_Id = attractionId, OperationDate = registered, OperationType_Id = 1, Person_Id = registration.Person_Id, AttractionSvr = "АА 000044" });
+                unitOfWork.SaveChanges();
+            }
+            var operations = new AttractionOperationDAO(new UnitOfWork()).GetAttractionOperationsIssueCertificate(attractionId);
+            Assert.Equal(new long?[] { 1, 2, 3, 1 }, operations.Select(x => x.OperationType_Id));
+            string text = RunWord(() => AttractionBlankWordManager.PrintCertificateOfActionsAttraction(operations, "Инспекция", "Иванов И. И.", "Инспектор",
+                                                                                                       new AttractionIssueReferenceOperation { AttractionInformation = "Колесо-50" }, "1"));
+            Assert.Contains("Эксплуатант: ООО Карусель", text);
+            Assert.Contains("1\tРегистрация аттракциона\t" + Registered + "\tСВР: АА 000042 ГРЗ 1234 АВ 77", text);
+            Assert.Contains("2\tИзменение регистрационных данных аттракциона\t" + changed + "\tСВР: АА 000043 ГРЗ 1234 АВ 77", text);
+            Assert.Contains("3\tСнятие аттракциона с учёта\t" + Checked + "\tСВР:  ГРЗ ", text);
+            Assert.Contains("4\tРегистрация аттракциона\t" + registered + "\tСВР: АА 000044 ГРЗ ", text);
+        }
     }
 }

@@ -242,6 +242,29 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 			}
 		}
 		
+		private MyParentCommand _printCertificateOfActionsCommand;
+		
+		private MyParentCommand PrintCertificateOfActionsCommand
+		{
+			get
+			{
+				return _printCertificateOfActionsCommand ?? 
+					(_printCertificateOfActionsCommand = new MyParentCommand(MyParentCommandType.Command, PrintCertificateOfActions)
+					                                     	{
+					                                     		Caption = "Справка о регистрационных действиях"
+					                                     	});
+			}
+		}
+		
+		private void PrintCertificateOfActions()
+		{
+			if (SelectedItem == null)
+				return;
+			var operations = GetDAO<AttractionOperationDAO>().GetAttractionOperationsIssueCertificate(SelectedItem.Attraction_Id.Value);
+			var reference = new AttractionIssueReferenceOperation { AttractionInformation = string.Format("{0}, заводской номер {1}", SelectedItem.AttractionMark, SelectedItem.WorkNumber) };
+			AttractionBlankWordManager.PrintCertificateOfActionsAttraction(operations, Current.Inspectorate.Name, Current.Inspector.FullName, Current.Inspector.Post, reference, ClientOptionManager.TemplatesType);
+		}
+		
 		private void printActRevise()
 		{
 			if (SelectedItem == null)
@@ -853,6 +876,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 			PrintGroupCommand.Commands.Add(PrintActReviseCommand);
 			PrintGroupCommand.Commands.Add(PrintActReviseEmptyCommand);
 			PrintGroupCommand.Commands.Add(PrintCheckupCommand);
+			PrintGroupCommand.Commands.Add(PrintCertificateOfActionsCommand);
 			
 			ChangeToolbarVisibility();
 		}

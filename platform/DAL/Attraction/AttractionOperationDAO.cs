@@ -103,6 +103,29 @@ namespace IS.DaldeNia.DAL.Attraction
         }
 
         /// <summary>
+        /// Регистрационные действия с аттракционом (регистрации и снятия с учёта) для справки о
+        /// них, по дате
+        /// </summary>
+        public List<AttractionOperationViewIssueCertificate> GetAttractionOperationsIssueCertificate(long attractionId)
+        {
+            var registrations = Query.Where(x => x.Attraction_Id == attractionId)
+                .Select(x => new AttractionOperationViewIssueCertificate
+                {
+                    Id = x.Id, OperationDate = x.OperationDate, OperationType_Id = x.OperationType_Id, OperationTypeName = x.OperationType.Name,
+                    PersonName = x.Person.Name, AttractionSvr = x.AttractionSvr, CustomSvrSerieNumber = x.CustomSvrSerieNumber, AttractionGrz = x.AttractionGrz
+                })
+                .ToList();
+            var deregistrations = _unitOfWork.DbSet<AttractionDeregistrationOperation>().Where(x => x.Attraction_Id == attractionId)
+                .Select(x => new AttractionOperationViewIssueCertificate
+                {
+                    Id = x.Id, OperationDate = x.OperationDate, OperationType_Id = x.OperationType_Id, OperationTypeName = x.OperationType.Name,
+                    PersonName = x.Person.Name
+                })
+                .ToList();
+            return registrations.Concat(deregistrations).OrderBy(x => x.OperationDate).ThenBy(x => x.Id).ToList();
+        }
+
+        /// <summary>
         /// Сохраняет операцию регистрации: новая получает инспектора и инспекцию, новый аттракцион —
         /// инспекцию; выданные на бланках свидетельство и знак записываются в операцию; возобновление
         /// снимает приостановление, к которому оно привязано; экспертизы заменённой операции переходят к
