@@ -57,8 +57,8 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
             this.liSpecialMarks = new DevExpress.XtraLayout.LayoutControlItem();
             this.ceIsCheckupPayment = new DevExpress.XtraEditors.CheckEdit();
             this.liIsCheckupPayment = new DevExpress.XtraLayout.LayoutControlItem();
-            this.attractionCheckupResultBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.components = new System.ComponentModel.Container();
+            this.attractionCheckupResultBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.editFormButtonsControl1 = new Common.WinControls.EditFormButtonsControl();
             this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
             this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
