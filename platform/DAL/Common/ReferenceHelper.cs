@@ -12,12 +12,13 @@ namespace IS.DaldeNia.DAL.Common
     /// <summary>
     /// Works on the rows that refer to some rows of a table, whatever tables hold those references
     /// (found from the model's foreign keys): moves the references to another row, or deletes the
-    /// referring rows together with the rows they refer to.
+    /// referring rows together with the rows they refer to (an issued blank is freed instead).
     /// </summary>
     public static class ReferenceHelper
     {
         private static readonly MethodInfo RepointMethod = typeof(ReferenceHelper).GetMethod(nameof(RepointDependents), BindingFlags.NonPublic | BindingFlags.Static);
         private static readonly MethodInfo DependentIdsMethod = typeof(ReferenceHelper).GetMethod(nameof(DependentIds), BindingFlags.NonPublic | BindingFlags.Static);
+        private static readonly MethodInfo FreeMethod = typeof(ReferenceHelper).GetMethod(nameof(FreeDependents), BindingFlags.NonPublic | BindingFlags.Static);
         private static readonly MethodInfo RemoveMethod = typeof(ReferenceHelper).GetMethod(nameof(RemoveRows), BindingFlags.NonPublic | BindingFlags.Static);
 
         /// <summary>
@@ -50,7 +51,8 @@ namespace IS.DaldeNia.DAL.Common
 
         /// <summary>
         /// Stores the pending changes, then deletes the rows ids of T and, first, every row that refers
-        /// to them, down to the last referring row. The deletion is saved with the unit of work.
+        /// to them, down to the last referring row. A blank (SpecialDocument) issued by a deleted row
+        /// is not deleted but becomes free again. The deletion is saved with the unit of work.
         /// </summary>
         public static void DeleteWithDependents<T>(UnitOfWork unitOfWork, ICollection<long> ids) where T : DomainObject
         {
@@ -68,6 +70,11 @@ namespace IS.DaldeNia.DAL.Common
             {
                 var dependent = foreignKey.DeclaringEntityType.ClrType;
                 var property = foreignKey.Properties[0];
+                if (dependent == typeof(SpecialDocument))
+                {
+                    FreeMethod.MakeGenericMethod(dependent, property.ClrType).Invoke(null, new object[] { unitOfWork, property.Name, ids });
+                    continue;
+                }
                 var dependentIds = (List<long>)DependentIdsMethod.MakeGenericMethod(dependent, property.ClrType)
                     .Invoke(null, new object[] { unitOfWork, property.Name, ids });
                 // A row referring to itself (a parent link) is not followed back to itself.
@@ -88,6 +95,14 @@ namespace IS.DaldeNia.DAL.Common
             var rows = unitOfWork.DbSet<TDependent>().AsTracking().Where(x => keys.Contains(EF.Property<TKey>(x, foreignKey))).ToList();
             foreach (var row in rows)
                 unitOfWork.Entry(row).Property(foreignKey).CurrentValue = (TKey)(object)toId;
+        }
+
+        private static void FreeDependents<TDependent, TKey>(UnitOfWork unitOfWork, string foreignKey, ICollection<long> ids) where TDependent : class
+        {
+            var keys = Keys<TKey>(ids);
+            var rows = unitOfWork.DbSet<TDependent>().AsTracking().Where(x => keys.Contains(EF.Property<TKey>(x, foreignKey))).ToList();
+            foreach (var row in rows)
+                unitOfWork.Entry(row).Property(foreignKey).CurrentValue = null;
         }
 
         private static List<long> DependentIds<TDependent, TKey>(UnitOfWork unitOfWork, string foreignKey, ICollection<long> ids) where TDependent : DomainObject
