@@ -26,6 +26,14 @@ namespace IS.DaldeNia.DAL.Registration
         }
 
         /// <summary>
+        /// Ограничение с его видом
+        /// </summary>
+        public override AttractionConstraint GetById(long id)
+        {
+            return Query.Include(x => x.CarConstraintType).FirstOrDefault(x => x.Id == id);
+        }
+
+        /// <summary>
         /// Ограничения аттракциона с их снятиями, последние первыми
         /// </summary>
         public List<AttractionConstraint> Get(long attractionId)
