@@ -404,7 +404,7 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
 			// 
 			// attractionTypeControl
 			// 
-			attractionTypeControl.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", viewModelBindingSource, "AttractionMarkGroup", true));
+			attractionTypeControl.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", viewModelBindingSource, "AttractionMarkGroup.Name", true));
 			attractionTypeControl.Enabled = false;
 			attractionTypeControl.Location = new System.Drawing.Point(430, 12);
 			attractionTypeControl.Name = "attractionTypeControl";
