@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.Windows;
 using System.Windows.Input;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.Platform.DAL.Common;
@@ -193,6 +195,21 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             if (Save(false))
             {
                 AllowPrint = true;
+            }
+        }
+
+        /// <summary>
+        /// Записывает операцию, как всякую операцию: новая получает инспектора, платные действия —
+        /// выбранные платёжный документ и начисление; замечание о неоплаченных услугах показывается
+        /// </summary>
+        protected override void SaveChanges()
+        {
+            var message = OperationSaver.Prepare(_context, Model, Current.Inspector_Id, ExecuteType == ExecuteType.Edit,
+                _paymentDocument_Id, charge_Id, oldCharge_Id);
+            base.SaveChanges();
+            if (!string.IsNullOrEmpty(message))
+            {
+                _view.ShowMessage(message, MessageBoxButton.OK, MessageBoxImage.Information);
             }
         }
     }
