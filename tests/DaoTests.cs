@@ -273,15 +273,17 @@ namespace Attraction.Tests
         }
 
         [Fact]
-        public void DeletedCheckupTakesItsFeesAlong()
+        public void DeletedCheckupTakesItsFeesAlongAndFreesItsCoupon()
         {
             var data = new DaoTestData();
             var registration = data.Register(new DateTime(2024, 1, 10));
             var checkup = data.Add(new CheckupRegisteredAttractionOperation { AttractionOperation_Id = registration.Id, PaidAction = { new PaidAction() } });
+            var coupon = data.Add(new SpecialDocument { Number = 7, Operation_Id = checkup.Id, SpecialDocumentBlock = data.Block("ТО", 3) });
             using (var unitOfWork = new UnitOfWork())
                 new CheckupRegisteredAttractionOperationDAO(unitOfWork).DeleteAndCommit(checkup.Id);
             Assert.Equal(0, DaoTestData.Count<CheckupRegisteredAttractionOperation>(x => x.Id == checkup.Id));
             Assert.Equal(0, DaoTestData.Count<PaidAction>(x => x.Id == checkup.PaidAction[0].Id));
+            Assert.Equal(1, DaoTestData.Count<SpecialDocument>(x => x.Id == coupon.Id && x.Operation_Id == null));
         }
 
         [Fact]
@@ -293,6 +295,15 @@ namespace Attraction.Tests
             using (var unitOfWork = new UnitOfWork())
                 new AttractionConstraintDAO(unitOfWork).DeleteAndCommit(constraint.Id);
             Assert.Equal(0, DaoTestData.Count<AttractionConstraintRemoval>(x => x.Id == constraint.AttractionConstraintRemoval[0].Id));
+        }
+
+        [Fact]
+        public void ConstraintToRemoveIsLoadedWithItsType()
+        {
+            var data = new DaoTestData();
+            var constraint = data.Add(new AttractionConstraint { CarConstraintType = new CarConstraintType { Name = "Арест" } });
+            using (var unitOfWork = new UnitOfWork())
+                Assert.Equal("Арест", new AttractionConstraintDAO(unitOfWork).GetById(constraint.Id).CarConstraintType.Name);
         }
 
         [Fact]
