@@ -67,7 +67,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                 _view.EditForm.Execute(Platform.Core.Data.Enum.ExecuteType.Add, null, item =>
                 {
                     // The edit form's result is passed on so the list can update that item.
-                    RefreshCollection(item); //Добавлено обновление
+                    RefreshCollectionById(item); //Добавлено обновление
                 },CurrentFactory );
                
             }
@@ -80,7 +80,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
         {
             _view.EditForm.Execute(Platform.Core.Data.Enum.ExecuteType.Edit, SelectedItem, item =>
             {
-                RefreshCollection(item);//Добавлено обновление
+                RefreshCollectionById(item);//Добавлено обновление
             },CurrentFactory);
           
         }

@@ -37,15 +37,31 @@ namespace IS.DaldeNia.Platform.DAL.Common
         {
         }
 
+        /// <summary>
+        /// The callers pass false for a context they mostly read through, yet some of them change
+        /// rows in it too; so every context tracks what it reads, and SaveChanges stores what the
+        /// code changed.
+        /// </summary>
         public UnitOfWork(bool tracking)
         {
-            ChangeTracker.QueryTrackingBehavior = tracking ? QueryTrackingBehavior.TrackAll : QueryTrackingBehavior.NoTracking;
             EnsureDatabase();
         }
 
         public DbSet<T> DbSet<T>() where T : class
         {
             return Set<T>();
+        }
+
+        /// <summary>
+        /// Forgets every row read so far, so that the next queries give the rows as stored, with
+        /// what other units of work saved since. Changes not yet saved are dropped with them.
+        /// </summary>
+        public void ClearTracking()
+        {
+            foreach (var entry in ChangeTracker.Entries().ToList())
+            {
+                entry.State = EntityState.Detached;
+            }
         }
 
         public string GetTableName<T>() where T : class

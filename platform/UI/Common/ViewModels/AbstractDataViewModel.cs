@@ -297,10 +297,13 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         }
 
         /// <summary>
-        /// Перезагружает список, оставляя текущей прежнюю строку
+        /// Перезагружает список, оставляя текущей прежнюю строку. Единица работы списка забывает
+        /// прочитанные записи, и список показывает их такими, как они сохранены (в том числе
+        /// другими единицами работы, например формой редактирования).
         /// </summary>
         public void RefreshCollection()
         {
+            _context.ClearTracking();
             RefreshCollection(null);
         }
 
@@ -314,11 +317,12 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         }
 
         /// <summary>
-        /// Перезагружает список после формы редактирования; текущей становится строка с Id
-        /// сохранённой записи
+        /// Перезагружает список после формы редактирования, с сохранёнными ею значениями; текущей
+        /// становится строка с Id сохранённой записи
         /// </summary>
         protected virtual void RefreshCollectionById(DomainObject item)
         {
+            _context.ClearTracking();
             RefreshCollection(item as TItem);
             if (item != null && !(item is TItem))
             {
@@ -335,21 +339,23 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         #region Действия
 
         /// <summary>
-        /// Открывает форму создания записи
+        /// Открывает форму создания записи; после неё перезагружаются список и, как после
+        /// удаления, список-владелец (его строка показывает изменённое вкладкой)
         /// </summary>
         protected virtual void Add()
         {
-            EditForm.Execute(ExecuteType.Add, null, RefreshCollectionById, EditFormProperties);
+            EditForm.Execute(ExecuteType.Add, null, item => { RefreshCollectionById(item); OnRefreshParent(); }, EditFormProperties);
         }
 
         /// <summary>
-        /// Открывает текущую запись для изменения
+        /// Открывает текущую запись для изменения; после неё перезагружаются список и, как после
+        /// удаления, список-владелец
         /// </summary>
         protected virtual void Edit()
         {
             if (SelectedItem != null)
             {
-                EditForm.Execute(ExecuteType.Edit, GetEditItem(), RefreshCollectionById, EditFormProperties);
+                EditForm.Execute(ExecuteType.Edit, GetEditItem(), item => { RefreshCollectionById(item); OnRefreshParent(); }, EditFormProperties);
             }
         }
 
