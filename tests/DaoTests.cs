@@ -130,6 +130,19 @@ namespace Attraction.Tests
         }
 
         [Fact]
+        public void EducationIsReloadedWithItsInstitutionAndQualification()
+        {
+            var data = new DaoTestData();
+            var education = data.Add(new AttractionEducation { Institution = new Institution { Name = "Колледж" }, Qualification = new Qualification { Name = "Механик" } });
+            using (var unitOfWork = new UnitOfWork())
+            {
+                var reloaded = new AttractionEducationDAO(unitOfWork).GetById(education.Id);
+                Assert.Equal("Колледж", reloaded.Institution.Name);
+                Assert.Equal("Механик", reloaded.Qualification.Name);
+            }
+        }
+
+        [Fact]
         public void ConcatMarksMovesAttractionsAndMergesFactories()
         {
             var data = new DaoTestData();
@@ -293,6 +306,26 @@ namespace Attraction.Tests
             using (var unitOfWork = new UnitOfWork())
                 new AttractionConstraintDAO(unitOfWork).DeleteAndCommit(constraint.Id);
             Assert.Equal(0, DaoTestData.Count<AttractionConstraintRemoval>(x => x.Id == constraint.AttractionConstraintRemoval[0].Id));
+        }
+
+        [Fact]
+        public void ListReloadShowsARemovalCancelledThroughAnotherUnitOfWork()
+        {
+            var data = new DaoTestData();
+            var attractionId = data.Register(new DateTime(2024, 1, 10)).Attraction_Id.Value;
+            var constraint = data.Add(new AttractionConstraint { Attraction_Id = attractionId, AttractionConstraintRemoval = { new AttractionConstraintRemoval() } });
+            using (var list = new UnitOfWork())
+            {
+                var dao = new AttractionConstraintDAO(list);
+                Assert.NotNull(AttractionConstraintDAO.GetCurrentRemoval(dao.Get(attractionId).Single()));
+                using (var unitOfWork = new UnitOfWork())
+                {
+                    var removals = new AttractionConstraintRemovalDAO(unitOfWork);
+                    removals.DeleteAndCommit(removals.GetById(constraint.AttractionConstraintRemoval[0].Id));
+                }
+                list.ClearTracking();
+                Assert.Null(AttractionConstraintDAO.GetCurrentRemoval(dao.Get(attractionId).Single()));
+            }
         }
 
         [Fact]

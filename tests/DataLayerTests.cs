@@ -55,6 +55,21 @@ namespace Attraction.Tests
         }
 
         [Fact]
+        public void ContextOpenedWithFalseSavesWhatTheCodeChanges()
+        {
+            var id = AddTenant();
+            using (var unitOfWork = new UnitOfWork(false))
+            {
+                unitOfWork.DbSet<Tenant>().First(x => x.Id == id).Name = "Новый";
+                unitOfWork.SaveChanges();
+            }
+            using (var unitOfWork = new UnitOfWork())
+            {
+                Assert.Equal("Новый", new TenantDAO(unitOfWork).GetById(id).Name);
+            }
+        }
+
+        [Fact]
         public void DeletedRowIsGone()
         {
             var id = AddTenant();

@@ -1,7 +1,9 @@
 using System.Collections.Generic;
+using System.Linq;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.Platform.DAL.Common;
+using Microsoft.EntityFrameworkCore;
 
 namespace IS.DaldeNia.DAL.Attraction
 {
@@ -12,6 +14,14 @@ namespace IS.DaldeNia.DAL.Attraction
     {
         public AttractionDeregistrationOperationDAO(UnitOfWork unitOfWork) : base(unitOfWork)
         {
+        }
+
+        /// <summary>
+        /// Снятие с учёта с его платными услугами, которые показывает и оплачивает его форма
+        /// </summary>
+        public override AttractionDeregistrationOperation GetById(long id)
+        {
+            return Query.Include(x => x.PaidAction).FirstOrDefault(x => x.Id == id);
         }
 
         /// <summary>

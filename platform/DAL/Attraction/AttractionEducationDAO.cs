@@ -16,6 +16,14 @@ namespace IS.DaldeNia.DAL.Attraction
         }
 
         /// <summary>
+        /// Образование с учебным заведением и квалификацией, которые показывает его форма
+        /// </summary>
+        public override AttractionEducation GetById(long id)
+        {
+            return Query.Include(x => x.Institution).Include(x => x.Qualification).FirstOrDefault(x => x.Id == id);
+        }
+
+        /// <summary>
         /// Образование работника
         /// </summary>
         public List<AttractionEducation> GetAttractionEducationsByAttractionPersonId(long attractionPersonalId)
