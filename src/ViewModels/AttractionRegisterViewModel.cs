@@ -201,6 +201,8 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
             // constructor.
             if ( _initialized && SuspensionCollection!=null)
             {
+                // The rows are built from the records as stored, with what the suspension form saved.
+                _context.ClearTracking();
                 CollectionHelper.Refresh( SuspensionCollection, Client.GetAttractionToSuspension( InspectorateSuspension?.Id ) );
             }
         }

@@ -540,8 +540,9 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 			
 			
 			// Client.Get is keyed by the person's Number, so a person without one cannot be listed
-			// here.
+			// here. The rows are built from the records as stored, with what the tabs and forms saved.
 			Trace.Assert(_currentPerson.Number.HasValue);
+			_context.ClearTracking();
 			CollectionHelper.Refresh(DataCollection, Client.Get(_currentPerson.Number.Value, _isArchive), item);
 			
 			DataCollection.CurrentChanged += DataCollection_CurrentChanged;

@@ -125,6 +125,8 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
         // Requires a numbered owner: reading Number.Value on a null number would throw anyway, the
         // assert only makes the failure explicit.
         Trace.Assert(_currentPerson.Number.HasValue);
+        // The rows are built from the records as stored, with what the tabs and forms saved.
+        _context.ClearTracking();
         CollectionHelper.Refresh(DataCollection, Client.GetTempRegistration(_currentPerson.Number.Value, _isArchive), null);
         DataCollection.CurrentChanged += DataCollection_CurrentChanged;
         // Runs the handler even when the reload kept the same current item, so tabs, toolbar and
