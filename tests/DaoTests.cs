@@ -196,6 +196,19 @@ namespace Attraction.Tests
         }
 
         [Fact]
+        public void RegistrationFormQueriesLoadTheAttractionsTechnicalCheckup()
+        {
+            var data = new DaoTestData();
+            var registration = data.Register(new DateTime(2024, 3, 1));
+            data.Add(new AttractionTechnicalCheckup { Attraction_Id = registration.Attraction_Id, SerieNumber = "ТО-1" });
+            // Edit and view load the operation; change and renewal load the attraction.
+            using (var unitOfWork = new UnitOfWork())
+                Assert.Equal("ТО-1", new AttractionOperationDAO(unitOfWork).GetById(registration.Id).Attraction.AttractionTechnicalCheckup.Single().SerieNumber);
+            using (var unitOfWork = new UnitOfWork())
+                Assert.Equal("ТО-1", new AttractionDAO(unitOfWork).GetById(registration.Attraction_Id.Value).AttractionTechnicalCheckup.Single().SerieNumber);
+        }
+
+        [Fact]
         public void RenewalLiftsSuspensionAndItsDeletionRestoresIt()
         {
             var data = new DaoTestData();

@@ -1,5 +1,7 @@
+using System.Linq;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
+using Microsoft.EntityFrameworkCore;
 
 namespace IS.DaldeNia.DAL.Attraction
 {
@@ -10,6 +12,14 @@ namespace IS.DaldeNia.DAL.Attraction
     {
         public AttractionDAO(UnitOfWork unitOfWork) : base(unitOfWork)
         {
+        }
+
+        /// <summary>
+        /// Аттракцион с его техническими освидетельствованиями
+        /// </summary>
+        public override Core.Data.Attraction GetById(long id)
+        {
+            return Query.Include(x => x.AttractionTechnicalCheckup).FirstOrDefault(x => x.Id == id);
         }
     }
 }

@@ -31,6 +31,7 @@ namespace IS.DaldeNia.DAL.Attraction
                 .Include(x => x.Attraction).ThenInclude(x => x.AttractionMarkOriginFactoryCertificate).ThenInclude(x => x.AttractionCertificate).ThenInclude(x => x.AttractionCertificateCenter)
                 .Include(x => x.Attraction).ThenInclude(x => x.DesignatedLifeTimeUnitType)
                 .Include(x => x.Attraction).ThenInclude(x => x.Inspectorate)
+                .Include(x => x.Attraction).ThenInclude(x => x.AttractionTechnicalCheckup)
                 .Include(x => x.OperationType)
                 .Include(x => x.Person)
                 .Include(x => x.Inspector)
