@@ -68,16 +68,19 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
             // up by Person_Id, which must then be set.
             PersonNumber = Model.Person != null ? (Model.Person?.Number).Value : GetDAO<PersonDAO>().GetNumber(Model.Person_Id.Value);
 
-            // Runs in every mode, including edit and view, adding one PaidAction per
-            // deregistration fee type at current prices.
-            foreach (var item1 in GetDAO<PaidActionTypeDAO>().Get(PlatformActionTypeConsts.ChangeDratDeregistration))
+            // Only a deregistration being added (by hand or from a portal request) gets its fees,
+            // one PaidAction per deregistration fee type at current prices.
+            if (executeType == ExecuteType.Add || executeType == ExecuteType.ProcessEpgu)
             {
-                AddPaidAction(new PaidAction()
+                foreach (var item1 in GetDAO<PaidActionTypeDAO>().Get(PlatformActionTypeConsts.ChangeDratDeregistration))
                 {
-                    Price = item1.Price,
-                    PaidActionType_Id = item1.Id,
-                    KBK = item1.KBK
-                });
+                    AddPaidAction(new PaidAction()
+                    {
+                        Price = item1.Price,
+                        PaidActionType_Id = item1.Id,
+                        KBK = item1.KBK
+                    });
+                }
             }
 
             RefreshPaidActionCollection();            
