@@ -511,7 +511,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                         RegistrationDate = Model?.OperationDate,
                         RegistrationOperation_Id = Model.OperationType_Id,
                         DateEndRegistration = Model?.DateEndRegistration,
-                        InspectorName = Model?.Inspector?.InitialsName ?? string.Empty,
+                        InspectorName = GetDAO<InspectorDAO>().GetById(Model.Inspector_Id)?.InitialsName ?? string.Empty,
                         DratSerieNumberBefore = Client.GetPreviousSVR(Model),
                         PlacementMethod = Model?.Attraction?.PlacementMethod,
                         Latitude = Model?.Latitude,

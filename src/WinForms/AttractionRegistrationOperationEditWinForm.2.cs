@@ -90,6 +90,7 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
 #pragma warning restore S109 // Magic numbers should not be used
 
             editFormButtonsControl1.ViewModel = _viewModel;
+            paymentControl.Bind(_viewModel.AddPaymentDocumentCommand, _viewModel.SelectPaymentDocumentCommand, _viewModel.SelectChargeCommand, _viewModel.ShowPaidActionsCommand);
             modelBindingSource.DataSource = _viewModel.Model;
 
             this.attractionBindingSource.DataSource = _viewModel.Model.Attraction;

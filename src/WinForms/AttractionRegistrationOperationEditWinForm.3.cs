@@ -128,8 +128,9 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
         protected override void Dispose(bool disposing)
         {
             // The document list is detached on every call, before the base disposal, whether
-            // disposing is true or false.
-            submittedDocumentItemsControl1.DataContext = null;
+            // disposing is true or false; a form whose designer code failed has no list.
+            if (submittedDocumentItemsControl1 != null)
+                submittedDocumentItemsControl1.DataContext = null;
             if (disposing && (components != null))
             {
                 components.Dispose();

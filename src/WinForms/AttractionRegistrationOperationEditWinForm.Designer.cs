@@ -17,6 +17,7 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.viewModelBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.modelBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
@@ -773,7 +774,7 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
             // ceIsNotGosTaxSvr
             // 
             ceIsNotGosTaxSvr.AutoSizeInLayoutControl = true;
-            ceIsNotGosTaxSvr.DataBindings.Add(new System.Windows.Forms.Binding("Checked", viewModelBindingSource, "IsCustomSvrActive", true));
+            ceIsNotGosTaxSvr.DataBindings.Add(new System.Windows.Forms.Binding("Checked", viewModelBindingSource, "IsNotGetPaidDuplicateSvr", true));
             ceIsNotGosTaxSvr.Location = new System.Drawing.Point(8, 721);
             ceIsNotGosTaxSvr.Margin = new System.Windows.Forms.Padding(5, 3, 3, 3);
             ceIsNotGosTaxSvr.Name = "ceIsNotGosTaxSvr";

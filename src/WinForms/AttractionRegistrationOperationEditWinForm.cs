@@ -26,6 +26,7 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
         /// </summary>
         private bool sizeChanged;
         private AttractionRegistrationOperationEditViewModel _viewModel;
+        private readonly OperationPaymentControl paymentControl = new OperationPaymentControl();
         private BindingSource viewModelBindingSource;
         private BindingSource modelBindingSource;
         private LayoutControl layoutControl1;
@@ -230,6 +231,11 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
             // The owner item's visibility goes through the shared converter rather than the
             // fee-specific handler, so the one-time collapse logic does not apply to it.
             ownerLayoutControlItem.DataBindings["Visibility"].Format += Converters.ConvertVisiblity;
+            // The mark group is shown by its name.
+            textEdit2.DataBindings["EditValue"].Format += (sender, e) => e.Value = (e.Value as Core.Data.AttractionMarkGroup)?.Name;
+            Controls.Add(paymentControl);
+            Controls.SetChildIndex(paymentControl, 1);
+            Height += paymentControl.Height;
         }
 
         /// <summary>
