@@ -5,16 +5,17 @@ using System.Windows.Forms;
 namespace IS.DaldeNia.UI.Common.WinControls
 {
     /// <summary>
-    /// Выданный спецдокумент операции: подпись, серия и номер документа модели представления
-    /// спецдокумента (её свойство SpecialDocument) и кнопки её команд обновления, печати и удаления.
+    /// Выданный спецдокумент операции: подпись, флажок выдачи (свойство HasSpecialDocument модели
+    /// представления спецдокумента), серия и номер документа (её свойство SpecialDocument) и кнопки
+    /// её команд обновления и удаления.
     /// </summary>
     public class IssuedSpecialDocumentControl : UserControl
     {
         private readonly Label _label = new Label { Dock = DockStyle.Left, Width = 80, TextAlign = System.Drawing.ContentAlignment.MiddleLeft };
         private readonly TextBox _document = new TextBox { Dock = DockStyle.Fill, ReadOnly = true };
         private readonly Button _refresh = new Button { Dock = DockStyle.Right, Width = 80, Text = "Обновить" };
-        private readonly Button _print = new Button { Dock = DockStyle.Right, Width = 80, Text = "Печать" };
         private readonly Button _delete = new Button { Dock = DockStyle.Right, Width = 80, Text = "Удалить" };
+        private readonly CheckBox _issue = new CheckBox { Dock = DockStyle.Left, Width = 60, Text = "Выдать" };
         private object _viewModel;
         private bool _hideSerieAndNumber;
 
@@ -24,10 +25,10 @@ namespace IS.DaldeNia.UI.Common.WinControls
         public IssuedSpecialDocumentControl()
         {
             Height = 24;
-            Controls.AddRange(new Control[] { _document, _refresh, _print, _delete, _label });
+            Controls.AddRange(new Control[] { _document, _refresh, _delete, _issue, _label });
             _refresh.Click += (sender, e) => Run("RefreshCommand");
-            _print.Click += (sender, e) => Run("PrintCommand");
             _delete.Click += (sender, e) => Run("DeleteCommand");
+            _issue.Click += (sender, e) => ViewModelProperties.SetValue(_viewModel, "HasSpecialDocument", _issue.Checked);
         }
 
         /// <summary>
@@ -79,13 +80,9 @@ namespace IS.DaldeNia.UI.Common.WinControls
         }
 
         /// <summary>
-        /// Скрыть кнопку печати.
+        /// Скрыть кнопку печати (настройка хранится: печати у спецдокумента нет, кнопка не показывается).
         /// </summary>
-        public bool HidePrintButton
-        {
-            get { return !_print.Visible; }
-            set { _print.Visible = !value; }
-        }
+        public bool HidePrintButton { get; set; }
 
         /// <summary>
         /// Скрыть кнопку обновления.
@@ -124,13 +121,9 @@ namespace IS.DaldeNia.UI.Common.WinControls
         }
 
         /// <summary>
-        /// Кнопка печати узкая (одна буква).
+        /// Кнопка печати узкая (настройка хранится: кнопка печати не показывается).
         /// </summary>
-        public bool ShowSmallPrintButton
-        {
-            get { return _print.Width < 80; }
-            set { SetSmall(_print, value, "Печать"); }
-        }
+        public bool ShowSmallPrintButton { get; set; }
 
         private static void SetSmall(Button button, bool small, string caption)
         {
@@ -149,13 +142,15 @@ namespace IS.DaldeNia.UI.Common.WinControls
         }
 
         /// <summary>
-        /// Показывает документ модели; поле и кнопки доступны, пока модель это разрешает (IsEnabled).
+        /// Показывает документ модели и его выдачу; флажок и кнопки доступны, пока модель это
+        /// разрешает (IsEnabled).
         /// </summary>
         private void ShowDocument()
         {
             _document.Text = _hideSerieAndNumber ? string.Empty : Convert.ToString(GetValue("SpecialDocument"));
+            _issue.Checked = GetValue("HasSpecialDocument") is bool hasSpecialDocument && hasSpecialDocument;
             var enabled = _viewModel != null && !(GetValue("IsEnabled") is bool isEnabled && !isEnabled);
-            _refresh.Enabled = _print.Enabled = _delete.Enabled = enabled;
+            _refresh.Enabled = _delete.Enabled = _issue.Enabled = enabled;
         }
 
         private void Run(string commandName)

@@ -36,6 +36,15 @@ namespace IS.DaldeNia.UI.Common.WinControls
         }
 
         /// <summary>
+        /// Записывает value в свойство name модели, если модель и свойство есть.
+        /// </summary>
+        public static void SetValue(object viewModel, string name, object value)
+        {
+            var property = viewModel == null ? null : TypeDescriptor.GetProperties(viewModel)[name];
+            property?.SetValue(viewModel, value);
+        }
+
+        /// <summary>
         /// Выполняет команду commandName модели, если она есть и её можно выполнить.
         /// </summary>
         public static void Execute(object viewModel, string commandName)
