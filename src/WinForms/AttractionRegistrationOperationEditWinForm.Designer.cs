@@ -2286,9 +2286,10 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
             this.simpleButton1.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.viewModelBindingSource, "HasEPGUStatement", true));
             this.simpleButton1.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton1.Image")));
             this.simpleButton1.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-            this.simpleButton1.Location = new System.Drawing.Point(514, 754);
+            this.simpleButton1.Location = new System.Drawing.Point(447, 754);
             this.simpleButton1.Name = "simpleButton1";
-            this.simpleButton1.Size = new System.Drawing.Size(23, 23);
+            this.simpleButton1.Size = new System.Drawing.Size(90, 23);
+            this.simpleButton1.Text = "Заявление";
             this.simpleButton1.TabIndex = 42;
             this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
             // 
