@@ -126,6 +126,14 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                     if (Model.OperationType_Id == PlatformOperationTypeConsts.AttractionChangeOperation)
                     {
                         GrzSpecialDocument.HasSpecialDocument = true;
+                        // A change issues a duplicate certificate: its fees are charged unless
+                        // «Не взимать оплату за выдачу дубликата СВР» is ticked.
+                        foreach (PaidActionType x in GetDAO<PaidActionTypeDAO>().Get(actionType_Id))
+                        {
+                            PaidAction pa = new PaidAction() { Price = x.Price, PaidActionType_Id = x.Id, KBK = x.KBK };
+                            GetDAO<PaidActionDAO>().Add(pa);
+                            AddPaidAction(Model, pa);
+                        }
                     }
                     else
                     {
