@@ -1032,15 +1032,17 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 			#endregion
 
 			#region Commands
+			private MyCommand _attractionConstraintRemovalCommand;
+			
 			private MyCommand AttractionConstraintRemovalCommand
 			{
 				get
 				{
-					return new MyCommand(AttractionConstraintRemoval, UserHasRights("DL"))
+					return _attractionConstraintRemovalCommand ?? (_attractionConstraintRemovalCommand = new MyCommand(AttractionConstraintRemoval, UserHasRights("DL"))
 					{
 						LargeGlyph = BarIconHelper.GetGlyph("/Images/Icons32/document_error_32.png"),
 						SmallGlyph = BarIconHelper.GetGlyph("/Images/Icons16/document_error_16.png")
-					};
+					});
 				}
 			}
 			#endregion

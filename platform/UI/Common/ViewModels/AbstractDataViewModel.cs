@@ -109,15 +109,22 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         }
 
         /// <summary>
-        /// Записи списка можно добавлять, менять и удалять; при смене меняется видимость кнопок
+        /// Записи списка можно добавлять, менять и удалять; при смене уже построенная панель
+        /// строится заново (кнопки изменения ставятся на неё только в режиме изменения) и меняется
+        /// видимость кнопок
         /// </summary>
         public virtual bool IsEditing
         {
             get { return _isEditing; }
             set
             {
+                var changed = _isEditing != value;
                 _isEditing = value;
                 OnPropertyChanged(() => IsEditing);
+                if (changed && _bars != null)
+                {
+                    CreateToolBar();
+                }
                 ChangeToolbarVisibility();
             }
         }
