@@ -437,6 +437,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 			// The personal list is loaded once here and is not reloaded by RefreshCollection.
 			AttractionPersonalCollection = GetDAO<AttractionPersonalDAO>().GetAttractionPersonalByPersonId(currentPerson.Id);
 			_currentPerson = currentPerson;
+			Current.SelectedPersonInPersonDataForm = currentPerson;
 			
 			// Проверка версий
 			if (currentPerson.PersonGroup_Id == 2)
