@@ -63,6 +63,8 @@ namespace DevExpress.XtraBars
             set { _enabled = value; Changed?.Invoke(this, EventArgs.Empty); }
         }
 
+        public Image Glyph { get; set; }
+
         public int Id { get; set; }
 
         public string Name { get; set; }
@@ -84,6 +86,7 @@ namespace DevExpress.XtraBars
         {
             ToolStripItem item = menu ? new ToolStripMenuItem(_caption) : (ToolStripItem)new ToolStripButton(_caption);
             item.Enabled = _enabled;
+            item.Image = Glyph;
             item.Click += (sender, e) => PerformClick();
             return item;
         }

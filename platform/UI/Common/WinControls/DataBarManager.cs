@@ -136,12 +136,12 @@ namespace IS.DaldeNia.UI.Common.WinControls
         }
 
         /// <summary>
-        /// Кнопка команды: доступна, пока команду можно выполнить; нажатие выполняет команду, а у
-        /// группы команд — показывает меню её команд.
+        /// Кнопка команды с её подписью и значком: доступна, пока команду можно выполнить; нажатие
+        /// выполняет команду, а у группы команд — показывает меню её команд.
         /// </summary>
         private BarItem CreateItem(MyCommand command)
         {
-            var item = new BarButtonItem(this, command.Caption);
+            var item = new BarButtonItem(this, command.Caption) { Glyph = command.SmallGlyph };
             item.Enabled = command.CanExecute(null);
             EventHandler canExecuteChanged = (sender, e) => item.Enabled = command.CanExecute(null);
             command.CanExecuteChanged += canExecuteChanged;
