@@ -24,7 +24,7 @@ namespace IS.DaldeNia.UI.Common.WinControls
         public event EventHandler SelectedItemChanged;
 
         /// <summary>
-        /// Записи таблицы: показывается исходный список представления, обновляемый вместе с ним.
+        /// Записи таблицы: показываются строки представления в его порядке, обновляемые вместе с ним.
         /// </summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -154,17 +154,22 @@ namespace IS.DaldeNia.UI.Common.WinControls
         }
 
         /// <summary>
-        /// Показывает исходный список DataCollection заново (список без уведомлений об изменениях
-        /// таблица сама не перечитывает) и выбирает текущую запись представления.
+        /// Показывает строки DataCollection заново в порядке и с отбором представления (его
+        /// SortDescriptions) в списке того же типа, что исходный, и выбирает текущую запись
+        /// представления.
         /// </summary>
         private void ShowDataCollection()
         {
-            var source = _dataCollection.SourceCollection;
+            var rows = (IList)Activator.CreateInstance(_dataCollection.SourceCollection.GetType());
+            foreach (var item in _dataCollection)
+            {
+                rows.Add(item);
+            }
             _synchronizing = true;
             try
             {
                 DataSource = null;
-                DataSource = source as IList ?? source.Cast<object>().ToList();
+                DataSource = rows;
             }
             finally
             {

@@ -8,7 +8,7 @@ namespace IS.DaldeNia.UI.Common.WinControls
 {
     /// <summary>
     /// Список записей модели представления: панель инструментов из её Bars и таблица её
-    /// DataCollection с выбранной строкой SelectedItem.
+    /// DataCollection с выбранной строкой SelectedItem; записи меняются только формами редактирования.
     /// </summary>
     public class DataListControl : UserControl
     {
@@ -22,6 +22,7 @@ namespace IS.DaldeNia.UI.Common.WinControls
             var barDock = new StandaloneBarDockControl { Dock = DockStyle.Top, Height = 25 };
             Grid = new DataGridControl { Dock = DockStyle.Fill };
             GridView = new DataGridView();
+            GridView.OptionsBehavior.Editable = false;
             Grid.MainView = GridView;
             Grid.CellDoubleClick += (sender, e) =>
             {
