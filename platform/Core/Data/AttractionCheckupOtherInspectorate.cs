@@ -26,7 +26,13 @@ namespace IS.DaldeNia.Core.Data
 
         public long? AttractionMarkOriginFactoryCertificate_Id { get; set; }
 
-        public AttractionMarkOriginFactoryCertificate AttractionMarkOriginFactoryCertificate { get; set; }
+        private AttractionMarkOriginFactoryCertificate _attractionMarkOriginFactoryCertificate;
+
+        public AttractionMarkOriginFactoryCertificate AttractionMarkOriginFactoryCertificate
+        {
+            get { return _attractionMarkOriginFactoryCertificate; }
+            set { SetProperty(ref _attractionMarkOriginFactoryCertificate, value); }
+        }
 
         public long? AttractionSupplier_Id { get; set; }
 

@@ -76,6 +76,7 @@ namespace DevExpress.XtraEditors
                     TakeInput(ValueAt(Combo.SelectedIndex));
                 }
             };
+            Combo.DropDown += (sender, e) => Show(EditValue);
         }
 
         /// <summary>
@@ -128,8 +129,13 @@ namespace DevExpress.XtraEditors
         {
         }
 
+        /// <summary>
+        /// Shows the value among the rows read again from the list, which its owner may have refilled
+        /// in place without notice (a plain list behind a BindingSource).
+        /// </summary>
         protected override void ShowValue(object value)
         {
+            FillItems();
             var index = -1;
             for (var i = 0; i < Combo.Items.Count; i++)
             {
@@ -171,12 +177,12 @@ namespace DevExpress.XtraEditors
             {
                 _boundList.ListChanged += OnListChanged;
             }
-            FillItems();
+            Show(EditValue);
         }
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {
-            FillItems();
+            Show(EditValue);
         }
 
         private void FillItems()
@@ -191,7 +197,6 @@ namespace DevExpress.XtraEditors
                 Combo.Items.Add(new Row(shown == null ? Properties.NullText : Convert.ToString(shown)));
             }
             Combo.EndUpdate();
-            Show(EditValue);
         }
 
         private object ValueAt(int index)
