@@ -147,14 +147,14 @@ namespace DevExpress.XtraLayout
         }
 
         /// <summary>
-        /// Shown unless this item or a group around it is hidden.
+        /// Shown unless this item or a group around it is hidden, or a group around it is collapsed.
         /// </summary>
         public bool IsVisible
         {
             get
             {
                 var shown = _visibility == LayoutVisibility.Always || _visibility == LayoutVisibility.OnlyInRuntime;
-                return shown && (Parent == null || Parent.IsVisible);
+                return shown && (Parent == null || Parent.IsVisible && Parent.Expanded);
             }
         }
 
@@ -243,6 +243,7 @@ namespace DevExpress.XtraLayout
     public class LayoutControlGroup : BaseLayoutItem
     {
         private bool _enabled = true;
+        private bool _expanded = true;
 
         public LayoutControlGroup()
         {
@@ -264,6 +265,15 @@ namespace DevExpress.XtraLayout
         {
             get { return _enabled; }
             set { _enabled = value; Changed(); }
+        }
+
+        /// <summary>
+        /// A collapsed group hides its items.
+        /// </summary>
+        public bool Expanded
+        {
+            get { return _expanded; }
+            set { _expanded = value; Changed(); }
         }
 
         /// <summary>
