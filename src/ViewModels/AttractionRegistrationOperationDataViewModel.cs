@@ -460,6 +460,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 			// The personal list is loaded once here and is not reloaded by RefreshCollection.
 			AttractionPersonalCollection = GetDAO<AttractionPersonalDAO>().GetAttractionPersonalByPersonId(currentPerson.Id);
 			_currentPerson = currentPerson;
+			Current.SelectedPersonInPersonDataForm = currentPerson;
 			
 			// Проверка версий
 			if (currentPerson.PersonGroup_Id == 2)
@@ -1057,15 +1058,17 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 			#endregion
 
 			#region Commands
+			private MyCommand _attractionConstraintRemovalCommand;
+			
 			private MyCommand AttractionConstraintRemovalCommand
 			{
 				get
 				{
-					return new MyCommand(AttractionConstraintRemoval, UserHasRights("DL"))
+					return _attractionConstraintRemovalCommand ?? (_attractionConstraintRemovalCommand = new MyCommand(AttractionConstraintRemoval, UserHasRights("DL"))
 					{
 						LargeGlyph = BarIconHelper.GetGlyph("/Images/Icons32/document_error_32.png"),
 						SmallGlyph = BarIconHelper.GetGlyph("/Images/Icons16/document_error_16.png")
-					};
+					});
 				}
 			}
 			#endregion
