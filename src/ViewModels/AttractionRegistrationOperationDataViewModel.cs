@@ -859,6 +859,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 			barModel.Commands.Add(ShowCommand);
 			barModel.Commands.Add(RefreshCommand);
 			
+			PrintGroupCommand.Commands.Clear();
 			barModel.Commands.Add(PrintGroupCommand);
 
 			// Same reason as OperationGroupCommand above: the color group persists across
