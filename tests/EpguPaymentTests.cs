@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.EPGU;
@@ -37,6 +39,28 @@ namespace Attraction.Tests
                 var dao = new EPGUAttractionStatementDAO(unitOfWork);
                 Assert.Equal("второе", dao.GetByPguId("epgu-1002").Note);
                 Assert.Null(dao.GetByPguId("epgu-1003"));
+            }
+        }
+
+        [Fact]
+        public void PortalStatementFileIsDeliveredOnceUntilAnOperationProcessesIt()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "epgu-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "2001.xml"), "<EPGUAttractionStatement><PguId>epgu-2001</PguId>"
+                + "<WorkNumber>З-17</WorkNumber><ContractOfSaleDate>2024-05-01</ContractOfSaleDate></EPGUAttractionStatement>");
+            using (var unitOfWork = new UnitOfWork())
+            {
+                var dao = new EPGUAttractionStatementDAO(unitOfWork);
+                dao.ReceiveFromPortal(folder);
+                dao.ReceiveFromPortal(folder);
+                Assert.Equal(new DateTime(2024, 5, 1), dao.GetByPguId("epgu-2001").ContractOfSaleDate);
+                Assert.Equal("З-17", dao.GetNotProcessed().Single(x => x.PguId == "epgu-2001").WorkNumber);
+            }
+            Store(new AttractionDeregistrationOperation { EPGUStatement_Id = "epgu-2001" });
+            using (var unitOfWork = new UnitOfWork())
+            {
+                Assert.DoesNotContain(new EPGUAttractionStatementDAO(unitOfWork).GetNotProcessed(), x => x.PguId == "epgu-2001");
             }
         }
 

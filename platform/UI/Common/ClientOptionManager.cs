@@ -60,5 +60,18 @@ namespace IS.DaldeNia.UI.Common
             }
             set { _reportFolder = value; }
         }
+
+        /// <summary>
+        /// Папка, из которой принимаются заявления портала государственных услуг (по файлу на
+        /// заявление); относительный путь отсчитывается от папки программы.
+        /// </summary>
+        public static string EpguStatementFolder
+        {
+            get
+            {
+                return Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
+                    ConfigurationManager.AppSettings["EpguStatementFolder"] ?? "Statements");
+            }
+        }
     }
 }
