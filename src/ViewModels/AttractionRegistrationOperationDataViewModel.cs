@@ -107,6 +107,20 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 		
 		private MyParentCommand _attractionRenewalRegistrationOperationCommand;
 		
+		private MyParentCommand EpguStatementOperationCommand
+		{
+			get
+			{
+				return _epguStatementOperationCommand ?? 
+					(_epguStatementOperationCommand = new MyParentCommand(MyParentCommandType.Command, EpguStatementOperation, UserHasRights("IN"))
+					                                  	{
+					                                  		Caption = "Обработка заявления с портала госуслуг"
+					                                  	});
+			}
+		}
+		
+		private MyParentCommand _epguStatementOperationCommand;
+		
 		private MyGroupCommand ColorGroupCommand = new MyGroupCommand
 		                                           	{
 		                                           		Caption = "",
@@ -721,6 +735,37 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 			_view.AttractionDeregistrationOperationEditForm.Execute(ExecuteType.Create, null, item => RefreshCollection(null), _currentPerson, SelectedItem.Attraction_Id);
 		}
 		
+		/// <summary>
+		/// Processes a statement from the public services portal that has no operation yet. A
+		/// statement with a deregistration reason deregisters the selected attraction; any other
+		/// registers a new one (operation type 1). The saved operation keeps the statement's PguId.
+		/// </summary>
+		private void EpguStatementOperation()
+		{
+			EPGUAttractionStatement statement = null;
+			_view.EPGUAttractionStatementSelectForm.Execute(DataFormExecuteType.Select, item => statement = item);
+			if (statement == null) return;
+			
+			if (!string.IsNullOrEmpty(statement.DeregistrationReason))
+			{
+				// The same checks as a manual deregistration, whose command needs IsSameVersion.
+				if (!IsSameVersion)
+				{
+					_view.ShowMessage("Выберите аттракцион, снимаемый с учёта по заявлению (версия лица в его регистрации должна совпадать с текущей).", "Внимание", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+					return;
+				}
+				if (CheckGuardControlByPerson(_currentPerson.Id)) return;
+				if (SelectedItem.IsInConstraint.Value)
+				{
+					_view.ShowMessage("Снятие с учёта запрещено. На аттракцион наложено ограничение.", "Внимание", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+					return;
+				}
+				_view.AttractionDeregistrationOperationEditForm.Execute(ExecuteType.ProcessEpgu, null, item => RefreshCollection(null), _currentPerson, SelectedItem.Attraction_Id, statement.PguId);
+			}
+			else if (CheckPersonViolations() && !CheckGuardControlByPerson(_currentPerson.Id))
+				_view.AttractionRegistrationOperationEditForm.Execute(ExecuteType.ImportFromStatement, null, item => RefreshCollection(null), 1L, _currentPerson.Id, statement.PguId);
+		}
+		
 		private void AttractionChangeOperation()
 		{
 			if (SelectedItem == null) return;
@@ -829,6 +874,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 			OperationGroupCommand.Commands.Add(AttractionChangeOperationCommand);
 			OperationGroupCommand.Commands.Add(AttractionRenewalRegistrationOperationCommand);
 			OperationGroupCommand.Commands.Add(AttractionDeregistrationOperationCommand);
+			OperationGroupCommand.Commands.Add(EpguStatementOperationCommand);
 			barModel.Commands.Add(EditOperationCommand);
 			
 			barModel.Commands.Add(ShowCommand);

@@ -20,6 +20,10 @@ namespace IS.DaldeNia.UI.Attraction.Views
         IExecutableForm<AttractionTechnicalCheckup> AttractionTechnicalCheckupEditForm { get; }
         IExecutableForm<AttractionView> AttractionInfo { get; }
         /// <summary>
+        /// Выбор заявления с портала госуслуг, ещё не обработанного.
+        /// </summary>
+        IExecutableDataForm<EPGUAttractionStatement> EPGUAttractionStatementSelectForm { get; }
+        /// <summary>
         /// The selected tab is kept apart from the temporary tab selection, so each can be read and
         /// restored on its own.
         /// </summary>

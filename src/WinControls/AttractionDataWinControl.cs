@@ -7,6 +7,7 @@ using IS.DaldeNia.UI.Attraction.WinForms;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Common.WinControls;
 using IS.DaldeNia.UI.Common.WinForms;
+using IS.DaldeNia.UI.EPGU.WinForms;
 
 namespace IS.DaldeNia.UI.Attraction.WinControls
 {
@@ -128,6 +129,8 @@ namespace IS.DaldeNia.UI.Attraction.WinControls
         public IExecutableForm<AttractionTechnicalCheckup> AttractionTechnicalCheckupEditForm => new AttractionTechnicalCheckupEditWinForm();
 
         public IExecutableForm<AttractionView> AttractionInfo => new AttractionInfoWinForm();
+
+        public IExecutableDataForm<EPGUAttractionStatement> EPGUAttractionStatementSelectForm => new EPGUAttractionStatementSelectWinForm();
 
         /// <summary>
         /// Выбранная вкладка сведений об аттракционе
