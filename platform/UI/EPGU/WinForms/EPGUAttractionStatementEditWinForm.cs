@@ -49,8 +49,8 @@ namespace IS.DaldeNia.UI.EPGU.WinForms
             AddField("Причина снятия с учёта", nameof(EPGUAttractionStatement.DeregistrationReason));
             AddField("Примечание", nameof(EPGUAttractionStatement.Note));
 
-            AddListButton("Реестр аттракционов", () => Open(attractionRegisterDataForm, DataFormExecuteType.View, null));
-            AddListButton("Снятые с учёта", () => Open(attractionDeregistrationOperationDataForm, DataFormExecuteType.View, null));
+            AddListButton("Реестр аттракционов", () => attractionRegisterDataForm().Execute(DataFormExecuteType.View, null));
+            AddListButton("Снятые с учёта", () => attractionDeregistrationOperationDataForm().Execute(DataFormExecuteType.View, null));
         }
 
         /// <summary>
