@@ -36,9 +36,10 @@ namespace Attraction.Tests
         }
 
         /// <summary>
-        /// A saved registration (type 1) of a new attraction of a new mark, on the given date
+        /// A saved registration (type 1) of a new attraction of a new mark, on the given date; fill sets
+        /// further fields before the save
         /// </summary>
-        public AttractionOperation Register(DateTime date, AttractionMark mark = null)
+        public AttractionOperation Register(DateTime date, AttractionMark mark = null, Action<AttractionOperation> fill = null)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -53,6 +54,7 @@ namespace Attraction.Tests
                                                       : new AttractionMark { Name = "Колесо", IsActive = true }
                     }
                 };
+                fill?.Invoke(operation);
                 // The certificate is issued on a blank, as the registration form does.
                 unitOfWork.Add(new SpecialDocument { Number = 123, Operation = operation, SpecialDocumentBlock = Block("АБ", 2) });
                 var message = "";
@@ -130,6 +132,38 @@ namespace Attraction.Tests
         }
 
         [Fact]
+        public void MarkListGivesRowsOfInspectorateAndActivity()
+        {
+            var data = new DaoTestData();
+            var own = data.Add(new AttractionMark { Name = "Своя", IsActive = true, Inspectorate_Id = data.Inspectorate.Id });
+            var inactive = data.Add(new AttractionMark { Name = "Старая", IsActive = false, Inspectorate_Id = data.Inspectorate.Id });
+            var common = data.Add(new AttractionMark { Name = "Общая", IsActive = true });
+            using (var unitOfWork = new UnitOfWork())
+            {
+                var dao = new AttractionMarkDAO(unitOfWork);
+                var row = Assert.Single(dao.Get(data.Inspectorate, null, true, true, false));
+                Assert.Equal((own.Id, "Своя", (int?)7), (row.Id, row.Name, row.InspectorateCodeText));
+                Assert.Equal(new[] { own.Id, inactive.Id }, dao.Get(data.Inspectorate, null, false, true, false).Select(x => x.Id));
+                Assert.Equal("Старая", dao.Get(inactive.Id).Name);
+                Assert.Equal(new[] { ("Общая", (int?)null), ("Своя", 7) },
+                             dao.GetByIds(new List<long> { own.Id, common.Id }).Select(x => (x.Name, x.InspectorateCodeText)));
+            }
+        }
+
+        [Fact]
+        public void EducationIsReloadedWithItsInstitutionAndQualification()
+        {
+            var data = new DaoTestData();
+            var education = data.Add(new AttractionEducation { Institution = new Institution { Name = "Колледж" }, Qualification = new Qualification { Name = "Механик" } });
+            using (var unitOfWork = new UnitOfWork())
+            {
+                var reloaded = new AttractionEducationDAO(unitOfWork).GetById(education.Id);
+                Assert.Equal("Колледж", reloaded.Institution.Name);
+                Assert.Equal("Механик", reloaded.Qualification.Name);
+            }
+        }
+
+        [Fact]
         public void ConcatMarksMovesAttractionsAndMergesFactories()
         {
             var data = new DaoTestData();
@@ -196,6 +230,19 @@ namespace Attraction.Tests
         }
 
         [Fact]
+        public void RegistrationFormQueriesLoadTheAttractionsTechnicalCheckup()
+        {
+            var data = new DaoTestData();
+            var registration = data.Register(new DateTime(2024, 3, 1));
+            data.Add(new AttractionTechnicalCheckup { Attraction_Id = registration.Attraction_Id, SerieNumber = "ТО-1" });
+            // Edit and view load the operation; change and renewal load the attraction.
+            using (var unitOfWork = new UnitOfWork())
+                Assert.Equal("ТО-1", new AttractionOperationDAO(unitOfWork).GetById(registration.Id).Attraction.AttractionTechnicalCheckup.Single().SerieNumber);
+            using (var unitOfWork = new UnitOfWork())
+                Assert.Equal("ТО-1", new AttractionDAO(unitOfWork).GetById(registration.Attraction_Id.Value).AttractionTechnicalCheckup.Single().SerieNumber);
+        }
+
+        [Fact]
         public void RenewalLiftsSuspensionAndItsDeletionRestoresIt()
         {
             var data = new DaoTestData();
@@ -246,6 +293,26 @@ namespace Attraction.Tests
         }
 
         [Fact]
+        public void ChangeTakesTheExamsOfTheReplacedOperation()
+        {
+            var data = new DaoTestData();
+            var registration = data.Register(new DateTime(2024, 1, 10));
+            var examination = data.Add(new Examination { AttractionOperation_Id = registration.Id, ExaminationDate = new DateTime(2024, 2, 1) });
+            var change = new AttractionOperation { OperationDate = new DateTime(2024, 5, 1), OperationType_Id = 2, Person_Id = data.Person.Id };
+            using (var unitOfWork = new UnitOfWork())
+            {
+                // As the edit form does: the change starts from a copy of the active operation.
+                var dao = new AttractionOperationDAO(unitOfWork);
+                change.Parent = dao.GetActiveOperation(unitOfWork.DbSet<IS.DaldeNia.Core.Data.Attraction>().Single(x => x.Id == registration.Attraction_Id));
+                change.Parent.CopyTo(change);
+                var message = "";
+                dao.SaveAttractionRegistrationOperation(change, 1, data.Inspectorate.Id, "wp", false, ref message, data.Person.Number.Value, null, null, null);
+            }
+            using (var unitOfWork = new UnitOfWork())
+                Assert.Equal(examination.Id, new ExaminationDAO(unitOfWork).GetExaminationsByAttractionOperationID(change.Id).Single().Id);
+        }
+
+        [Fact]
         public void DeletedRegistrationLeavesNothingBehind()
         {
             var data = new DaoTestData();
@@ -273,15 +340,17 @@ namespace Attraction.Tests
         }
 
         [Fact]
-        public void DeletedCheckupTakesItsFeesAlong()
+        public void DeletedCheckupTakesItsFeesAlongAndFreesItsCoupon()
         {
             var data = new DaoTestData();
             var registration = data.Register(new DateTime(2024, 1, 10));
             var checkup = data.Add(new CheckupRegisteredAttractionOperation { AttractionOperation_Id = registration.Id, PaidAction = { new PaidAction() } });
+            var coupon = data.Add(new SpecialDocument { Number = 7, Operation_Id = checkup.Id, SpecialDocumentBlock = data.Block("ТО", 3) });
             using (var unitOfWork = new UnitOfWork())
                 new CheckupRegisteredAttractionOperationDAO(unitOfWork).DeleteAndCommit(checkup.Id);
             Assert.Equal(0, DaoTestData.Count<CheckupRegisteredAttractionOperation>(x => x.Id == checkup.Id));
             Assert.Equal(0, DaoTestData.Count<PaidAction>(x => x.Id == checkup.PaidAction[0].Id));
+            Assert.Equal(1, DaoTestData.Count<SpecialDocument>(x => x.Id == coupon.Id && x.Operation_Id == null));
         }
 
         [Fact]
@@ -293,6 +362,35 @@ namespace Attraction.Tests
             using (var unitOfWork = new UnitOfWork())
                 new AttractionConstraintDAO(unitOfWork).DeleteAndCommit(constraint.Id);
             Assert.Equal(0, DaoTestData.Count<AttractionConstraintRemoval>(x => x.Id == constraint.AttractionConstraintRemoval[0].Id));
+        }
+
+        [Fact]
+        public void ConstraintToRemoveIsLoadedWithItsType()
+        {
+            var data = new DaoTestData();
+            var constraint = data.Add(new AttractionConstraint { CarConstraintType = new CarConstraintType { Name = "Арест" } });
+            using (var unitOfWork = new UnitOfWork())
+                Assert.Equal("Арест", new AttractionConstraintDAO(unitOfWork).GetById(constraint.Id).CarConstraintType.Name);
+        }
+
+        [Fact]
+        public void ListReloadShowsARemovalCancelledThroughAnotherUnitOfWork()
+        {
+            var data = new DaoTestData();
+            var attractionId = data.Register(new DateTime(2024, 1, 10)).Attraction_Id.Value;
+            var constraint = data.Add(new AttractionConstraint { Attraction_Id = attractionId, AttractionConstraintRemoval = { new AttractionConstraintRemoval() } });
+            using (var list = new UnitOfWork())
+            {
+                var dao = new AttractionConstraintDAO(list);
+                Assert.NotNull(AttractionConstraintDAO.GetCurrentRemoval(dao.Get(attractionId).Single()));
+                using (var unitOfWork = new UnitOfWork())
+                {
+                    var removals = new AttractionConstraintRemovalDAO(unitOfWork);
+                    removals.DeleteAndCommit(removals.GetById(constraint.AttractionConstraintRemoval[0].Id));
+                }
+                list.ClearTracking();
+                Assert.Null(AttractionConstraintDAO.GetCurrentRemoval(dao.Get(attractionId).Single()));
+            }
         }
 
         [Fact]
@@ -330,6 +428,59 @@ namespace Attraction.Tests
                 Assert.Equal(new DateTime(2024, 4, 1), archived.DeregistrationDate);
                 var operations = new AttractionOperationDAO(unitOfWork).GetAttractionOperations(removed.Attraction_Id.Value);
                 Assert.IsType<AttractionDeregistrationOperation>(operations.Last());
+            }
+        }
+
+        [Fact]
+        public void CardRowCarriesTheStoredFieldsAndTheOwner()
+        {
+            var data = new DaoTestData();
+            var registration = data.Register(new DateTime(2024, 1, 10), fill: x =>
+            {
+                x.Attraction.DesignatedResource = "10 лет";
+                x.Attraction.PlacementMethod = 1;
+                x.Attraction.RegistrationNumber = "Р-1";
+                x.AttractionInstallationPositionType = 2;
+                x.ContractOfSaleType = "Купля-продажа";
+                x.ContractOfSaleDate = new DateTime(2023, 12, 1);
+                x.ContractOfSaleNumber = "15";
+                x.DateEndPlacement = new DateTime(2024, 9, 1);
+                x.PassportSerie = "ПС";
+                x.PassportNumber = "77";
+                x.PassportEmpowered = "Завод";
+                x.AttractionSupplier = new AttractionSupplier { Name = "Поставщик" };
+                x.AttractionOwner = new AttractionOwner { Name = "Собственник" };
+            });
+            data.Add(new AttractionTechnicalCheckup { Attraction_Id = registration.Attraction_Id, CheckupDate = new DateTime(2024, 2, 1),
+                                                      EndCheckupDate = new DateTime(2025, 2, 1), IssueOrganization = "Центр", SerieNumber = "ТО-5" });
+            using (var unitOfWork = new UnitOfWork(false))
+            {
+                var row = new AttractionViewDAO(unitOfWork).GetById(registration.Id);
+                Assert.Equal(new object[] { "10 лет", "Передвижной", "Р-1", "Вне парка", "Купля-продажа", new DateTime(2023, 12, 1), "15",
+                                            new DateTime(2024, 9, 1), "ПС", "77", "Завод", "Поставщик", "Собственник",
+                                            new DateTime(2024, 2, 1), new DateTime(2025, 2, 1), "Центр", "ТО-5" },
+                             new object[] { row.DesignatedResource, row.PlacementMethodName, row.RegistrationNumber, row.AttractionInstallationPositionTypeName,
+                                            row.ContractOfSaleType, row.ContractOfSaleDate, row.ContractOfSaleNumber, row.DateEndPlacement,
+                                            row.PassportSerie, row.PassportNumber, row.PassportEmpowered, row.SupplierName, row.AttractionOwnerName,
+                                            row.TechnicalCheckupDate, row.TechnicalEndCheckupDate, row.TechnicalCheckupIssueOrganization, row.TechnicalCheckupSerieNumber });
+            }
+        }
+
+        [Fact]
+        public void RegisterSupervisionAndDeregistrationsTakeTheEndDayAndTheCheckupCoupon()
+        {
+            var data = new DaoTestData();
+            var day = new DateTime(2024, 5, 1);
+            var registration = data.Register(day.AddHours(14));
+            var checkup = data.Add(new CheckupRegisteredAttractionOperation { AttractionOperation_Id = registration.Id, OperationDate = day.AddHours(15) });
+            data.Add(new SpecialDocument { Number = 42, Operation_Id = checkup.Id, SpecialDocumentBlock = data.Block("ТО", 3) });
+            var removed = data.Add(new AttractionDeregistrationOperation { Attraction_Id = data.Register(day).Attraction_Id, OperationDate = day.AddHours(16), OperationType_Id = 3 });
+            using (var unitOfWork = new UnitOfWork(false))
+            {
+                var dao = new AttractionViewDAO(unitOfWork);
+                Assert.Equal("ТО 000042", dao.GetAttractionSearch(day, day, data.Inspectorate.Id, 1, day, day).Single(x => x.Id == registration.Id).CheckupSerieNumber);
+                Assert.Equal("ТО 000042", dao.ReportSupervisionAttraction(day, day).Single(x => x.Id == registration.Id).CheckupSerieNumber);
+                Assert.Contains(removed.Id, new AttractionDeregistrationOperationViewDAO(unitOfWork).Get(null, day, day).Select(x => x.Id));
             }
         }
 

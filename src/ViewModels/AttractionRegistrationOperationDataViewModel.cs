@@ -256,6 +256,29 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 			}
 		}
 		
+		private MyParentCommand _printCertificateOfActionsCommand;
+		
+		private MyParentCommand PrintCertificateOfActionsCommand
+		{
+			get
+			{
+				return _printCertificateOfActionsCommand ?? 
+					(_printCertificateOfActionsCommand = new MyParentCommand(MyParentCommandType.Command, PrintCertificateOfActions)
+					                                     	{
+					                                     		Caption = "Справка о регистрационных действиях"
+					                                     	});
+			}
+		}
+		
+		private void PrintCertificateOfActions()
+		{
+			if (SelectedItem == null)
+				return;
+			var operations = GetDAO<AttractionOperationDAO>().GetAttractionOperationsIssueCertificate(SelectedItem.Attraction_Id.Value);
+			var reference = new AttractionIssueReferenceOperation { AttractionInformation = string.Format("{0}, заводской номер {1}", SelectedItem.AttractionMark, SelectedItem.WorkNumber) };
+			AttractionBlankWordManager.PrintCertificateOfActionsAttraction(operations, Current.Inspectorate.Name, Current.Inspector.FullName, Current.Inspector.Post, reference, ClientOptionManager.TemplatesType);
+		}
+		
 		private void printActRevise()
 		{
 			if (SelectedItem == null)
@@ -554,8 +577,9 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 			
 			
 			// Client.Get is keyed by the person's Number, so a person without one cannot be listed
-			// here.
+			// here. The rows are built from the records as stored, with what the tabs and forms saved.
 			Trace.Assert(_currentPerson.Number.HasValue);
+			_context.ClearTracking();
 			CollectionHelper.Refresh(DataCollection, Client.Get(_currentPerson.Number.Value, _isArchive), item);
 			
 			DataCollection.CurrentChanged += DataCollection_CurrentChanged;
@@ -590,10 +614,10 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 				
 				if(CheckupRegisteredAttractionOperationDataModel != null)
 				{
-					CheckupRegisteredAttractionOperationDataModel.AttractionView = SelectedItem;
-					// CurrentPerson must be set before the checkup model refreshes with a non-null
+					// CurrentPerson is set before the checkup model refreshes with a non-null
 					// attraction, because its query reads CurrentPerson.Number.Value.
 					CheckupRegisteredAttractionOperationDataModel.CurrentPerson = _currentPerson;
+					CheckupRegisteredAttractionOperationDataModel.AttractionView = SelectedItem;
 				}
 
 				if(AttractionConstraintDataModel != null)
@@ -899,6 +923,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 			PrintGroupCommand.Commands.Add(PrintActReviseCommand);
 			PrintGroupCommand.Commands.Add(PrintActReviseEmptyCommand);
 			PrintGroupCommand.Commands.Add(PrintCheckupCommand);
+			PrintGroupCommand.Commands.Add(PrintCertificateOfActionsCommand);
 			
 			ChangeToolbarVisibility();
 		}
