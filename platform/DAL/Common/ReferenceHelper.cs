@@ -18,7 +18,6 @@ namespace IS.DaldeNia.DAL.Common
     {
         private static readonly MethodInfo RepointMethod = typeof(ReferenceHelper).GetMethod(nameof(RepointDependents), BindingFlags.NonPublic | BindingFlags.Static);
         private static readonly MethodInfo DependentIdsMethod = typeof(ReferenceHelper).GetMethod(nameof(DependentIds), BindingFlags.NonPublic | BindingFlags.Static);
-        private static readonly MethodInfo FreeMethod = typeof(ReferenceHelper).GetMethod(nameof(FreeDependents), BindingFlags.NonPublic | BindingFlags.Static);
         private static readonly MethodInfo RemoveMethod = typeof(ReferenceHelper).GetMethod(nameof(RemoveRows), BindingFlags.NonPublic | BindingFlags.Static);
 
         /// <summary>
@@ -72,7 +71,7 @@ namespace IS.DaldeNia.DAL.Common
                 var property = foreignKey.Properties[0];
                 if (dependent == typeof(SpecialDocument))
                 {
-                    FreeMethod.MakeGenericMethod(dependent, property.ClrType).Invoke(null, new object[] { unitOfWork, property.Name, ids });
+                    RepointMethod.MakeGenericMethod(dependent, property.ClrType).Invoke(null, new object[] { unitOfWork, property.Name, ids, null });
                     continue;
                 }
                 var dependentIds = (List<long>)DependentIdsMethod.MakeGenericMethod(dependent, property.ClrType)
@@ -89,20 +88,15 @@ namespace IS.DaldeNia.DAL.Common
             return ids.Select(x => (TKey)(object)x).ToList();
         }
 
-        private static void RepointDependents<TDependent, TKey>(UnitOfWork unitOfWork, string foreignKey, ICollection<long> fromIds, long toId) where TDependent : class
+        /// <summary>
+        /// The rows whose foreign key is one of fromIds get toId; null frees them
+        /// </summary>
+        private static void RepointDependents<TDependent, TKey>(UnitOfWork unitOfWork, string foreignKey, ICollection<long> fromIds, long? toId) where TDependent : class
         {
             var keys = Keys<TKey>(fromIds);
             var rows = unitOfWork.DbSet<TDependent>().AsTracking().Where(x => keys.Contains(EF.Property<TKey>(x, foreignKey))).ToList();
             foreach (var row in rows)
                 unitOfWork.Entry(row).Property(foreignKey).CurrentValue = (TKey)(object)toId;
-        }
-
-        private static void FreeDependents<TDependent, TKey>(UnitOfWork unitOfWork, string foreignKey, ICollection<long> ids) where TDependent : class
-        {
-            var keys = Keys<TKey>(ids);
-            var rows = unitOfWork.DbSet<TDependent>().AsTracking().Where(x => keys.Contains(EF.Property<TKey>(x, foreignKey))).ToList();
-            foreach (var row in rows)
-                unitOfWork.Entry(row).Property(foreignKey).CurrentValue = null;
         }
 
         private static List<long> DependentIds<TDependent, TKey>(UnitOfWork unitOfWork, string foreignKey, ICollection<long> ids) where TDependent : DomainObject
