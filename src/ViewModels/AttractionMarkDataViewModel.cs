@@ -56,6 +56,8 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                                                                 };
             // Preselects the "Все" group. If no group has that name, Find returns null and no
             // group becomes current, so RefreshCollection does nothing until the user picks one.
+            // The new view has made the first group current without an event, so it is left first.
+            AttractionMarkGroupCollection.MoveCurrentToPosition(-1);
             AttractionMarkGroupCollection.MoveCurrentTo(categories.Find(x => x.Name == "Все"));
             // Set before _initialized is true, so this assignment does not load data yet.
             OnlyActive = true;

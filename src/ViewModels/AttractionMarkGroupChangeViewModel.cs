@@ -41,6 +41,8 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
             // null, and MoveCurrentTo(null) leaves no current item.
             var currentItem = collection.OrderBy(x => x.GroupLevel).FirstOrDefault();
 
+            // The new view's first node is current already; leaving it first raises the event for it.
+            AttractionMarkGroupCollection.MoveCurrentToPosition(-1);
             AttractionMarkGroupCollection.MoveCurrentTo(currentItem);
         }
 
