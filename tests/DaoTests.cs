@@ -151,6 +151,20 @@ namespace Attraction.Tests
         }
 
         [Fact]
+        public void MarkFoundByNameComesWithItsGroup()
+        {
+            var data = new DaoTestData();
+            var name = "Марка " + Guid.NewGuid();
+            data.Add(new AttractionMark { Name = name, IsActive = true, Inspectorate_Id = data.Inspectorate.Id,
+                                          AttractionMarkGroup = new AttractionMarkGroup { Name = "Карусели", ParentAttractionMarkGroup = new AttractionMarkGroup { Name = "Механические" } } });
+            using (var unitOfWork = new UnitOfWork())
+            {
+                var group = new AttractionMarkDAO(unitOfWork).GetMarkByNameAndInspectorate(name, data.Inspectorate.Id).AttractionMarkGroup;
+                Assert.Equal(("Карусели", "Механические"), (group.Name, group.ParentAttractionMarkGroup.Name));
+            }
+        }
+
+        [Fact]
         public void EducationIsReloadedWithItsInstitutionAndQualification()
         {
             var data = new DaoTestData();
@@ -310,6 +324,38 @@ namespace Attraction.Tests
             }
             using (var unitOfWork = new UnitOfWork())
                 Assert.Equal(examination.Id, new ExaminationDAO(unitOfWork).GetExaminationsByAttractionOperationID(change.Id).Single().Id);
+        }
+
+        [Fact]
+        public void ChangeStartsWithItsOwnDuplicateChoiceAndCertificateNote()
+        {
+            var change = new AttractionOperation();
+            new AttractionOperation { AttractionGrz = "А 001", IsNotGetPaidDuplicateSvr = true, SvrNotes = "Дубликат. Взамен АС1 000001; " }.CopyTo(change);
+            Assert.Equal(("А 001", (bool?)null, (string)null), (change.AttractionGrz, change.IsNotGetPaidDuplicateSvr, change.SvrNotes));
+        }
+
+        [Fact]
+        public void FeeDroppedByTheFormLeavesTheOperationAndIsNotSaved()
+        {
+            var data = new DaoTestData();
+            var operation = new AttractionOperation { OperationDate = new DateTime(2024, 5, 1), OperationType_Id = 2, Person_Id = data.Person.Id };
+            var kept = new PaidAction { PaidActionType_Id = 201 };
+            var dropped = new PaidAction { PaidActionType_Id = 225 };
+            using (var unitOfWork = new UnitOfWork())
+            {
+                // As the registration form does: each fee is added to the new operation, then one is dropped.
+                var dao = new PaidActionDAO(unitOfWork);
+                unitOfWork.Add(operation);
+                foreach (var fee in new[] { kept, dropped })
+                {
+                    dao.Add(fee);
+                    operation.PaidAction.Add(fee);
+                }
+                dao.DeleteFromLocal(dropped);
+                Assert.Equal(new[] { kept }, operation.PaidAction);
+                unitOfWork.SaveChanges();
+            }
+            Assert.Equal(1, DaoTestData.Count<PaidAction>(x => x.Operation_Id == operation.Id));
         }
 
         [Fact]

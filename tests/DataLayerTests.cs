@@ -81,6 +81,8 @@ namespace Attraction.Tests
             }
             using (var unitOfWork = new UnitOfWork())
             {
+                // A row that is already gone deletes nothing.
+                new TenantDAO(unitOfWork).DeleteAndCommit(id);
                 Assert.Null(new TenantDAO(unitOfWork).GetById(id));
             }
         }

@@ -175,9 +175,11 @@ namespace IS.DaldeNia.Core.Data
         {
             foreach (var property in typeof(AttractionOperation).GetProperties())
             {
-                // The operation's own documents stay with it; only the attraction's data is copied.
+                // The operation's own documents, duplicate choice and certificate note stay with it;
+                // only the attraction's data is copied.
                 if (property.DeclaringType == typeof(AttractionOperation) && property.CanWrite && property.Name != nameof(Parent)
-                    && property.Name != nameof(Parent_Id) && property.Name != nameof(SubmittedDocument))
+                    && property.Name != nameof(Parent_Id) && property.Name != nameof(SubmittedDocument)
+                    && property.Name != nameof(IsNotGetPaidDuplicateSvr) && property.Name != nameof(SvrNotes))
                 {
                     property.SetValue(target, property.GetValue(this));
                 }

@@ -100,11 +100,11 @@ namespace IS.DaldeNia.DAL.Attraction
         }
 
         /// <summary>
-        /// Марка по наименованию в инспекции (или общая), null если нет
+        /// Марка по наименованию в инспекции (или общая) с её группой, null если нет
         /// </summary>
         public AttractionMark GetMarkByNameAndInspectorate(string name, long inspectorateId)
         {
-            return GetByNameAndInspectorate(name, inspectorateId);
+            return GetById(GetByNameAndInspectorate(name, inspectorateId)?.Id);
         }
 
         private List<AttractionMarkOriginFactory> MainLinks(long markId)

@@ -62,10 +62,14 @@ namespace IS.DaldeNia.Platform.DAL.Common
         }
 
         /// <summary>
-        /// Drops a row from the unit of work only: nothing is written for it.
+        /// Drops a row from the unit of work only, and from the collections of the rows it holds:
+        /// nothing is written for it.
         /// </summary>
         public void DeleteFromLocal(T entity)
         {
+            foreach (var entry in _unitOfWork.ChangeTracker.Entries().ToList())
+                foreach (var collection in entry.Collections)
+                    (collection.CurrentValue as ICollection<T>)?.Remove(entity);
             _unitOfWork.Entry(entity).State = EntityState.Detached;
         }
 
@@ -75,9 +79,14 @@ namespace IS.DaldeNia.Platform.DAL.Common
             _unitOfWork.SaveChanges();
         }
 
+        /// <summary>
+        /// Deletes the row with this id; a row that is already gone deletes nothing.
+        /// </summary>
         public void DeleteAndCommit(long id)
         {
-            DeleteAndCommit(_unitOfWork.DbSet<T>().Single(x => x.Id == id));
+            var entity = _unitOfWork.DbSet<T>().SingleOrDefault(x => x.Id == id);
+            if (entity != null)
+                DeleteAndCommit(entity);
         }
 
         /// <summary>
