@@ -420,6 +420,21 @@ namespace Attraction.Tests
         }
 
         [Fact]
+        public void ConstraintsTabRowsCarryTheirTypeAndCurrentRemoval()
+        {
+            var data = new DaoTestData();
+            var attractionId = data.Register(new DateTime(2024, 1, 10)).Attraction_Id.Value;
+            data.Add(new AttractionConstraint { Attraction_Id = attractionId, CarConstraintType = new CarConstraintType { Name = "Запрет" },
+                                                AttractionConstraintRemoval = { new AttractionConstraintRemoval { RemovalDate = new DateTime(2024, 3, 1) },
+                                                                                new AttractionConstraintRemoval { RemovalDate = new DateTime(2024, 4, 1) } } });
+            using (var unitOfWork = new UnitOfWork())
+            {
+                var row = new AttractionConstraintDAO(unitOfWork).Get(attractionId).Single();
+                Assert.Equal(("Запрет", (DateTime?)new DateTime(2024, 4, 1)), (row.CarConstraintType.Name, row.CurrentRemoval.RemovalDate));
+            }
+        }
+
+        [Fact]
         public void ListReloadShowsARemovalCancelledThroughAnotherUnitOfWork()
         {
             var data = new DaoTestData();

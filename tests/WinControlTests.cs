@@ -1,9 +1,12 @@
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Common.ViewModels.Controls;
 using IS.DaldeNia.UI.Common.WinControls;
@@ -37,6 +40,32 @@ namespace Attraction.Tests
                 list.Grid.DataSource = new List<Tenant> { new Tenant { Name = "Old", IsActive = true } };
 
                 Assert.True(list.Grid.Rows[0].Cells["IsActive"].ReadOnly);
+            }
+        }
+
+        [Fact]
+        public void AttractionRowsTakeTheLegendsColours()
+        {
+            using (var list = new DataListControl())
+            {
+                // As the person's attractions list does.
+                list.RowColor = Options.AttractionRowColor;
+                list.AddDefaultColumns(typeof(AttractionView));
+                list.Grid.DataSource = new List<AttractionView>
+                {
+                    new AttractionView { IsSuspended = true, NextCheckupDate = DateTime.Today.AddYears(1) },
+                    new AttractionView { IsSuspended = false },
+                    new AttractionView { NextCheckupDate = DateTime.Today.AddDays(-1) },
+                    new AttractionView { NextCheckupDate = DateTime.Today }
+                };
+                var painted = new List<Color>();
+                list.Grid.CellFormatting += (sender, e) => painted.Add(e.CellStyle.BackColor);
+                foreach (DataGridViewRow row in list.Grid.Rows)
+                {
+                    _ = row.Cells[0].FormattedValue;
+                }
+
+                Assert.Equal(new[] { Options.StealingColor, Options.HasNoCheckupColor, Options.HasNoCheckupColor, list.Grid.DefaultCellStyle.BackColor }, painted);
             }
         }
 

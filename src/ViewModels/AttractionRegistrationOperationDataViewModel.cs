@@ -1374,7 +1374,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 					
 					if (!SelectedItem.IsOtherInspectorate)
 					{
-						_view.CheckupRegisteredAttractionOperationEditForm.Execute(ExecuteType.Update, GetDAO<CheckupRegisteredAttractionOperationDAO>().GetById(SelectedItem.Id), item => RefreshCollection(null));
+						_view.CheckupRegisteredAttractionOperationEditForm.Execute(ExecuteType.Update, GetDAO<CheckupRegisteredAttractionOperationDAO>().GetById(SelectedItem.Id), item => OnRefreshParent());
 					}
 					else
 					{

@@ -4,6 +4,7 @@ using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.UI.Attraction.ViewModels;
 using IS.DaldeNia.UI.Attraction.Views;
 using IS.DaldeNia.UI.Attraction.WinForms;
+using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Common.WinControls;
 using IS.DaldeNia.UI.Common.WinForms;
@@ -44,6 +45,8 @@ namespace IS.DaldeNia.UI.Attraction.WinControls
             colPassportSerieNumber.Visible = _viewModel.ShowPasport;
             colExpiryDate.Visible = _viewModel.ShowExpiryDate;
             colCheckupDate.Visible = colNextCheckupDate.Visible = _viewModel.ShowCheckUp;
+            // Строки окрашены по легенде панели инструментов.
+            RowColor = Options.AttractionRowColor;
 
             // Операции различаются видом и инспектором, экспертизы — видом и заключением.
             operationList.AddColumn("Дата", nameof(Operation.OperationDate));
@@ -52,6 +55,10 @@ namespace IS.DaldeNia.UI.Attraction.WinControls
             examinationList.AddColumn("Дата", nameof(Examination.ExaminationDate));
             examinationList.AddColumn("Вид экспертизы", "ExaminationType.Name");
             examinationList.AddColumn("Заключение", "ExaminationOpinion.Name");
+            // Ограничения — видом и снятием.
+            constraintList.AddColumn("Дата", nameof(AttractionConstraint.ConstraintDate));
+            constraintList.AddColumn("Вид ограничения", "CarConstraintType.Name");
+            constraintList.AddColumn("Дата снятия", "CurrentRemoval.RemovalDate");
 
             ShowList(checkupList, _viewModel.CheckupRegisteredAttractionOperationDataModel, typeof(AttractionCheckupOperationView));
             ShowList(constraintList, _viewModel.AttractionConstraintDataModel, typeof(AttractionConstraint));

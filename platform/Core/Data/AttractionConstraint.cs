@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using IS.DaldeNia.Platform.Core.Data;
 
 namespace IS.DaldeNia.Core.Data
@@ -14,6 +15,11 @@ namespace IS.DaldeNia.Core.Data
         public Attraction Attraction { get; set; }
 
         public List<AttractionConstraintRemoval> AttractionConstraintRemoval { get; set; } = new List<AttractionConstraintRemoval>();
+
+        /// <summary>
+        /// Действующее снятие ограничения (последнее из загруженных), null если ограничение не снято
+        /// </summary>
+        public AttractionConstraintRemoval CurrentRemoval => AttractionConstraintRemoval.OrderByDescending(x => x.Id).FirstOrDefault();
 
         public long? CarConstraintType_Id { get; set; }
 

@@ -50,7 +50,7 @@ namespace IS.DaldeNia.DAL.Registration
         /// </summary>
         public static AttractionConstraintRemoval GetCurrentRemoval(AttractionConstraint constraint)
         {
-            return constraint.AttractionConstraintRemoval.OrderByDescending(x => x.Id).FirstOrDefault();
+            return constraint.CurrentRemoval;
         }
     }
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using IS.DaldeNia.Core.Data;
 
 namespace IS.DaldeNia.UI.Common
 {
@@ -21,6 +23,24 @@ namespace IS.DaldeNia.UI.Common
         public static Color StealingColor
         {
             get { return Color.Red; }
+        }
+
+        /// <summary>
+        /// Цвет строки аттракциона: приостановленная регистрация, иначе недействующее техническое
+        /// освидетельствование (нет даты следующего или она прошла); null — обычный цвет.
+        /// </summary>
+        public static Color? AttractionRowColor(object row)
+        {
+            var attraction = row as AttractionView;
+            if (attraction == null)
+            {
+                return null;
+            }
+            if (attraction.IsSuspended == true)
+            {
+                return StealingColor;
+            }
+            return attraction.NextCheckupDate == null || attraction.NextCheckupDate < DateTime.Today ? HasNoCheckupColor : (Color?)null;
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
@@ -32,6 +33,16 @@ namespace IS.DaldeNia.UI.Common.WinControls
                 }
             };
 
+            // Строка получает цвет, который RowColor даёт её записи.
+            Grid.CellFormatting += (sender, e) =>
+            {
+                var color = e.RowIndex < 0 || RowColor == null ? null : RowColor(GridView.GetRow(e.RowIndex));
+                if (color.HasValue)
+                {
+                    e.CellStyle.BackColor = color.Value;
+                }
+            };
+
             Controls.Add(Grid);
             Controls.Add(barDock);
             BarManager = new DataBarManager { Form = this };
@@ -53,6 +64,13 @@ namespace IS.DaldeNia.UI.Common.WinControls
         /// Колонки таблицы; если их не задать, таблица показывает простые свойства записей.
         /// </summary>
         public DataGridView GridView { get; private set; }
+
+        /// <summary>
+        /// Цвет строки по её записи; null — обычный цвет.
+        /// </summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Func<object, Color?> RowColor { get; set; }
 
         /// <summary>
         /// Панель инструментов.
