@@ -335,7 +335,7 @@ namespace Attraction.Tests
         }
 
         [Fact]
-        public void FeeDroppedByTheFormLeavesTheOperationAndIsNotSaved()
+        public void FeeDroppedByTheFormIsNotSaved()
         {
             var data = new DaoTestData();
             var operation = new AttractionOperation { OperationDate = new DateTime(2024, 5, 1), OperationType_Id = 2, Person_Id = data.Person.Id };
@@ -343,19 +343,20 @@ namespace Attraction.Tests
             var dropped = new PaidAction { PaidActionType_Id = 225 };
             using (var unitOfWork = new UnitOfWork())
             {
-                // As the registration form does: each fee is added to the new operation, then one is dropped.
+                // As the registration form does: each fee is added to the new operation, one is
+                // dropped from the unit of work and from the operation, and the operation is saved.
                 var dao = new PaidActionDAO(unitOfWork);
-                unitOfWork.Add(operation);
                 foreach (var fee in new[] { kept, dropped })
                 {
                     dao.Add(fee);
                     operation.PaidAction.Add(fee);
                 }
                 dao.DeleteFromLocal(dropped);
-                Assert.Equal(new[] { kept }, operation.PaidAction);
+                operation.PaidAction.Remove(dropped);
+                unitOfWork.Add(operation);
                 unitOfWork.SaveChanges();
             }
-            Assert.Equal(1, DaoTestData.Count<PaidAction>(x => x.Operation_Id == operation.Id));
+            Assert.Equal((1, 0L), (DaoTestData.Count<PaidAction>(x => x.Operation_Id == operation.Id), dropped.Id));
         }
 
         [Fact]

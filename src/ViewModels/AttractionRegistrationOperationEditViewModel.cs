@@ -818,6 +818,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                         // One row is removed per copied fee type, so duplicates of the same type
                         // are each handled by a separate pass.
                         GetDAO<PaidActionDAO>().DeleteFromLocal(Model.PaidAction.Where(x => x.PaidActionType_Id == pa.PaidActionType_Id).FirstOrDefault());
+                        Model.PaidAction.Remove(Model.PaidAction.FirstOrDefault(x => x.PaidActionType_Id == pa.PaidActionType_Id));
                     }
                 }
                 foreach (PaidActionType x in GetDAO<PaidActionTypeDAO>()
@@ -1003,6 +1004,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                                 )
                             {
                                 GetDAO<PaidActionDAO>().DeleteFromLocal(Model.PaidAction.FirstOrDefault(x => x.PaidActionType_Id == pa.PaidActionType_Id));
+                                Model.PaidAction.Remove(Model.PaidAction.FirstOrDefault(x => x.PaidActionType_Id == pa.PaidActionType_Id));
                             }
                         }
                     }

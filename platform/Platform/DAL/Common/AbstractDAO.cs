@@ -62,14 +62,11 @@ namespace IS.DaldeNia.Platform.DAL.Common
         }
 
         /// <summary>
-        /// Drops a row from the unit of work only, and from the collections of the rows it holds:
-        /// nothing is written for it.
+        /// Drops a row from the unit of work only: nothing is written for it. The row stays in
+        /// the collections that hold it.
         /// </summary>
         public void DeleteFromLocal(T entity)
         {
-            foreach (var entry in _unitOfWork.ChangeTracker.Entries().ToList())
-                foreach (var collection in entry.Collections)
-                    (collection.CurrentValue as ICollection<T>)?.Remove(entity);
             _unitOfWork.Entry(entity).State = EntityState.Detached;
         }
 
