@@ -817,8 +817,9 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                     {
                         // One row is removed per copied fee type, so duplicates of the same type
                         // are each handled by a separate pass.
-                        GetDAO<PaidActionDAO>().DeleteFromLocal(Model.PaidAction.Where(x => x.PaidActionType_Id == pa.PaidActionType_Id).FirstOrDefault());
-                        Model.PaidAction.Remove(Model.PaidAction.FirstOrDefault(x => x.PaidActionType_Id == pa.PaidActionType_Id));
+                        var dropped = Model.PaidAction.Where(x => x.PaidActionType_Id == pa.PaidActionType_Id).FirstOrDefault();
+                        GetDAO<PaidActionDAO>().DeleteFromLocal(dropped);
+                        Model.PaidAction.Remove(dropped);
                     }
                 }
                 foreach (PaidActionType x in GetDAO<PaidActionTypeDAO>()
@@ -1003,8 +1004,9 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                                                                                                                                                 }).ToList()
                                 )
                             {
-                                GetDAO<PaidActionDAO>().DeleteFromLocal(Model.PaidAction.FirstOrDefault(x => x.PaidActionType_Id == pa.PaidActionType_Id));
-                                Model.PaidAction.Remove(Model.PaidAction.FirstOrDefault(x => x.PaidActionType_Id == pa.PaidActionType_Id));
+                                var dropped = Model.PaidAction.FirstOrDefault(x => x.PaidActionType_Id == pa.PaidActionType_Id);
+                                GetDAO<PaidActionDAO>().DeleteFromLocal(dropped);
+                                Model.PaidAction.Remove(dropped);
                             }
                         }
                     }
