@@ -111,8 +111,8 @@ namespace IS.DaldeNia.UI.Attraction
             const string FONT = "Arial";
 
             // SCALE_X is the width budget passed to GetFont for the address, together with a 7.5
-            // font step and a margin of 1. The Inspectorate line below reuses the address text
-            // with a width of 436.
+            // font step and a margin of 1. The Inspectorate line below is measured with a width of
+            // 436.
             const int SCALE_X = 237;
             const float WIDTH_FONT_STEP = 7.5f;
 
@@ -159,9 +159,7 @@ namespace IS.DaldeNia.UI.Attraction
                                                : null);
                 }
 
-                // The width is measured from installationPosition, not from the Inspectorate text
-                // written next.
-                widthFont = WordHelper.GetFont(FONT, installationPosition, 436, WIDTH_FONT_STEP, MARGIN_3_3);
+                widthFont = WordHelper.GetFont(FONT, item.Inspectorate, 436, WIDTH_FONT_STEP, MARGIN_3_3);
 
                 WordHelper.SetTemplate(wordDocument, wordApp, "Inspectorate",
                                        item.Inspectorate != null ? item.Inspectorate : string.Empty, 40, widthFont,false);
@@ -332,10 +330,10 @@ namespace IS.DaldeNia.UI.Attraction
                 }
 
                 // The Open Office check runs only after the template is requested, because a null
-                // document is what signals failure. In this case the Word instance opened above is
-                // not released.
+                // document is what signals failure. The Word instance opened above is released.
                 if (templatesType == "2" && wordDocument == null)
                 {
+                    WordHelper.ReleaseWord(wordApplication);
                     if (WordHelper.IsService)
                     {
                         throw new Exception(
@@ -344,7 +342,7 @@ namespace IS.DaldeNia.UI.Attraction
                     return;
                 }
                 // Any fill error is rethrown wrapped, with the inner exception text in the
-                // message. There is no finally block, so Word is not released on that path.
+                // message; finally releases Word on both paths.
                 try
                 {
                     //Ниже идет заполнение полей шаблона отчета
@@ -387,11 +385,10 @@ namespace IS.DaldeNia.UI.Attraction
                     WordHelper.SetTemplate(wordDocument, wordApplication, "issue_date", item.RegistrationDate.HasValue ? item.RegistrationDate.GetValueOrDefault().ToShortDateString() : string.Empty ?? "");
                     WordHelper.SetTemplate(wordDocument, wordApplication, "end_date", item.DateEndRegistration.HasValue ? item.DateEndRegistration.GetValueOrDefault().ToShortDateString() : string.Empty ?? "");
                     // Day is zero-padded to two digits, for example 5 becomes "05". A null
-                    // RegistrationDate gives an empty string here, but the month line below reads
-                    // .Value and throws in that case.
+                    // RegistrationDate gives an empty day and month.
                     WordHelper.SetTemplate(wordDocument, wordApplication, "DayIssue", string.Format("{0,0:d2}", item.RegistrationDate?.Day));
                     WordHelper.SetTemplate(wordDocument, wordApplication, "MonthIssue",
-                                           DateHelper.GetStringMonth(item.RegistrationDate.Value.Month));
+                                           item.RegistrationDate.HasValue ? DateHelper.GetStringMonth(item.RegistrationDate.Value.Month) : string.Empty);
                     // Keeps only the last two digits of the year, for example 2019 becomes "19".
                     // The template is expected to print the century itself.
                     WordHelper.SetTemplate(wordDocument, wordApplication, "YearIssue",
@@ -541,9 +538,11 @@ namespace IS.DaldeNia.UI.Attraction
                 {
                     throw new Exception(string.Format("Ошибка при печати свидетельства о регистрации аттркциона: \r\n{0}", exp));
                 }
-
-                // Release
-                WordHelper.ReleaseWord(wordApplication, wordDocument);
+                finally
+                {
+                    // Release
+                    WordHelper.ReleaseWord(wordApplication, wordDocument);
+                }
             }
         }
 
@@ -562,10 +561,11 @@ namespace IS.DaldeNia.UI.Attraction
             var wordApplication = WordHelper.OpenWorkbook();
             var wordDocument = WordHelper.GetDoc(PrintTypeConsts.PrintCertificateOfActionsOnAttraction, ref wordApplication, null);
 
-            // A null document in Open Office mode ends the method without releasing the Word
-            // instance opened above.
+            // A null document in Open Office mode releases the Word instance opened above and
+            // ends the method.
             if (templatesType == "2" && wordDocument == null)
             {
+                WordHelper.ReleaseWord(wordApplication);
                 if (WordHelper.IsService)
                 {
                     throw new Exception(
@@ -648,97 +648,101 @@ namespace IS.DaldeNia.UI.Attraction
             // The extra true argument is passed only for the reconciliation act templates.
             var wordDoc = WordHelper.GetDoc(PrintTypeConsts.PrintActReviseAttr, ref wordApp, null, true);
 
-            if (templatesType == "2" && wordDoc == null)
+            try
             {
-                if (WordHelper.IsService)
+                if (templatesType == "2" && wordDoc == null)
                 {
-                    throw new Exception(
-                        "Включена печать в Open Office. Не удалось загрузить шаблон!");
+                    if (WordHelper.IsService)
+                    {
+                        throw new Exception(
+                            "Включена печать в Open Office. Не удалось загрузить шаблон!");
+                    }
+                    return;
                 }
-                return;
+
+                //Заполнение данных Акта сверки РА
+
+                //Дата составления документа
+                string day = DateTime.Today.Day.ToString();
+                // Substring(2) keeps the last two digits of a four-digit year.
+                string year = DateTime.Today.Year.ToString().Substring(2);
+                string month = DateHelper.GetStringMonth(DateTime.Today.Month);
+
+                WordHelper.SetTemplate(wordDoc, wordApp, "DayTO", day);
+                WordHelper.SetTemplate(wordDoc, wordApp, "MonthTO", month);
+                WordHelper.SetTemplate(wordDoc, wordApp, "YearTO", year);
+
+                // The date appears twice on the act, so both bookmark sets get the same values.
+                WordHelper.SetTemplate(wordDoc, wordApp, "DayTO1", day);
+                WordHelper.SetTemplate(wordDoc, wordApp, "MonthTO1", month);
+                WordHelper.SetTemplate(wordDoc, wordApp, "YearTO1", year);
+
+                //Текст "Центр технического диагностирования и регистрации транспортных средств по _______ району Гостехнадзора"
+                WordHelper.SetTemplate(wordDoc, wordApp, "inspDistrict", inspectorateShortPrintName);
+
+                //ФИО инспектора
+                WordHelper.SetTemplate(wordDoc, wordApp, "InspectorFullName", inspectorFullName);
+
+
+                //Таблица
+
+                //Наименование организации, собственника транспортного средства
+                WordHelper.SetTemplate(wordDoc, wordApp, "Owner",
+                   !string.IsNullOrWhiteSpace(owner) ? owner : " ");
+
+                //Марка
+                WordHelper.SetTemplate(wordDoc, wordApp, "CarName",
+                   !string.IsNullOrWhiteSpace(item.AttractionMarkGroup) ? item.AttractionMarkGroup : " ");
+
+                //Модель
+                WordHelper.SetTemplate(wordDoc, wordApp, "Mark",
+                   !string.IsNullOrWhiteSpace(item.AttractionMark) ? item.AttractionMark : " ");
+
+                //ПТС
+                WordHelper.SetTemplate(wordDoc, wordApp, "PsmSeria", " ");
+                // The act template has vehicle fields that rides do not have, so they are filled with
+                // a space.
+                WordHelper.SetTemplate(wordDoc, wordApp, "PsmNumber", " ");
+
+                //Свидетельство о ТО данные
+
+                if (lastSvr != null)
+                {
+                    // Without a previous SVR the SvrSerie and SvrNumber bookmarks are left untouched.
+                    string strSvrSerie = lastSvr.SvrSerieNumber.GetLetter();
+                    string strSvrNumber = lastSvr.SvrSerieNumber.GetRoundNumbers();
+                    WordHelper.SetTemplate(wordDoc, wordApp, "SvrSerie", strSvrSerie);
+                    WordHelper.SetTemplate(wordDoc, wordApp, "SvrNumber", strSvrNumber);
+                }
+
+                //Год выпуска
+                WordHelper.SetTemplate(wordDoc, wordApp, "IssueYear",
+                    !item.IssueYear.HasValue ? " " : item.IssueYear.ToString());
+
+                //Заводской номер
+                WordHelper.SetTemplate(wordDoc, wordApp, "WorkNumber",
+                   item.WorkNumber);
+
+                //№ Двигателя
+                WordHelper.SetTemplate(wordDoc, wordApp, "EngineNumber", " ");
+
+                //№ Трансмиссии
+                WordHelper.SetTemplate(wordDoc, wordApp, "TransmissionNumber", " ");
+
+                //№ Шасси (рамы)
+                WordHelper.SetTemplate(wordDoc, wordApp, "MainAxleNumber", " ");
+
+                //№ Ведущего и Управляемого моста
+                WordHelper.SetTemplate(wordDoc, wordApp, "OtherAxleNumbers", " ");
+
+                //Цвет
+                WordHelper.SetTemplate(wordDoc, wordApp, "Color", " ");
             }
-
-            //Заполнение данных Акта сверки РА
-
-            //Дата составления документа
-            string day = DateTime.Today.Day.ToString();
-            // Substring(2) keeps the last two digits of a four-digit year.
-            string year = DateTime.Today.Year.ToString().Substring(2);
-            string month = DateHelper.GetStringMonth(DateTime.Today.Month);
-
-            WordHelper.SetTemplate(wordDoc, wordApp, "DayTO", day);
-            WordHelper.SetTemplate(wordDoc, wordApp, "MonthTO", month);
-            WordHelper.SetTemplate(wordDoc, wordApp, "YearTO", year);
-
-            // The date appears twice on the act, so both bookmark sets get the same values.
-            WordHelper.SetTemplate(wordDoc, wordApp, "DayTO1", day);
-            WordHelper.SetTemplate(wordDoc, wordApp, "MonthTO1", month);
-            WordHelper.SetTemplate(wordDoc, wordApp, "YearTO1", year);
-
-            //Текст "Центр технического диагностирования и регистрации транспортных средств по _______ району Гостехнадзора"
-            WordHelper.SetTemplate(wordDoc, wordApp, "inspDistrict", inspectorateShortPrintName);
-
-            //ФИО инспектора
-            WordHelper.SetTemplate(wordDoc, wordApp, "InspectorFullName", inspectorFullName);
-
-
-            //Таблица
-
-            //Наименование организации, собственника транспортного средства
-            WordHelper.SetTemplate(wordDoc, wordApp, "Owner",
-               !string.IsNullOrWhiteSpace(owner) ? owner : " ");
-
-            //Марка
-            WordHelper.SetTemplate(wordDoc, wordApp, "CarName",
-               !string.IsNullOrWhiteSpace(item.AttractionMarkGroup) ? item.AttractionMarkGroup : " ");
-
-            //Модель
-            WordHelper.SetTemplate(wordDoc, wordApp, "Mark",
-               !string.IsNullOrWhiteSpace(item.AttractionMark) ? item.AttractionMark : " ");
-
-            //ПТС
-            WordHelper.SetTemplate(wordDoc, wordApp, "PsmSeria", " ");
-            // The act template has vehicle fields that rides do not have, so they are filled with
-            // a space.
-            WordHelper.SetTemplate(wordDoc, wordApp, "PsmNumber", " ");
-
-            //Свидетельство о ТО данные
-
-            if (lastSvr != null)
+            finally
             {
-                // Without a previous SVR the SvrSerie and SvrNumber bookmarks are left untouched.
-                string strSvrSerie = lastSvr.SvrSerieNumber.GetLetter();
-                string strSvrNumber = lastSvr.SvrSerieNumber.GetRoundNumbers();
-                WordHelper.SetTemplate(wordDoc, wordApp, "SvrSerie", strSvrSerie);
-                WordHelper.SetTemplate(wordDoc, wordApp, "SvrNumber", strSvrNumber);
+                // Release
+                WordHelper.ReleaseWord(wordApp, wordDoc);
             }
-
-            //Год выпуска
-            WordHelper.SetTemplate(wordDoc, wordApp, "IssueYear",
-                !item.IssueYear.HasValue ? " " : item.IssueYear.ToString());
-
-            //Заводской номер
-            WordHelper.SetTemplate(wordDoc, wordApp, "WorkNumber",
-               item.WorkNumber);
-
-            //№ Двигателя
-            WordHelper.SetTemplate(wordDoc, wordApp, "EngineNumber", " ");
-
-            //№ Трансмиссии
-            WordHelper.SetTemplate(wordDoc, wordApp, "TransmissionNumber", " ");
-
-            //№ Шасси (рамы)
-            WordHelper.SetTemplate(wordDoc, wordApp, "MainAxleNumber", " ");
-
-            //№ Ведущего и Управляемого моста
-            WordHelper.SetTemplate(wordDoc, wordApp, "OtherAxleNumbers", " ");
-
-            //Цвет
-            WordHelper.SetTemplate(wordDoc, wordApp, "Color", " ");
-
-
-            // Release
-            WordHelper.ReleaseWord(wordApp, wordDoc);
         }
 
         /// <summary>
@@ -753,6 +757,7 @@ namespace IS.DaldeNia.UI.Attraction
 
             if (templatesType == "2" && wordDoc == null)
             {
+                WordHelper.ReleaseWord(wordApp);
                 if (WordHelper.IsService)
                 {
                     throw new Exception(
@@ -821,94 +826,98 @@ namespace IS.DaldeNia.UI.Attraction
             }
 
             // Запуск шаблона Excel
-            excelWorkbook = ExcelHelper.GetXlc(PrintTypeConsts.PrintAttrByPersonArchive, ref excelApp);
-
-            if (templatesType == "2" && excelWorkbook == null)
+            try
             {
-                if (ExcelHelper.IsService)
+                excelWorkbook = ExcelHelper.GetXlc(PrintTypeConsts.PrintAttrByPersonArchive, ref excelApp);
+
+                if (templatesType == "2" && excelWorkbook == null)
                 {
-                    throw new Exception(
-                        "Включена печать в Open Office. Не удалось загрузить шаблон!");
+                    if (ExcelHelper.IsService)
+                    {
+                        throw new Exception(
+                            "Включена печать в Open Office. Не удалось загрузить шаблон!");
+                    }
+                    return;
                 }
-                return;
-            }
 
-            // The template's first sheet holds the register, with the header in rows 1-3 and data
-            // from row 6.
-            excelWorkSheet = ExcelHelper.GetSheet(excelWorkbook, 1);
+                // The template's first sheet holds the register, with the header in rows 1-3 and data
+                // from row 6.
+                excelWorkSheet = ExcelHelper.GetSheet(excelWorkbook, 1);
 
-            //Ниже идет заполнение полей шаблона отчета
+                //Ниже идет заполнение полей шаблона отчета
 
-            var carMass = new object[collectionForPrint.Count, 15];
+                var carMass = new object[collectionForPrint.Count, 15];
 
-            for (int i = 0; i < collectionForPrint.Count; i++)
-            {
-                var item = collectionForPrint[i];
-
-                // Each row holds 15 columns matching the template. Vehicle-only columns are filled
-                // with a space, and IssueYear is written as a number when it is present.
-                carMass[i, 0] = i + 1;
-                carMass[i, 1] = item.IssuedGRZ;
-                carMass[i, 2] = item.AttractionMarkGroup;
-                carMass[i, 3] = item.AttractionMark;
-                carMass[i, 4] = item.WorkNumber;
-                carMass[i, 5] = " ";
-                carMass[i, 6] = " ";
-                carMass[i, 7] = " ";
-                carMass[i, 8] = " ";
-                carMass[i, 9] = " ";
-                if (item.IssueYear != null)
+                for (int i = 0; i < collectionForPrint.Count; i++)
                 {
-                    carMass[i, 10] = item.IssueYear.Value;
+                    var item = collectionForPrint[i];
+
+                    // Each row holds 15 columns matching the template. Vehicle-only columns are filled
+                    // with a space, and IssueYear is written as a number when it is present.
+                    carMass[i, 0] = i + 1;
+                    carMass[i, 1] = item.IssuedGRZ;
+                    carMass[i, 2] = item.AttractionMarkGroup;
+                    carMass[i, 3] = item.AttractionMark;
+                    carMass[i, 4] = item.WorkNumber;
+                    carMass[i, 5] = " ";
+                    carMass[i, 6] = " ";
+                    carMass[i, 7] = " ";
+                    carMass[i, 8] = " ";
+                    carMass[i, 9] = " ";
+                    if (item.IssueYear != null)
+                    {
+                        carMass[i, 10] = item.IssueYear.Value;
+                    }
+                    else
+                    {
+                        carMass[i, 10] = " ";
+                    }
+                    carMass[i, 11] = " ";
+                    carMass[i, 12] = " ";
+                    carMass[i, 13] = string.Format("{0:dd.MM.yyyy}", item.RegistrationDate);
+                    carMass[i, 14] = string.Format("{0:dd.MM.yyyy}", item.DeregistrationDate);
+                }
+
+                // Without a start date and with today as the end the title is "на today".
+                if (startDate == null && endDate.HasValue && endDate.Value.Date == DateTime.Now.Date)
+                {
+                    ExcelHelper.SetCell(excelWorkSheet, 1, 1,
+                                        string.Format(
+                                            "СВЕДЕНИЯ о снятии с учета аттракционов за {0} на {1:dd.MM.yyyy}",
+                                            personView.Name, DateTime.Today));
                 }
                 else
                 {
-                    carMass[i, 10] = " ";
+                    ExcelHelper.SetCell(excelWorkSheet, 1, 1,
+                                        string.Format(
+                                            "СВЕДЕНИЯ о снятии с учета аттракционов за {0} c {1:dd.MM.yyyy} по {2:dd.MM.yyyy}",
+                                            personView.Name, startDate, endDate));
                 }
-                carMass[i, 11] = " ";
-                carMass[i, 12] = " ";
-                carMass[i, 13] = string.Format("{0:dd.MM.yyyy}", item.RegistrationDate);
-                carMass[i, 14] = string.Format("{0:dd.MM.yyyy}", item.DeregistrationDate);
-            }
 
-            // Comparing endDate with DateTime.Now by exact value is rarely true, so the range
-            // title with empty dates is the usual one.
-            if (startDate == null && endDate == DateTime.Now)
+                ExcelHelper.SetCell(excelWorkSheet, 2, 1, string.Format("ИНН: {0}, ОГРН: {1}",
+                                                                               personView.Inn, personView.Ogrn));
+                ExcelHelper.SetCell(excelWorkSheet, 3, 1,
+                                    string.Format("{0}", ReportHelper.RemoveCommas(personView.Address, removeCommas)));
+                // Data goes into rows 6 to Count+5, and the signature line is merged two rows below
+                // the table. An empty collection gives a range that ends before it starts.
+                ExcelHelper.SetCellValues(excelWorkSheet, 6, 1, collectionForPrint.Count + 5, 15, carMass);
+
+                ExcelHelper.MergeCells(excelWorkSheet, 1, collectionForPrint.Count + 7, 15, collectionForPrint.Count + 7);
+                ExcelHelper.SetCell(excelWorkSheet, collectionForPrint.Count + 7, 1,
+                                    string.Format("{0} {1}", inspectorPost, inspectorFullName));
+
+                ExcelHelper.MakeTableAtRange(excelWorkSheet, 6, 1, collectionForPrint.Count + 5, 15);
+
+                if (oldReferenceStyle != null)
+                {
+                    ((Microsoft.Office.Interop.Excel.Application)excelApp).ReferenceStyle = (XlReferenceStyle)oldReferenceStyle;
+                }
+            }
+            finally
             {
-                ExcelHelper.SetCell(excelWorkSheet, 1, 1,
-                                    string.Format(
-                                        "СВЕДЕНИЯ о снятии с учета аттракционов за {0} на {1:dd.MM.yyyy}",
-                                        personView.Name, DateTime.Today));
+                // Release
+                ExcelHelper.ReleaseExcel(excelApp, excelWorkbook);
             }
-            else
-            {
-                ExcelHelper.SetCell(excelWorkSheet, 1, 1,
-                                    string.Format(
-                                        "СВЕДЕНИЯ о снятии с учета аттракционов за {0} c {1:dd.MM.yyyy} по {2:dd.MM.yyyy}",
-                                        personView.Name, startDate, endDate));
-            }
-
-            ExcelHelper.SetCell(excelWorkSheet, 2, 1, string.Format("ИНН: {0}, ОГРН: {1}",
-                                                                           personView.Inn, personView.Ogrn));
-            ExcelHelper.SetCell(excelWorkSheet, 3, 1,
-                                string.Format("{0}", ReportHelper.RemoveCommas(personView.Address, removeCommas)));
-            // Data goes into rows 6 to Count+5, and the signature line is merged two rows below
-            // the table. An empty collection gives a range that ends before it starts.
-            ExcelHelper.SetCellValues(excelWorkSheet, 6, 1, collectionForPrint.Count + 5, 15, carMass);
-
-            ExcelHelper.MergeCells(excelWorkSheet, 1, collectionForPrint.Count + 7, 15, collectionForPrint.Count + 7);
-            ExcelHelper.SetCell(excelWorkSheet, collectionForPrint.Count + 7, 1,
-                                string.Format("{0} {1}", inspectorPost, inspectorFullName));
-
-            ExcelHelper.MakeTableAtRange(excelWorkSheet, 6, 1, collectionForPrint.Count + 5, 15);
-
-            if (oldReferenceStyle != null)
-            {
-                ((Microsoft.Office.Interop.Excel.Application)excelApp).ReferenceStyle = (XlReferenceStyle)oldReferenceStyle;
-            }
-
-            // Release
-            ExcelHelper.ReleaseExcel(excelApp, excelWorkbook);
         }
 
 
@@ -942,123 +951,128 @@ namespace IS.DaldeNia.UI.Attraction
             }
 
             // Запуск шаблона Excel
-            excelWorkbook = ExcelHelper.GetXlc(PrintTypeConsts.PrintAttrByPerson, ref excelApp);
-
-            if (templatesType == "2" && excelWorkbook == null)
+            try
             {
-                if (ExcelHelper.IsService)
+                excelWorkbook = ExcelHelper.GetXlc(PrintTypeConsts.PrintAttrByPerson, ref excelApp);
+
+                if (templatesType == "2" && excelWorkbook == null)
                 {
-                    throw new Exception(
-                        "Включена печать в Open Office. Не удалось загрузить шаблон!");
+                    if (ExcelHelper.IsService)
+                    {
+                        throw new Exception(
+                            "Включена печать в Open Office. Не удалось загрузить шаблон!");
+                    }
+                    return;
                 }
-                return;
-            }
 
-            excelWorkSheet = ExcelHelper.GetSheet(excelWorkbook, 1);
+                excelWorkSheet = ExcelHelper.GetSheet(excelWorkbook, 1);
 
-            //Ниже идет заполнение полей шаблона отчета
+                //Ниже идет заполнение полей шаблона отчета
 
-            var carMass = new object[collectionForPrint.Count, 19];
+                var carMass = new object[collectionForPrint.Count, 19];
 
-            for (int i = 0; i < collectionForPrint.Count; i++)
-            {
-                var item = collectionForPrint[i];
-
-                carMass[i, 0] = i + 1;
-                carMass[i, 1] = item.IssuedGRZ;
-                carMass[i, 2] = item.AttractionMarkGroup;
-                carMass[i, 3] = item.AttractionMark;
-                carMass[i, 4] = item.WorkNumber;
-                carMass[i, 5] = " ";
-                carMass[i, 6] = " ";
-                carMass[i, 7] = " ";
-                carMass[i, 8] = " ";
-                carMass[i, 9] = string.Format("{0:dd.MM.yyyy}", item.RegistrationDate);
-                carMass[i, 10] = " ";
-                if (item.IssueYear != null)
+                for (int i = 0; i < collectionForPrint.Count; i++)
                 {
-                    carMass[i, 11] = item.IssueYear.Value;
+                    var item = collectionForPrint[i];
+
+                    carMass[i, 0] = i + 1;
+                    carMass[i, 1] = item.IssuedGRZ;
+                    carMass[i, 2] = item.AttractionMarkGroup;
+                    carMass[i, 3] = item.AttractionMark;
+                    carMass[i, 4] = item.WorkNumber;
+                    carMass[i, 5] = " ";
+                    carMass[i, 6] = " ";
+                    carMass[i, 7] = " ";
+                    carMass[i, 8] = " ";
+                    carMass[i, 9] = string.Format("{0:dd.MM.yyyy}", item.RegistrationDate);
+                    carMass[i, 10] = " ";
+                    if (item.IssueYear != null)
+                    {
+                        carMass[i, 11] = item.IssueYear.Value;
+                    }
+                    else
+                    {
+                        carMass[i, 11] = " ";
+                    }
+                    carMass[i, 12] = " ";
+                    carMass[i, 13] = " ";
+                    carMass[i, 14] = item.CheckupDate.HasValue ? string.Format("{0:dd.MM.yyyy}", item.CheckupDate) : string.Empty;
+                    carMass[i, 15] = " ";
+                    carMass[i, 16] = " ";
+                    // Null or false IsInConstraint leaves the cell empty, and only true marks it with
+                    // "*".
+                    carMass[i, 17] = !item.IsInConstraint.HasValue || !item.IsInConstraint.Value
+                                         ? string.Empty
+                                         : "*";
+                    carMass[i, 18] = !string.IsNullOrEmpty(item.Osago) ? "*" : string.Empty;
+                }
+
+                // Title by date range: none gives no period, both dates with today as the end give
+                // "c..по", only an end date of today gives "на today", and only a start date runs to
+                // today. Any other combination falls back to no period.
+                if (!startDate.HasValue && !endDate.HasValue)
+                {
+                    ExcelHelper.SetCell(excelWorkSheet, 1, 1,
+                                        string.Format(
+                                            "СВЕДЕНИЯ о наличии аттракционов за {0}",
+                                            personView.Name));
+                }
+                else if(startDate.HasValue && endDate.HasValue && endDate.Value.Date == DateTime.Now.Date)
+                {
+                    ExcelHelper.SetCell(excelWorkSheet, 1, 1,
+                                        string.Format(
+                                            "СВЕДЕНИЯ о наличии аттракционов за {0} c {1:dd.MM.yyyy} по {2:dd.MM.yyyy}",
+                                            personView.Name, startDate, endDate));
+                }
+                else if(!startDate.HasValue && endDate.HasValue && endDate.Value.Date == DateTime.Now.Date)
+                {
+                    ExcelHelper.SetCell(excelWorkSheet, 1, 1,
+                                        string.Format(
+                                            "СВЕДЕНИЯ о наличии аттракционов за {0} на {1:dd.MM.yyyy}",
+                                            personView.Name, DateTime.Today));
+                }
+                else if (startDate.HasValue && !endDate.HasValue)
+                {
+                    ExcelHelper.SetCell(excelWorkSheet, 1, 1,
+                                        string.Format(
+                                            "СВЕДЕНИЯ о наличии аттракционов за {0} c {1:dd.MM.yyyy} по {2:dd.MM.yyyy}",
+                                            personView.Name, startDate, DateTime.Today));
                 }
                 else
                 {
-                    carMass[i, 11] = " ";
+                    ExcelHelper.SetCell(excelWorkSheet, 1, 1,
+                                        string.Format(
+                                            "СВЕДЕНИЯ о наличии аттракционов за {0} ",
+                                            personView.Name));
                 }
-                carMass[i, 12] = " ";
-                carMass[i, 13] = " ";
-                carMass[i, 14] = item.CheckupDate.HasValue ? string.Format("{0:dd.MM.yyyy}", item.CheckupDate) : string.Empty;
-                carMass[i, 15] = " ";
-                carMass[i, 16] = " ";
-                // Null or false IsInConstraint leaves the cell empty, and only true marks it with
-                // "*".
-                carMass[i, 17] = !item.IsInConstraint.HasValue || !item.IsInConstraint.Value
-                                     ? string.Empty
-                                     : "*";
-                carMass[i, 18] = !string.IsNullOrEmpty(item.Osago) ? "*" : string.Empty;
-            }
 
-            // Title by date range: none gives no period, both dates with today as the end give
-            // "c..по", only an end date of today gives "на today", and only a start date runs to
-            // today. Any other combination falls back to no period.
-            if (!startDate.HasValue && !endDate.HasValue)
-            {
-                ExcelHelper.SetCell(excelWorkSheet, 1, 1,
-                                    string.Format(
-                                        "СВЕДЕНИЯ о наличии аттракционов за {0}",
-                                        personView.Name));
-            }
-            else if(startDate.HasValue && endDate.HasValue && endDate.Value.Date == DateTime.Now.Date)
-            {
-                ExcelHelper.SetCell(excelWorkSheet, 1, 1,
-                                    string.Format(
-                                        "СВЕДЕНИЯ о наличии аттракционов за {0} c {1:dd.MM.yyyy} по {2:dd.MM.yyyy}",
-                                        personView.Name, startDate, endDate));
-            }
-            else if(!startDate.HasValue && endDate.HasValue && endDate.Value.Date == DateTime.Now.Date)
-            {
-                ExcelHelper.SetCell(excelWorkSheet, 1, 1,
-                                    string.Format(
-                                        "СВЕДЕНИЯ о наличии аттракционов за {0} на {1:dd.MM.yyyy}",
-                                        personView.Name, DateTime.Today));
-            }
-            else if (startDate.HasValue && !endDate.HasValue)
-            {
-                ExcelHelper.SetCell(excelWorkSheet, 1, 1,
-                                    string.Format(
-                                        "СВЕДЕНИЯ о наличии аттракционов за {0} c {1:dd.MM.yyyy} по {2:dd.MM.yyyy}",
-                                        personView.Name, startDate, DateTime.Today));
-            }
-            else
-            {
-                ExcelHelper.SetCell(excelWorkSheet, 1, 1,
-                                    string.Format(
-                                        "СВЕДЕНИЯ о наличии аттракционов за {0} ",
-                                        personView.Name));
-            }
+                ExcelHelper.SetCell(excelWorkSheet, 2, 1, string.Format("ИНН: {0}, ОГРН: {1}",
+                                                                               personView.Inn, personView.Ogrn));
+                ExcelHelper.SetCell(excelWorkSheet, 3, 1,
+                                    string.Format("{0}", ReportHelper.RemoveCommas(personView.Address, removeCommas)));
+                // The bulk write is skipped for an empty list, but the merge and table below still use
+                // Count+5 and Count+7.
+                if (carMass.Length > 0)
+                {
+                    ExcelHelper.SetCellValues(excelWorkSheet, 6, 1, collectionForPrint.Count + 5, 19, carMass);
+                }
+                // The signature merge spans 18 columns while the table has 19.
+                ExcelHelper.MergeCells(excelWorkSheet, 1, collectionForPrint.Count + 7, 18, collectionForPrint.Count + 7);
+                ExcelHelper.SetCell(excelWorkSheet, collectionForPrint.Count + 7, 1,
+                                    string.Format("{0} {1}", inspectorPost, inspectorFullName));
 
-            ExcelHelper.SetCell(excelWorkSheet, 2, 1, string.Format("ИНН: {0}, ОГРН: {1}",
-                                                                           personView.Inn, personView.Ogrn));
-            ExcelHelper.SetCell(excelWorkSheet, 3, 1,
-                                string.Format("{0}", ReportHelper.RemoveCommas(personView.Address, removeCommas)));
-            // The bulk write is skipped for an empty list, but the merge and table below still use
-            // Count+5 and Count+7.
-            if (carMass.Length > 0)
-            {
-                ExcelHelper.SetCellValues(excelWorkSheet, 6, 1, collectionForPrint.Count + 5, 19, carMass);
+                ExcelHelper.MakeTableAtRange(excelWorkSheet, 6, 1, collectionForPrint.Count + 5, 19);
+
+                if (oldReferenceStyle != null)
+                {
+                    ((Microsoft.Office.Interop.Excel.Application)excelApp).ReferenceStyle = (XlReferenceStyle)oldReferenceStyle;
+                }
             }
-            // The signature merge spans 18 columns while the table has 19.
-            ExcelHelper.MergeCells(excelWorkSheet, 1, collectionForPrint.Count + 7, 18, collectionForPrint.Count + 7);
-            ExcelHelper.SetCell(excelWorkSheet, collectionForPrint.Count + 7, 1,
-                                string.Format("{0} {1}", inspectorPost, inspectorFullName));
-
-            ExcelHelper.MakeTableAtRange(excelWorkSheet, 6, 1, collectionForPrint.Count + 5, 19);
-
-            if (oldReferenceStyle != null)
+            finally
             {
-                ((Microsoft.Office.Interop.Excel.Application)excelApp).ReferenceStyle = (XlReferenceStyle)oldReferenceStyle;
+                // Release
+                ExcelHelper.ReleaseExcel(excelApp, excelWorkbook);
             }
-
-            // Release
-            ExcelHelper.ReleaseExcel(excelApp, excelWorkbook);
         }
     }
 }

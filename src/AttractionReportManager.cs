@@ -53,53 +53,58 @@ namespace IS.DaldeNia.UI.Attraction
             if (excel != null)
                 referenceStyle = ((Microsoft.Office.Interop.Excel.Application)excel).ReferenceStyle;
 
-            workBook = ExcelHelper.GetXlc(ReportTemplateConsts.ReportAttractionCheckupByOwnerByYear, ref excel, true);
-            // With template type "2" a failed load is fatal only when running as a service;
-            // interactively the report is just not produced.
-            if (ClientOptionManager.TemplatesType == "2" && workBook == null)
-                if (ExcelHelper.IsService)
-                    throw new Exception("Включена печать в Open Office. Не удалось загрузить шаблон!");
-
-                else
-                    return;
-
-            workSheetMain = ExcelHelper.GetSheet(workBook, 1);
-            // выгрузить в Excel
-            ExcelHelper.SetCell(workSheetMain, 1, 1, string.Format("{0} на {1}", "Отчет об аттракционах по владельцам", date.Value.ToShortDateString()));
-
-            if ((inspectorate != null))
-                ExcelHelper.SetCell(workSheetMain, 2, 1, inspectorate.Name);
-
-            // One row per owner and nine columns, the same width that is written from column 1 to
-            // column 9 below.
-            object[,] values = new object[list.Count, 9];
-
-            for (int i = 0; i < list.Count; i++)
+            try
             {
-                ReportAttractionCheckupByOwner report = list[i];
+                workBook = ExcelHelper.GetXlc(ReportTemplateConsts.ReportAttractionCheckupByOwnerByYear, ref excel, true);
+                // With template type "2" a failed load is fatal only when running as a service;
+                // interactively the report is just not produced.
+                if (ClientOptionManager.TemplatesType == "2" && workBook == null)
+                    if (ExcelHelper.IsService)
+                        throw new Exception("Включена печать в Open Office. Не удалось загрузить шаблон!");
 
-                // Running row number starting at 1, not an identifier from the data.
-                values[i, 0] = i + 1;
-                values[i, 1] = report.PersonNumber.ToString();
-                values[i, 2] = report.PersonName;
-                values[i, 3] = report.PersonAddress;
-                values[i, 4] = report.TenantName;
-                values[i, 5] = report.TenantAddress;
-                values[i, 6] = report.CountAttraction;
-                values[i, 7] = report.PresentCountAttraction;
-                values[i, 8] = report.HasCheckupCountAttraction;
+                    else
+                        return;
+
+                workSheetMain = ExcelHelper.GetSheet(workBook, 1);
+                // выгрузить в Excel
+                ExcelHelper.SetCell(workSheetMain, 1, 1, string.Format("{0} на {1}", "Отчет об аттракционах по владельцам", date.Value.ToShortDateString()));
+
+                if ((inspectorate != null))
+                    ExcelHelper.SetCell(workSheetMain, 2, 1, inspectorate.Name);
+
+                // One row per owner and nine columns, the same width that is written from column 1 to
+                // column 9 below.
+                object[,] values = new object[list.Count, 9];
+
+                for (int i = 0; i < list.Count; i++)
+                {
+                    ReportAttractionCheckupByOwner report = list[i];
+
+                    // Running row number starting at 1, not an identifier from the data.
+                    values[i, 0] = i + 1;
+                    values[i, 1] = report.PersonNumber.ToString();
+                    values[i, 2] = report.PersonName;
+                    values[i, 3] = report.PersonAddress;
+                    values[i, 4] = report.TenantName;
+                    values[i, 5] = report.TenantAddress;
+                    values[i, 6] = report.CountAttraction;
+                    values[i, 7] = report.PresentCountAttraction;
+                    values[i, 8] = report.HasCheckupCountAttraction;
+                }
+
+                // Data starts at row 5, so the last row is Count + 4; for example 3 owners fill rows 5
+                // to 7.
+                ExcelHelper.SetCellValues(workSheetMain, 5, 1, list.Count + 5 - 1, 9, values);
+                ExcelHelper.MakeTableAtRange(workSheetMain, 5, 1, list.Count + 5, 9, false, true);
+
+                // закрытием эксель
+                if (referenceStyle != null)
+                    ((Microsoft.Office.Interop.Excel.Application)excel).ReferenceStyle = ((XlReferenceStyle)referenceStyle);
             }
-
-            // Data starts at row 5, so the last row is Count + 4; for example 3 owners fill rows 5
-            // to 7.
-            ExcelHelper.SetCellValues(workSheetMain, 5, 1, list.Count + 5 - 1, 9, values);
-            ExcelHelper.MakeTableAtRange(workSheetMain, 5, 1, list.Count + 5, 9, false, true);
-
-            // закрытием эксель
-            if (referenceStyle != null)
-                ((Microsoft.Office.Interop.Excel.Application)excel).ReferenceStyle = ((XlReferenceStyle)referenceStyle);
-
-            ExcelHelper.ReleaseExcel(excel, workBook, null, null);
+            finally
+            {
+                ExcelHelper.ReleaseExcel(excel, workBook, null, null);
+            }
         }
 
         public static void ReportSupervisionAttraction(DateTime? StartDate, DateTime? EndDate)
@@ -125,124 +130,130 @@ namespace IS.DaldeNia.UI.Attraction
             // The template's extension is passed on when releasing, so the result keeps the
             // template's file format.
             string reportSaveFormat = System.IO.Path.GetExtension(ReportTemplateConsts.SupervisionAttraction);
-            workBook = ExcelHelper.GetXlc(ReportTemplateConsts.SupervisionAttraction, ref objectExcel, true);
-            if (ClientOptionManager.TemplatesType == "2" && workBook == null)
-                if (ExcelHelper.IsService)
-                    throw new Exception("Включена печать в Open Office. Не удалось загрузить шаблон!");
-                else
-                    return;
-            // лист с аттракционами
-            objWorkSheetMain = ExcelHelper.GetSheet(workBook, 1);
-            // Sheet order in the template is fixed: 1 summary, 2 legal entities, 3 individual
-            // entrepreneurs, 4 rides.
-            selectLegal = ExcelHelper.GetSheet(workBook, 2);
-            selectIP = ExcelHelper.GetSheet(workBook, 3);
-            selectAttr = ExcelHelper.GetSheet(workBook, 4);
-            //Аттракционы
-            object[,] objValues = new object[Report.Count, 13];
-            for (int i = 0; i < Report.Count;i++)
+            try
             {
-                SupervisionAttractionView SV = Report[i];
-                objValues[i, 0] = SV.PersonGroupName;
-                objValues[i, 1] = SV.OGRN;
-                objValues[i, 2] = SV.INN;
-                objValues[i, 3] = SV.OwnerName;
-                objValues[i, 4] = SV.AttractionMark;
-                objValues[i, 5] = SV.AttractionMarkGroup;
-                objValues[i, 6] = SV.AttractionRiskGroup;
-                objValues[i, 7] = SV.InstallationPositionName;
-                objValues[i, 8] = SV.IssuedDrat;
-                // The number from the technical checkup takes precedence; the plain checkup number
-                // is used only when it is null.
-                objValues[i, 9] = SV.TechnicalCheckupSerieNumber??SV.CheckupSerieNumber;
-                // Same precedence as the number: technical checkup end date first, next checkup
-                // date otherwise.
-                objValues[i, 10] = SV.TechnicalCheckupEndDate != null ? SV.TechnicalCheckupEndDate: SV.NextCheckupDate;
-                objValues[i, 11] = SV.InstallationPositionAddress;
-                objValues[i, 12] = SV.LastDateEdit;
-            }
-            // The Length check skips writing cells when the report has no rows; the table range is
-            // still applied.
-            if (objValues.Length > 0)
-                ExcelHelper.SetCellValues(objWorkSheetMain, 5, 1, Report.Count + 4, 13, objValues);
-            ExcelHelper.MakeTableAtRange(objWorkSheetMain, 5, 1, Report.Count + 4, 13, false, true);
-            //ЮЛ
-            List<SupervisionAttractionView> _Legal = ReportPerson.Where(x => x.PersonGroupName.Contains("ЮЛ")).ToList();
-            // 27 columns to match the sheet; indexes not assigned stay null and leave those
-            // template columns blank.
-            objValues = new object[_Legal.Count, 27];
-            for (int i = 0; i < _Legal.Count; i++)
-            {
-                SupervisionAttractionView SV = _Legal[i];
-                objValues[i, 1] = SV.OwnerName;
-                objValues[i, 2] = SV.INN;
-                objValues[i, 3] = SV.OGRN;
-                objValues[i, 4] = SV.RegistrationDate;
-                objValues[i, 7] = SV.Addresperson;
-                objValues[i, 8] = SV.FactualAdres;
-                objValues[i, 10] = SV.Kpp;
-                objValues[i, 19] = SV.Email;
-                objValues[i, 20] = SV.PhoneNumber;
-                objValues[i, 26] = SV.LastDateEditPerson;
+                workBook = ExcelHelper.GetXlc(ReportTemplateConsts.SupervisionAttraction, ref objectExcel, true);
+                if (ClientOptionManager.TemplatesType == "2" && workBook == null)
+                    if (ExcelHelper.IsService)
+                        throw new Exception("Включена печать в Open Office. Не удалось загрузить шаблон!");
+                    else
+                        return;
+                // лист с аттракционами
+                objWorkSheetMain = ExcelHelper.GetSheet(workBook, 1);
+                // Sheet order in the template is fixed: 1 summary, 2 legal entities, 3 individual
+                // entrepreneurs, 4 rides.
+                selectLegal = ExcelHelper.GetSheet(workBook, 2);
+                selectIP = ExcelHelper.GetSheet(workBook, 3);
+                selectAttr = ExcelHelper.GetSheet(workBook, 4);
+                //Аттракционы
+                object[,] objValues = new object[Report.Count, 13];
+                for (int i = 0; i < Report.Count;i++)
+                {
+                    SupervisionAttractionView SV = Report[i];
+                    objValues[i, 0] = SV.PersonGroupName;
+                    objValues[i, 1] = SV.OGRN;
+                    objValues[i, 2] = SV.INN;
+                    objValues[i, 3] = SV.OwnerName;
+                    objValues[i, 4] = SV.AttractionMark;
+                    objValues[i, 5] = SV.AttractionMarkGroup;
+                    objValues[i, 6] = SV.AttractionRiskGroup;
+                    objValues[i, 7] = SV.InstallationPositionName;
+                    objValues[i, 8] = SV.IssuedDrat;
+                    // The number from the technical checkup takes precedence; the plain checkup number
+                    // is used only when it is null.
+                    objValues[i, 9] = SV.TechnicalCheckupSerieNumber??SV.CheckupSerieNumber;
+                    // Same precedence as the number: technical checkup end date first, next checkup
+                    // date otherwise.
+                    objValues[i, 10] = SV.TechnicalCheckupEndDate != null ? SV.TechnicalCheckupEndDate: SV.NextCheckupDate;
+                    objValues[i, 11] = SV.InstallationPositionAddress;
+                    objValues[i, 12] = SV.LastDateEdit;
+                }
+                // The Length check skips writing cells when the report has no rows; the table range is
+                // still applied.
+                if (objValues.Length > 0)
+                    ExcelHelper.SetCellValues(objWorkSheetMain, 5, 1, Report.Count + 4, 13, objValues);
+                ExcelHelper.MakeTableAtRange(objWorkSheetMain, 5, 1, Report.Count + 4, 13, false, true);
+                //ЮЛ
+                List<SupervisionAttractionView> _Legal = ReportPerson.Where(x => x.PersonGroupName.Contains("ЮЛ")).ToList();
+                // 27 columns to match the sheet; indexes not assigned stay null and leave those
+                // template columns blank.
+                objValues = new object[_Legal.Count, 27];
+                for (int i = 0; i < _Legal.Count; i++)
+                {
+                    SupervisionAttractionView SV = _Legal[i];
+                    objValues[i, 1] = SV.OwnerName;
+                    objValues[i, 2] = SV.INN;
+                    objValues[i, 3] = SV.OGRN;
+                    objValues[i, 4] = SV.RegistrationDate;
+                    objValues[i, 7] = SV.Addresperson;
+                    objValues[i, 8] = SV.FactualAdres;
+                    objValues[i, 10] = SV.Kpp;
+                    objValues[i, 19] = SV.Email;
+                    objValues[i, 20] = SV.PhoneNumber;
+                    objValues[i, 26] = SV.LastDateEditPerson;
                
-            }
-            if (objValues.Length>0)
-                ExcelHelper.SetCellValues(selectLegal, 3, 1, _Legal.Count + 2, 27, objValues);
-            ExcelHelper.MakeTableAtRange(selectLegal, 3, 1, _Legal.Count + 2, 27, false, true);
-            //ИП
-            List<SupervisionAttractionView> _IP = ReportPerson.Where(x => x.PersonGroupName.Contains("ИП")).ToList();
-            // Columns 1, 4 and 6 are left null so they stay empty in the output.
-            objValues = new object[_IP.Count, 9];
-            for (int i = 0; i < _IP.Count; i++)
-            {
-                SupervisionAttractionView SV = _IP[i];
-                objValues[i, 0] = SV.OwnerName;
+                }
+                if (objValues.Length>0)
+                    ExcelHelper.SetCellValues(selectLegal, 3, 1, _Legal.Count + 2, 27, objValues);
+                ExcelHelper.MakeTableAtRange(selectLegal, 3, 1, _Legal.Count + 2, 27, false, true);
+                //ИП
+                List<SupervisionAttractionView> _IP = ReportPerson.Where(x => x.PersonGroupName.Contains("ИП")).ToList();
+                // Columns 1, 4 and 6 are left null so they stay empty in the output.
+                objValues = new object[_IP.Count, 9];
+                for (int i = 0; i < _IP.Count; i++)
+                {
+                    SupervisionAttractionView SV = _IP[i];
+                    objValues[i, 0] = SV.OwnerName;
                
-                objValues[i, 2] = SV.OGRN;
-                objValues[i, 3] = SV.INN;
+                    objValues[i, 2] = SV.OGRN;
+                    objValues[i, 3] = SV.INN;
                
-                objValues[i, 5] = SV.RegistrationDate;
+                    objValues[i, 5] = SV.RegistrationDate;
                
-                objValues[i, 7] = SV.RegistrationPlace;
-                objValues[i, 8] = SV.LastDateEditPerson;
+                    objValues[i, 7] = SV.RegistrationPlace;
+                    objValues[i, 8] = SV.LastDateEditPerson;
                
-            }
-            if (objValues.Length>0)
-             ExcelHelper.SetCellValues(selectIP, 3, 1, _IP.Count + 2, 9, objValues);
-            ExcelHelper.MakeTableAtRange(selectIP, 3, 1, _IP.Count + 2, 9, false, true);
-            //аттракционы
-            objValues = new object[Report.Count, 21];
-            for (int i = 0; i < Report.Count;i++)
-            {
-                SupervisionAttractionView SV = Report[i];
-                objValues[i, 0] = SV.AttractionMark;
-                objValues[i, 1] = SV.InstallationPositionAddress;
-                objValues[i, 2] = SV.ZipCode;
-                objValues[i, 3] = SV.Region;
-                objValues[i, 4] = SV.RegionDistrict;
-                objValues[i, 5] = SV.City;
-                objValues[i, 6] = SV.Street;
-                objValues[i, 7] = SV.HouseNumber;
-                objValues[i, 9] = SV.IssuedDrat;
-                objValues[i, 10] = SV.CheckupSerieNumber;
-                objValues[i, 11] = SV.AttractionMarkGroup;
-                objValues[i, 12] = SV.AttractionRiskGroup;
-                objValues[i, 14] = SV.NextCheckupDate;
-                objValues[i, 15] = SV.InstallationPositionName;
-                objValues[i, 16] = SV.INN;
-                objValues[i, 17] = SV.OGRN;
-                objValues[i, 18] = SV.OwnerName;
-                objValues[i, 20] = SV.LastDateEdit;
-            }
-            if (objValues.Length > 0)
-                ExcelHelper.SetCellValues(selectAttr, 3, 1, Report.Count + 2, 21, objValues);
-            ExcelHelper.MakeTableAtRange(selectAttr, 3, 1, Report.Count + 2, 21, false, true);
+                }
+                if (objValues.Length>0)
+                 ExcelHelper.SetCellValues(selectIP, 3, 1, _IP.Count + 2, 9, objValues);
+                ExcelHelper.MakeTableAtRange(selectIP, 3, 1, _IP.Count + 2, 9, false, true);
+                //аттракционы
+                objValues = new object[Report.Count, 21];
+                for (int i = 0; i < Report.Count;i++)
+                {
+                    SupervisionAttractionView SV = Report[i];
+                    objValues[i, 0] = SV.AttractionMark;
+                    objValues[i, 1] = SV.InstallationPositionAddress;
+                    objValues[i, 2] = SV.ZipCode;
+                    objValues[i, 3] = SV.Region;
+                    objValues[i, 4] = SV.RegionDistrict;
+                    objValues[i, 5] = SV.City;
+                    objValues[i, 6] = SV.Street;
+                    objValues[i, 7] = SV.HouseNumber;
+                    objValues[i, 9] = SV.IssuedDrat;
+                    objValues[i, 10] = SV.CheckupSerieNumber;
+                    objValues[i, 11] = SV.AttractionMarkGroup;
+                    objValues[i, 12] = SV.AttractionRiskGroup;
+                    objValues[i, 14] = SV.NextCheckupDate;
+                    objValues[i, 15] = SV.InstallationPositionName;
+                    objValues[i, 16] = SV.INN;
+                    objValues[i, 17] = SV.OGRN;
+                    objValues[i, 18] = SV.OwnerName;
+                    objValues[i, 20] = SV.LastDateEdit;
+                }
+                if (objValues.Length > 0)
+                    ExcelHelper.SetCellValues(selectAttr, 3, 1, Report.Count + 2, 21, objValues);
+                ExcelHelper.MakeTableAtRange(selectAttr, 3, 1, Report.Count + 2, 21, false, true);
 
-            // выгрузка
-            ExcelHelper.SetCell(objWorkSheetMain, 1, 4, string.Format(" Выгрузка за период с {0:d} по {1:d}", StartDate, EndDate));
-            if (referenceStyle != null)
-                ((Microsoft.Office.Interop.Excel.Application)objectExcel).ReferenceStyle = (Microsoft.Office.Interop.Excel.XlReferenceStyle)referenceStyle;
-            ExcelHelper.ReleaseExcel(objectExcel, workBook, reportSaveFormat, null);
+                // выгрузка
+                ExcelHelper.SetCell(objWorkSheetMain, 1, 4, string.Format(" Выгрузка за период с {0:d} по {1:d}", StartDate, EndDate));
+                if (referenceStyle != null)
+                    ((Microsoft.Office.Interop.Excel.Application)objectExcel).ReferenceStyle = (Microsoft.Office.Interop.Excel.XlReferenceStyle)referenceStyle;
+            }
+            finally
+            {
+                ExcelHelper.ReleaseExcel(objectExcel, workBook, reportSaveFormat, null);
+            }
         }
         public static void PrintRegister(List<AttractionView> list, DateTime? startDate, DateTime? endDate, string inspectorateName, string title)
         {
@@ -256,50 +267,55 @@ namespace IS.DaldeNia.UI.Attraction
             if (excel != null)
                 referenceStyle = ((Microsoft.Office.Interop.Excel.Application)excel).ReferenceStyle;
 
-            workBook = ExcelHelper.GetXlc(ReportTemplateConsts.RegisterAttraction, ref excel, true);
-            if (ClientOptionManager.TemplatesType == "2" && workBook == null)            
-                    return;
-                   
-            workSheetMain = ExcelHelper.GetSheet(workBook, 1);
-            // выгрузить в Excel
-
-            ExcelHelper.SetCell(workSheetMain, 1, 1, string.Format("{0} {1} {2} {3} {4}", title, ((startDate.HasValue || endDate.HasValue) ? " c " : ""),
-                                                                                             startDate, (startDate.HasValue || endDate.HasValue) ? " по " : "",
-                                                                                             endDate));
-            ExcelHelper.SetCell(workSheetMain, 2, 1, string.Format("{0}", inspectorateName));
-
-            object[,] values = new object[list.Count, 15];
-
-            for (int i = 0; i < list.Count; i++)
+            try
             {
-                AttractionView view = list[i];
+                workBook = ExcelHelper.GetXlc(ReportTemplateConsts.RegisterAttraction, ref excel, true);
+                if (ClientOptionManager.TemplatesType == "2" && workBook == null)            
+                        return;
+                   
+                workSheetMain = ExcelHelper.GetSheet(workBook, 1);
+                // выгрузить в Excel
 
-                values[i, 0] = i + 1;
-                values[i, 1] = view.AttractionMark;
-                values[i, 2] = view.WorkNumber;
-                values[i, 3] = view.IssueYear;
-                values[i, 4] = view.AttractionSupplierName;
-                values[i, 5] = view.TenantName;
-                values[i, 6] = view.LeaseContractNumber;
-                values[i, 7] = view.PersonGroupName;
-                values[i, 8] = view.PersonName;
-                values[i, 9] = view.Ogrn;
-                values[i, 10] = view.Inn;
-                values[i, 11] = view.PersonAddress;
-                values[i, 12] = view.CheckupSerieNumber;
-                values[i, 13] = view.IssuedDrat;
-                values[i, 14] = view.Note;
+                ExcelHelper.SetCell(workSheetMain, 1, 1, string.Format("{0} {1} {2} {3} {4}", title, ((startDate.HasValue || endDate.HasValue) ? " c " : ""),
+                                                                                                 startDate, (startDate.HasValue || endDate.HasValue) ? " по " : "",
+                                                                                                 endDate));
+                ExcelHelper.SetCell(workSheetMain, 2, 1, string.Format("{0}", inspectorateName));
+
+                object[,] values = new object[list.Count, 15];
+
+                for (int i = 0; i < list.Count; i++)
+                {
+                    AttractionView view = list[i];
+
+                    values[i, 0] = i + 1;
+                    values[i, 1] = view.AttractionMark;
+                    values[i, 2] = view.WorkNumber;
+                    values[i, 3] = view.IssueYear;
+                    values[i, 4] = view.AttractionSupplierName;
+                    values[i, 5] = view.TenantName;
+                    values[i, 6] = view.LeaseContractNumber;
+                    values[i, 7] = view.PersonGroupName;
+                    values[i, 8] = view.PersonName;
+                    values[i, 9] = view.Ogrn;
+                    values[i, 10] = view.Inn;
+                    values[i, 11] = view.PersonAddress;
+                    values[i, 12] = view.CheckupSerieNumber;
+                    values[i, 13] = view.IssuedDrat;
+                    values[i, 14] = view.Note;
+                }
+
+                // Data begins at row 8 because rows above it hold the template header; 5 rides fill
+                // rows 8 to 12.
+                if (values.Length > 0) ExcelHelper.SetCellValues(workSheetMain, 8, 1, list.Count + 7, 15, values);
+                ExcelHelper.MakeTableAtRange(workSheetMain, 8, 1, list.Count + 7, 15, false, true);
+                // закрытием эксель
+                if (referenceStyle != null)
+                    ((Microsoft.Office.Interop.Excel.Application)excel).ReferenceStyle = ((XlReferenceStyle)referenceStyle);
             }
-
-            // Data begins at row 8 because rows above it hold the template header; 5 rides fill
-            // rows 8 to 12.
-            if (values.Length > 0) ExcelHelper.SetCellValues(workSheetMain, 8, 1, list.Count + 7, 15, values);
-            ExcelHelper.MakeTableAtRange(workSheetMain, 8, 1, list.Count + 7, 15, false, true);
-            // закрытием эксель
-            if (referenceStyle != null)
-                ((Microsoft.Office.Interop.Excel.Application)excel).ReferenceStyle = ((XlReferenceStyle)referenceStyle);
-
-            ExcelHelper.ReleaseExcel(excel, workBook, null, null);
+            finally
+            {
+                ExcelHelper.ReleaseExcel(excel, workBook, null, null);
+            }
         }
 
         public static void PrintRegistredAndDeregistAttrByPerson(List<AttractionView> attractionView, PersonView personView, string inspectorPost, string inspectorFullName, DateTime dateTimeTo, string templatesType)
@@ -311,8 +327,9 @@ namespace IS.DaldeNia.UI.Attraction
             object referenceStyle = null;
 
             excel = ExcelHelper.OpenWorkbook();
-            // From here on any error is shown to the user in a message box and Excel is still
-            // released in finally, including on the early return below.
+            // From here on any error is shown to the user in a message box, or passed on when
+            // running as a service, and Excel is still released in finally, including on the
+            // early return below.
             try
             {
                 if (excel != null)
@@ -395,6 +412,8 @@ namespace IS.DaldeNia.UI.Attraction
             }
             catch (Exception ex)
             {
+                if (ExcelHelper.IsService)
+                    throw;
                 System.Windows.MessageBox.Show("Ошибка печати зарегистрированной и снятой с учета техники " + ex.Message);
             }
             finally
@@ -419,55 +438,60 @@ namespace IS.DaldeNia.UI.Attraction
             if (excel != null)
                 referenceStyle = ((Microsoft.Office.Interop.Excel.Application)excel).ReferenceStyle;
 
-            workBook = ExcelHelper.GetXlc(ReportTemplateConsts.ReportIssuedCheckupAttr, ref excel, true);
-            if (templatesType == "2" && workBook == null)
-                if (ExcelHelper.IsService)
-                    throw new Exception("Включена печать в Open Office. Не удалось загрузить шаблон!");
-                else
-                    return;
-
-            workSheetMain = ExcelHelper.GetSheet(workBook, 1);
-
-            object[,] values = new object[collectionForPrint.Count, lastCell];
-
-            for (int i = 0; i < collectionForPrint.Count; i++)
+            try
             {
-                AttractionCheckupOperationView item = collectionForPrint[i];
-                // The ride is matched by Attraction_Id; when none matches, the null-conditional
-                // accesses leave its columns empty.
-                var attr = attractionList.Where(x => x.Attraction_Id == item.Attraction_Id).FirstOrDefault();
+                workBook = ExcelHelper.GetXlc(ReportTemplateConsts.ReportIssuedCheckupAttr, ref excel, true);
+                if (templatesType == "2" && workBook == null)
+                    if (ExcelHelper.IsService)
+                        throw new Exception("Включена печать в Open Office. Не удалось загрузить шаблон!");
+                    else
+                        return;
 
-                values[i, 0] = i + 1;
-                values[i, 1] = attr?.AttractionMark;
-                // The issued plate number is preferred; the ride's own plate is used when no
-                // issued one is recorded.
-                string IssuedGRZ = attr?.IssuedGRZ == null ? attr?.AttractionGrz : attr?.IssuedGRZ;
-                // A single space instead of null keeps this column visibly filled in the template.
-                values[i, 2] = " ";
-                values[i, 3] = ReportHelper.GetLetter(IssuedGRZ);
-                values[i, 4] = ReportHelper.GetRoundNumbers(IssuedGRZ);
-                values[i, 5] = attr?.PersonName;
-                values[i, 6] = attr?.PersonAddress;
-                values[i, 7] = item.Serie;
-                // Numbers are zero-padded to six digits, so 42 prints as "000042"; a missing
-                // number prints as a space.
-                values[i, 8] = item.Number.HasValue? item.Number.ToString().PadLeft(6, '0') : " ";
-                values[i, 9] = string.Format("{0:dd.MM.yyyy}", item.CheckupDate);
-                values[i, 10] = string.Format("{0:dd.MM.yyyy}", item.NextCheckupDate);
+                workSheetMain = ExcelHelper.GetSheet(workBook, 1);
+
+                object[,] values = new object[collectionForPrint.Count, lastCell];
+
+                for (int i = 0; i < collectionForPrint.Count; i++)
+                {
+                    AttractionCheckupOperationView item = collectionForPrint[i];
+                    // The ride is matched by Attraction_Id; when none matches, the null-conditional
+                    // accesses leave its columns empty.
+                    var attr = attractionList.Where(x => x.Attraction_Id == item.Attraction_Id).FirstOrDefault();
+
+                    values[i, 0] = i + 1;
+                    values[i, 1] = attr?.AttractionMark;
+                    // The issued plate number is preferred; the ride's own plate is used when no
+                    // issued one is recorded.
+                    string IssuedGRZ = attr?.IssuedGRZ == null ? attr?.AttractionGrz : attr?.IssuedGRZ;
+                    // A single space instead of null keeps this column visibly filled in the template.
+                    values[i, 2] = " ";
+                    values[i, 3] = ReportHelper.GetLetter(IssuedGRZ);
+                    values[i, 4] = ReportHelper.GetRoundNumbers(IssuedGRZ);
+                    values[i, 5] = attr?.PersonName;
+                    values[i, 6] = attr?.PersonAddress;
+                    values[i, 7] = item.Serie;
+                    // Numbers are zero-padded to six digits, so 42 prints as "000042"; a missing
+                    // number prints as a space.
+                    values[i, 8] = item.Number.HasValue? item.Number.ToString().PadLeft(6, '0') : " ";
+                    values[i, 9] = string.Format("{0:dd.MM.yyyy}", item.CheckupDate);
+                    values[i, 10] = string.Format("{0:dd.MM.yyyy}", item.NextCheckupDate);
+                }
+
+                ExcelHelper.SetCell(workSheetMain, 1, 1, string.Format("Реестр выданных талонов c {0:dd.MM.yyyy} по {1:dd.MM.yyyy}", startDate, endDate));
+                ExcelHelper.SetCell(workSheetMain, 2, 1, inspectorateLongPrintName);
+
+                // Rows headerRow to Count + headerRow - 1; 3 coupons fill rows 5 to 7.
+                ExcelHelper.SetCellValues(workSheetMain, headerRow, 1, collectionForPrint.Count + headerRow - 1, lastCell, values);
+                ExcelHelper.MakeTableAtRange(workSheetMain, headerRow, 1, collectionForPrint.Count + headerRow - 1, lastCell, false, true);
+
+                // закрытием эксель
+                if (referenceStyle != null)
+                    ((Microsoft.Office.Interop.Excel.Application)excel).ReferenceStyle = ((XlReferenceStyle)referenceStyle);
             }
-
-            ExcelHelper.SetCell(workSheetMain, 1, 1, string.Format("Реестр выданных талонов c {0:dd.MM.yyyy} по {1:dd.MM.yyyy}", startDate, endDate));
-            ExcelHelper.SetCell(workSheetMain, 2, 1, inspectorateLongPrintName);
-
-            // Rows headerRow to Count + headerRow - 1; 3 coupons fill rows 5 to 7.
-            ExcelHelper.SetCellValues(workSheetMain, headerRow, 1, collectionForPrint.Count + headerRow - 1, lastCell, values);
-            ExcelHelper.MakeTableAtRange(workSheetMain, headerRow, 1, collectionForPrint.Count + headerRow - 1, lastCell, false, true);
-
-            // закрытием эксель
-            if (referenceStyle != null)
-                ((Microsoft.Office.Interop.Excel.Application)excel).ReferenceStyle = ((XlReferenceStyle)referenceStyle);
-
-            ExcelHelper.ReleaseExcel(excel, workBook, null, null);
+            finally
+            {
+                ExcelHelper.ReleaseExcel(excel, workBook, null, null);
+            }
         }
 
         public static void PrintOperationAttrByPerson(Dictionary<AttractionView, List<Operation>> attractionDictionary, PersonView personView, string inspectorPost, string inspectorFullName, DateTime dateTimeTo, DateTime? dateTimeFrom, string templatesType)
@@ -595,6 +619,8 @@ namespace IS.DaldeNia.UI.Attraction
             }
             catch (Exception ex)
             {
+                if (ExcelHelper.IsService)
+                    throw;
                 System.Windows.MessageBox.Show("Ошибка печати cведений об аттракционах, по которым проводились операции " + ex.Message);
             }
             finally

@@ -165,6 +165,9 @@ namespace Attraction.Tests
             Worksheet archive = RunExcel(() => AttractionBlankWordManager.PrintCarViewInArchive(new List<AttractionView>(), person, Registered, Checked, "Инспектор", "Иванов И. И.", false, "1"))[1];
             Assert.Null(archive.Cells[6, 1].Value2);
             Assert.Equal("Инспектор Иванов И. И.", archive.Cells[7, 1].Value2);
+
+            Worksheet untilToday = RunExcel(() => AttractionBlankWordManager.PrintCarViewInArchive(new List<AttractionView>(), person, null, DateTime.Now, "Инспектор", "Иванов И. И.", false, "1"))[1];
+            Assert.Equal(string.Format("СВЕДЕНИЯ о снятии с учета аттракционов за ООО Карусель на {0:dd.MM.yyyy}", DateTime.Today), untilToday.Cells[1, 1].Value2);
         }
 
         [Fact]
@@ -210,6 +213,11 @@ namespace Attraction.Tests
             Assert.Contains("большое", drat);
             Assert.Contains("АА 000042", drat);
             Assert.Contains("«02» марта 2026", drat);
+            Assert.DoesNotContain("{", drat);
+
+            ride.RegistrationDate = null;
+            drat = RunWord(() => AttractionBlankWordManager.PrintDrat(ride, AttractionBlankWordManager.PrintVariant.BlankDocument2019, "1", false, false,
+                                                                      new BaseAttractionRegistrationFormDisplaySettings()));
             Assert.DoesNotContain("{", drat);
         }
 
