@@ -61,7 +61,11 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
             }
             else
             {
-                AttractionMark = Model.AttractionMark;
+                // The lists are filled for the stored mark and factory; the setters would replace
+                // them with the defaults.
+                FillCollections(Model.AttractionMark);
+                FillCollections(Model.AttractionMarkOriginFactory);
+                AttractionMarkGroup = Model.AttractionMark?.AttractionMarkGroup;
                 AttractionInstallationPosition = Model.AttractionInstallationPosition;
 
                 // Regex.IsMatch throws on a null input, so an edited record is expected to carry a
