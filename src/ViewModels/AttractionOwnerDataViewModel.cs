@@ -130,7 +130,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
             CollectionHelper.Refresh(
                 DataCollection,
                 Client.GetQuery(
-                    Current.Inspectorate,
+                    Current.IsMain ? Inspectorate : Current.Inspectorate,
                     !Current.IsMain, OnlyActive
                     ).ToList(),
                 item);

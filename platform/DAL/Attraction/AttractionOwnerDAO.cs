@@ -16,11 +16,12 @@ namespace IS.DaldeNia.DAL.Attraction
         }
 
         /// <summary>
-        /// Запрос собственников: при onlyOwnInspectorate — только своей инспекции и общие
+        /// Запрос собственников: при onlyOwnInspectorate — только своей инспекции и общие, иначе
+        /// выбранной инспекции (все, если она не выбрана)
         /// </summary>
         public IQueryable<AttractionOwner> GetQuery(Inspectorate inspectorate, bool onlyOwnInspectorate, bool onlyActive)
         {
-            return Filter(inspectorate, false, !onlyOwnInspectorate, onlyActive);
+            return Filter(inspectorate, !onlyOwnInspectorate, false, onlyActive);
         }
     }
 }
