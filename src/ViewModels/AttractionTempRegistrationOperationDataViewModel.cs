@@ -127,7 +127,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
         Trace.Assert(_currentPerson.Number.HasValue);
         // The rows are built from the records as stored, with what the tabs and forms saved.
         _context.ClearTracking();
-        CollectionHelper.Refresh(DataCollection, Client.GetTempRegistration(_currentPerson.Number.Value, _isArchive), null);
+        CollectionHelper.Refresh(DataCollection, Client.GetTempRegistration(_currentPerson.Number.Value, _isArchive), item);
         DataCollection.CurrentChanged += DataCollection_CurrentChanged;
         // Runs the handler even when the reload kept the same current item, so tabs, toolbar and
         // IsSameVersion reflect the new data.
