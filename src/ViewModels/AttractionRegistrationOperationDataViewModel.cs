@@ -706,7 +706,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 					
 					throw new NotSupportedException(
 						string.Format("Выбранный тип операции над аттракционами не поддерживается: {0}",
-					              	  SelectedItem.GetType().Name));
+					              	  operation.GetType().Name));
 				}
 				else if(IsArchive)
 				{

@@ -265,7 +265,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
             }
             else
               throw new NotSupportedException(String.Format(
-                "Выбранный тип операции над аттракционами не поддерживается: {0}", SelectedItem.GetType().Name));
+                "Выбранный тип операции над аттракционами не поддерживается: {0}", item.GetType().Name));
           }
         }
         else if (TempOperationDataModel.DataCollection.Count > 1)
