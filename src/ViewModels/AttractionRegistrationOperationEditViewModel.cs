@@ -44,7 +44,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 
         private bool _isNotGetPaidDuplicateSvr;
 
-        private long _biomechanicalRisk_Id;
+        private long? _biomechanicalRisk_Id;
 
         /// <summary>
         /// Fee types per biomechanical risk class, keyed by risk id. Each list holds the
@@ -727,8 +727,8 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                 // the last handled risk id to avoid rebuilding the fees twice.
                 if (_biomechanicalRisk_Id == Model.PotentialBiomechanicalRisk_Id)
                     return;
-                // The cast assumes a risk is selected. Clearing the risk to null would throw here.
-                _biomechanicalRisk_Id = (long)Model.PotentialBiomechanicalRisk_Id;
+                // A cleared risk is kept as null; the fees are then left as they are.
+                _biomechanicalRisk_Id = Model.PotentialBiomechanicalRisk_Id;
                 GetPaidActionsByBiomethricalRisk();
                 RefreshPaidActionCollection();
             }
