@@ -956,9 +956,10 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
             get { return technicalCheckup?.EndCheckupDate; }
             set
             {
-                // Assumes a checkup already exists. With no checkup, a non-null value reaches the
-                // assignment through a null reference.
-                if (technicalCheckup?.EndCheckupDate != value)
+                if (technicalCheckup == null)
+                    Model.Attraction?.AttractionTechnicalCheckup.Add(new AttractionTechnicalCheckup()
+                        { Attraction_Id = Model.Attraction.Id, Inspector_Id = Current.Inspector_Id });
+                if (technicalCheckup != null && technicalCheckup.EndCheckupDate != value)
                 {
                     technicalCheckup.EndCheckupDate = value.EndOfDay();
                     OnPropertyChanged(() => EndCheckupDate);
