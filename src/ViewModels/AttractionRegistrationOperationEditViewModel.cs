@@ -373,15 +373,15 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                     if (_view.ShowMessage("Поле \"Серия и номер СВР\" будет очищено. Продолжить?",
                                         MessageBoxButton.OKCancel, MessageBoxImage.Warning) == MessageBoxResult.Cancel)
                     {
-                        // The reset runs on a separate thread so it happens after this handler
+                        // The reset is posted to the UI thread so it happens after this handler
                         // returns, not inside the property change that raised it. The guard flag
                         // keeps the reset from re-entering this handler's logic.
-                        new System.Threading.Thread(() =>
+                        System.Threading.SynchronizationContext.Current.Post(state =>
                             {
                                 _isSvrSourceChanging = true;
                                 DratSpecialDocument.HasSpecialDocument = false;
                                 _isSvrSourceChanging = false;
-                            }).Start();
+                            }, null);
                         return;
                     }
                     else
