@@ -283,11 +283,13 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 		{
 			if (SelectedItem == null)
 				return;
-			var unitOfWork = new UnitOfWork();
-			var ownerName = new PersonViewBLL(Current.UserRights, unitOfWork).GetOwnerName(SelectedItem.Person_Id.Value);
-			// The owner name and the last PSM lookup share one unit of work.
-			var lastPsm = new AttractionOperationBLL(Current.UserRights, unitOfWork, GetDAO<RegionOptionDAO>()).GetLastAttractionPsmSvr(SelectedItem.Attraction_Id.Value);
-			AttractionBlankWordManager.PrintActRevise(SelectedItem, ownerName, lastPsm, Current.Inspectorate.ShortPrintName, Current.Inspector.FullName, ClientOptionManager.TemplatesType);
+			using (var unitOfWork = new UnitOfWork())
+			{
+				var ownerName = new PersonViewBLL(Current.UserRights, unitOfWork).GetOwnerName(SelectedItem.Person_Id.Value);
+				// The owner name and the last PSM lookup share one unit of work.
+				var lastPsm = new AttractionOperationBLL(Current.UserRights, unitOfWork, GetDAO<RegionOptionDAO>()).GetLastAttractionPsmSvr(SelectedItem.Attraction_Id.Value);
+				AttractionBlankWordManager.PrintActRevise(SelectedItem, ownerName, lastPsm, Current.Inspectorate.ShortPrintName, Current.Inspector.FullName, ClientOptionManager.TemplatesType);
+			}
 		}
 		
 		private void printActReviseEmpty()
