@@ -312,7 +312,10 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                                  null, _view.SelectedIds);
             if (mainMark != null)
             {
-                new AttractionMarkDAO(new UnitOfWork(false)).ConcatMarks(_view.SelectedIds, mainMark.Id);
+                using (var unitOfWork = new UnitOfWork(false))
+                {
+                    new AttractionMarkDAO(unitOfWork).ConcatMarks(_view.SelectedIds, mainMark.Id);
+                }
                 RefreshCollection();
             }
         }
