@@ -77,7 +77,10 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                 // In centralized mode the first load skips the group filter and queries with the
                 // user's inspectorate directly.
                 if (CentralizedEdit)
-                    DataCollection = new RangeListCollectionView(new AttractionMarkDAO(new UnitOfWork(false)).Get(Current.Inspectorate, null, OnlyActive, false, CentralizedEdit));
+                    using (var unitOfWork = new UnitOfWork(false))
+                    {
+                        DataCollection = new RangeListCollectionView(new AttractionMarkDAO(unitOfWork).Get(Current.Inspectorate, null, OnlyActive, false, CentralizedEdit));
+                    }
                 else RefreshCollection();
             }
             else DataCollection = new RangeListCollectionView(new AttractionMarkDAO(new UnitOfWork(false)).GetByIds(ids));
