@@ -83,7 +83,11 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                     }
                 else RefreshCollection();
             }
-            else DataCollection = new RangeListCollectionView(new AttractionMarkDAO(new UnitOfWork(false)).GetByIds(ids));
+            else
+                using (var unitOfWork = new UnitOfWork(false))
+                {
+                    DataCollection = new RangeListCollectionView(new AttractionMarkDAO(unitOfWork).GetByIds(ids));
+                }
         }
 
         public bool IsRegister
