@@ -353,8 +353,8 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 
             #region Фабрики
             /// <summary>
-            /// Any exception from opening the picker is reported as "save the mark first". This
-            /// relies on the mark not yet existing when the picker fails.
+            /// A failure while the mark is not saved yet is reported as "save the mark first"; any
+            /// other failure is shown with its own message.
             /// </summary>
             public void SelectFactory()
             {
@@ -362,9 +362,9 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                 {
                     _view.AttractionOriginFactoryDataWinForm.Execute(DataFormExecuteType.Add, AddSelectedFactory, "Active");
                 }
-                catch
+                catch (Exception ex)
                 {
-                    _view.ShowMessage("Сначала сохраните марку", MessageBoxButton.OK, MessageBoxImage.Warning);
+                    _view.ShowMessage(_currentAttractionMark.Id == 0 ? "Сначала сохраните марку" : ex.Message, MessageBoxButton.OK, MessageBoxImage.Warning);
                 }
 
             }
