@@ -44,7 +44,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 
         private bool _isNotGetPaidDuplicateSvr;
 
-        private long _biomechanicalRisk_Id;
+        private long? _biomechanicalRisk_Id;
 
         /// <summary>
         /// Fee types per biomechanical risk class, keyed by risk id. Each list holds the
@@ -373,15 +373,15 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                     if (_view.ShowMessage("Поле \"Серия и номер СВР\" будет очищено. Продолжить?",
                                         MessageBoxButton.OKCancel, MessageBoxImage.Warning) == MessageBoxResult.Cancel)
                     {
-                        // The reset runs on a separate thread so it happens after this handler
+                        // The reset is posted to the UI thread so it happens after this handler
                         // returns, not inside the property change that raised it. The guard flag
                         // keeps the reset from re-entering this handler's logic.
-                        new System.Threading.Thread(() =>
+                        System.Threading.SynchronizationContext.Current.Post(state =>
                             {
                                 _isSvrSourceChanging = true;
                                 DratSpecialDocument.HasSpecialDocument = false;
                                 _isSvrSourceChanging = false;
-                            }).Start();
+                            }, null);
                         return;
                     }
                     else
@@ -727,8 +727,8 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                 // the last handled risk id to avoid rebuilding the fees twice.
                 if (_biomechanicalRisk_Id == Model.PotentialBiomechanicalRisk_Id)
                     return;
-                // The cast assumes a risk is selected. Clearing the risk to null would throw here.
-                _biomechanicalRisk_Id = (long)Model.PotentialBiomechanicalRisk_Id;
+                // A cleared risk is kept as null; the fees are then left as they are.
+                _biomechanicalRisk_Id = Model.PotentialBiomechanicalRisk_Id;
                 GetPaidActionsByBiomethricalRisk();
                 RefreshPaidActionCollection();
             }
@@ -956,9 +956,10 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
             get { return technicalCheckup?.EndCheckupDate; }
             set
             {
-                // Assumes a checkup already exists. With no checkup, a non-null value reaches the
-                // assignment through a null reference.
-                if (technicalCheckup?.EndCheckupDate != value)
+                if (technicalCheckup == null)
+                    Model.Attraction?.AttractionTechnicalCheckup.Add(new AttractionTechnicalCheckup()
+                        { Attraction_Id = Model.Attraction.Id, Inspector_Id = Current.Inspector_Id });
+                if (technicalCheckup != null && technicalCheckup.EndCheckupDate != value)
                 {
                     technicalCheckup.EndCheckupDate = value.EndOfDay();
                     OnPropertyChanged(() => EndCheckupDate);
