@@ -132,6 +132,17 @@ namespace Attraction.Tests
         }
 
         [Fact]
+        public void OwnersOfAMainInspectorateAreThoseOfTheChosenInspectorate()
+        {
+            var data = new DaoTestData();
+            var other = data.Add(new Inspectorate { Name = "Другая инспекция" });
+            var own = data.Add(new AttractionOwner { Name = "Свой", IsActive = true, Inspectorate_Id = data.Inspectorate.Id });
+            data.Add(new AttractionOwner { Name = "Чужой", IsActive = true, Inspectorate_Id = other.Id });
+            using (var unitOfWork = new UnitOfWork())
+                Assert.Equal(new[] { own.Id }, new AttractionOwnerDAO(unitOfWork).GetQuery(data.Inspectorate, false, true).Select(x => x.Id).ToList());
+        }
+
+        [Fact]
         public void MarkListGivesRowsOfInspectorateAndActivity()
         {
             var data = new DaoTestData();
