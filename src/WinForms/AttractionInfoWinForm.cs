@@ -104,7 +104,8 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
                 }
 
                 // Resizes to the 150 and 200 bounds passed to the resizer.
-                return UI.Common.ImageResizer.ResizePicture(new System.Drawing.Bitmap(new MemoryStream(picture)), 150, 200);
+                using (var bitmap = new System.Drawing.Bitmap(new MemoryStream(picture)))
+                    return UI.Common.ImageResizer.ResizePicture(bitmap, 150, 200);
             }
             catch (Exception exp)
             {

@@ -52,12 +52,13 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
                     if ((bool)dialog.ShowDialog())
                         try
                         {
-                            // Opening the file checks that it can be read. A failure is reported
-                            // and leaves image empty, so nothing is loaded.
-                            if (dialog.OpenFile() != null)
-                            {
-                                image = dialog.FileName;
-                            }
+                            // Opening the file checks that it can be read, and closes it again. A
+                            // failure is reported and leaves image empty, so nothing is loaded.
+                            using (var stream = dialog.OpenFile())
+                                if (stream != null)
+                                {
+                                    image = dialog.FileName;
+                                }
                         }
                         catch (Exception ex)
                         {
@@ -67,7 +68,9 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
                     {
                         // The picture shown and the one stored with the record are the same
                         // resized copy, 150 by 200.
-                        var resizePicture = ImageResizer.ResizePicture(Image.FromFile(image), 150, 200);
+                        byte[] resizePicture;
+                        using (var source = Image.FromFile(image))
+                            resizePicture = ImageResizer.ResizePicture(source, 150, 200);
 
                         pictureEdit1.EditValue = resizePicture;
 
@@ -93,7 +96,8 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
 
                 // Errors decoding the bytes are shown to the user and give null instead of an
                 // exception.
-                return ImageResizer.ResizePicture(new Bitmap(new MemoryStream(picture)), 150, 200);
+                using (var bitmap = new Bitmap(new MemoryStream(picture)))
+                    return ImageResizer.ResizePicture(bitmap, 150, 200);
             }
             catch (Exception ex)
             {

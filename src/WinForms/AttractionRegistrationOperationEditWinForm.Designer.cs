@@ -483,7 +483,7 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
             this.barButtonItemSVR,
             this.barButtonItemStatement,
             this.barButtonItemBlank});
-            this.barManagerPrint.MaxItemId = 5;
+            this.barManagerPrint.MaxItemId = 6;
             // 
             // barDockControlTop
             // 

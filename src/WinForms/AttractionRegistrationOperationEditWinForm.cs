@@ -244,15 +244,6 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
         /// </summary>
         void SvrGostaxElementVisibilityFormatEventHandler(object sender, ConvertEventArgs e)
         {
-            // Once the hidden items have been collapsed, this handler stops converting entirely,
-            // so later changes of the bound value leave e.Value unconverted and no longer toggle
-            // the checkbox or its spacer. Anyone expecting the option to reappear after switching
-            // to another value must account for this one-way flag.
-            if (sizeChanged)
-            {
-                return;
-            }
-
             // The bound value is unboxed directly as long, so the "Visibility" binding must
             // deliver a boxed long; any other type, or null, throws InvalidCastException here. The
             // checkbox and its spacer are shown for every value except 1 and 94, which hide both.
@@ -266,8 +257,7 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
             e.Value = layoutItemVisibility;
             esSvrDuplicateGosTax.Visibility = layoutItemVisibility;
 
-            // The second test of sizeChanged always holds here, because the method has already
-            // returned when it was true.
+            // The hidden pair is collapsed once; later values are still converted above.
             if (!visible && !sizeChanged)
             {
                 // Zero sizes are applied to both the checkbox item and its spacer so the hidden
