@@ -38,7 +38,7 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
             {
                 if (pictureEdit1.EditValue == null && mouseEvent.Button == MouseButtons.Left)
                 {
-                    var image = "";
+                    var fileName = "";
 
                     var dialog = new Microsoft.Win32.OpenFileDialog
                     {
@@ -53,28 +53,28 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
                         try
                         {
                             // Opening the file checks that it can be read, and closes it again. A
-                            // failure is reported and leaves image empty, so nothing is loaded.
+                            // failure is reported and leaves fileName empty, so nothing is loaded.
                             using (var stream = dialog.OpenFile())
                                 if (stream != null)
                                 {
-                                    image = dialog.FileName;
+                                    fileName = dialog.FileName;
                                 }
                         }
                         catch (Exception ex)
                         {
                             System.Windows.MessageBox.Show("Ошибка открытия файла " + ex.Message);
                         }
-                    if (image != "")
+                    if (fileName != "")
                     {
                         // The picture shown and the one stored with the record are the same
                         // resized copy, 150 by 200.
-                        byte[] resizePicture;
-                        using (var source = Image.FromFile(image))
-                            resizePicture = ImageResizer.ResizePicture(source, 150, 200);
+                        byte[] resizedPicture;
+                        using (var source = Image.FromFile(fileName))
+                            resizedPicture = ImageResizer.ResizePicture(source, 150, 200);
 
-                        pictureEdit1.EditValue = resizePicture;
+                        pictureEdit1.EditValue = resizedPicture;
 
-                        _viewModel.ImageControlModel.Images.Add(new Photocopy(resizePicture, "", 0, 1, Current.Inspectorate_Id, "JPG", null, null));       
+                        _viewModel.ImageControlModel.Images.Add(new Photocopy(resizedPicture, "", 0, 1, Current.Inspectorate_Id, "JPG", null, null));       
                     }
                 }
                 else

@@ -399,13 +399,13 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
         /// </summary>
         private void CheckupDateValidationEventHandler(object sender, CancelEventArgs e)
         {
-            var checkupFinal = deCheckupDate.DateTime;
+            var checkupDate = deCheckupDate.DateTime;
             var checkupEnd = deDateEndCheckup.DateTime;
 
-            if (checkupFinal == DateTime.MinValue || checkupEnd == DateTime.MinValue)
+            if (checkupDate == DateTime.MinValue || checkupEnd == DateTime.MinValue)
                 return;
 
-            if (checkupFinal > checkupEnd)
+            if (checkupDate > checkupEnd)
                 e.Cancel = true;
         }
 
