@@ -26,7 +26,7 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
             InitializeComponent();
             // The Visibility binding on liSave receives AddedAttractionMark as a bool. This
             // handler inverts it: true hides the save button, while false or null shows it.
-            liSave.DataBindings["Visibility"].Format += new ConvertEventHandler((obj, cevent) =>
+            liSave.DataBindings["Visibility"].Format += new ConvertEventHandler((sender, cevent) =>
             {
                 // A null value or a non-bool value fails the == true test, so the button stays
                 // visible.
@@ -127,9 +127,8 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
         {
             if (e.Column.FieldName == "IsDefaultUnbound")
             {
-                Boolean v = (Boolean)(e.Value);
-                if (v)
-                    (_viewModel.ChildAttractionMarkOriginFactoryDataViewModel).SetDefault(true);
+                if ((Boolean)e.Value)
+                    _viewModel.ChildAttractionMarkOriginFactoryDataViewModel.SetDefault(true);
                 else
                     gvAttractionOriginFactory.SetRowCellValue(e.RowHandle,e.Column,true);
             }
