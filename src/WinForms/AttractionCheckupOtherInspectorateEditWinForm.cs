@@ -122,7 +122,7 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
 
 			checkNonstandardNumber.Properties.ReadOnly = _viewModel.IsReadOnly;
 
-			editFormButtonsControl1.ViewModel = (IAbstractEditViewModel)_viewModel;
+			editFormButtonsControl1.ViewModel = _viewModel;
 			editFormButtonsControl1.ViewModelBindingSource = viewModelBindingSource;
 
 			// Data sources are attached last, after read-only state and child view models are
