@@ -9,7 +9,7 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
     using IS.DaldeNia.UI.Common;
     using IS.DaldeNia.UI.Common.ViewModels;
     using IS.DaldeNia.UI.Common.ViewModels.Controls;
-    using global::IS.DaldeNia.BLL.Attraction;
+    using IS.DaldeNia.BLL.Attraction;
 
     /// <summary>
     /// Edit screen state for one OsagoAttraction. A policy is either standard (Serie plus Number)
