@@ -21,8 +21,8 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
     public partial class AttractionRegistrationOperationEditWinForm :  FakeAttractionRegistrationOperationEditWinForm, IAttractionRegistrationOperationEditView
     {
         /// <summary>
-        /// Set once the hidden duplicate-fee items have been shrunk to zero size; after that the
-        /// visibility conversion below is skipped for the rest of the form's life.
+        /// Set once the hidden duplicate-fee items have been shrunk to zero size, so that they are
+        /// shrunk only once.
         /// </summary>
         private bool sizeChanged;
         private AttractionRegistrationOperationEditViewModel _viewModel;
