@@ -144,7 +144,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
             }
             else
             {
-                DataCollection.Refresh(Client.Get(Inspectorate ?? (object) null, true, !AllowRegionEdit,OnlyActive), item);
+                DataCollection.Refresh(Client.Get(Inspectorate, true, !AllowRegionEdit,OnlyActive), item);
             }
             DataCollection.Refresh();
             OnCollectionRefreshed();

@@ -109,7 +109,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                 }
                 else
                 {
-                    CollectionHelper.Refresh(DataCollection, Client.Get(Inspectorate != null ? Inspectorate : null, true, OnlyActive), item);
+                    CollectionHelper.Refresh(DataCollection, Client.Get(Inspectorate, true, OnlyActive), item);
                 }
            
                 DataCollection.Refresh();

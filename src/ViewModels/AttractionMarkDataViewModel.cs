@@ -253,7 +253,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 
                     // The main inspectorate queries with the selected inspectorate, or with null
                     // when none is chosen.
-                    CollectionHelper.Refresh(DataCollection, Client.Get(Inspectorate != null ? Inspectorate : null, category, OnlyActive, true, !AllowRegionAttractionEdit), item);  
+                    CollectionHelper.Refresh(DataCollection, Client.Get(Inspectorate, category, OnlyActive, true, !AllowRegionAttractionEdit), item);  
                 
                 }
             }

@@ -127,7 +127,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
             }
             else
             {
-                CollectionHelper.Refresh(DataCollection, Client.Get(Inspectorate != null ? Inspectorate : null, true, !AllowRegionEdit, OnlyActive), item);
+                CollectionHelper.Refresh(DataCollection, Client.Get(Inspectorate, true, !AllowRegionEdit, OnlyActive), item);
             }
 
             DataCollection.Refresh();

@@ -148,7 +148,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
             }
             else
             {
-                DataCollection.Refresh(Client.Get(Inspectorate ?? (object)(null), true, OnlyActive), item);
+                DataCollection.Refresh(Client.Get(Inspectorate, true, OnlyActive), item);
             }
             DataCollection.Refresh();
             OnCollectionRefreshed();

@@ -125,7 +125,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
             }
             else
             {
-                CollectionHelper.Refresh(DataCollection, Client.Get(Inspectorate != null ? Inspectorate : null, true, OnlyActive), item);
+                CollectionHelper.Refresh(DataCollection, Client.Get(Inspectorate, true, OnlyActive), item);
             }
             // Refreshes the view so its sort and filter apply to the newly loaded list.
             DataCollection.Refresh();

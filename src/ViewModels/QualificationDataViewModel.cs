@@ -146,7 +146,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
             }
             else
             {
-                CollectionHelper.Refresh(DataCollection, Client.Get(Inspectorate != null ? Inspectorate : null, true, OnlyActive), item);
+                CollectionHelper.Refresh(DataCollection, Client.Get(Inspectorate, true, OnlyActive), item);
             }
             // The view is refreshed after the underlying list changes so that sorting and
             // filtering are applied again.

@@ -144,7 +144,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
             }
             else
             {
-                CollectionHelper.Refresh(DataCollection, Client.Get(Inspectorate != null ? Inspectorate : null, true, OnlyActive), item);
+                CollectionHelper.Refresh(DataCollection, Client.Get(Inspectorate, true, OnlyActive), item);
             }
             // Refreshes the view so its sort and filter cover the reloaded items.
             DataCollection.Refresh();
