@@ -15,7 +15,6 @@ using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.UI.Common.ViewModels.Controls;
 using Bar = IS.DaldeNia.UI.Common.ViewModels.Controls.BarModel;
 using IS.DaldeNia.Platform.Core.Data.Enum;
-using System.Linq;
 using System.ComponentModel;
 using IS.DaldeNia.UI.Common;
 using System.Linq.Expressions;
@@ -100,7 +99,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
             }
         }
         private bool _isRegister;
-        private bool? _option;
+        private bool? _centralizedEdit;
        
         /// <summary>
         /// Read lazily from option 15 and cached; a missing row or value counts as not centralized.
@@ -109,9 +108,9 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
         {
             get
             {
-                if(!_option.HasValue)
-                    _option = GetDAO<DAL.Common.RegionOptionDAO>().Get(15)?.ValueData?.Equals("1") ?? false;
-                return _option.Value;
+                if(!_centralizedEdit.HasValue)
+                    _centralizedEdit = GetDAO<DAL.Common.RegionOptionDAO>().Get(15)?.ValueData?.Equals("1") ?? false;
+                return _centralizedEdit.Value;
             }
         }
         public ListCollectionView AttractionMarkGroupCollection { get; private set; }
@@ -207,15 +206,15 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                 if (DataCollection.CurrentItem != null)
                 {
                     var item = DataCollection.CurrentItem as AttractionMarkView;
-                    var es= new AttractionMark
+                    var mark= new AttractionMark
                         {
                             Id = item.Id,
                             Name = item.Name
                         };
                     if ( item.InspectorateCodeText == Current.InspectorateCode)
-                    es.Inspectorate_Id = Current.Inspectorate_Id;
+                    mark.Inspectorate_Id = Current.Inspectorate_Id;
 
-                    return es;
+                    return mark;
                 }
                 else return null;
             }
@@ -236,7 +235,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                         category = null;
                     } 
                     else
-                    category = CurrentAttractionMarkGroup; ;
+                    category = CurrentAttractionMarkGroup;
                     // A regional inspectorate always sees its own inspectorate's brands, whatever
                     // is chosen in the inspectorate filter.
                     CollectionHelper.Refresh(DataCollection, Client.Get(GetDAO<InspectorateDAO>().GetById(Current.Inspectorate_Id), category, OnlyActive, false, !AllowRegionAttractionEdit), item);
@@ -311,11 +310,11 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                 return;
             }
             AttractionMark mainMark = null;
-            AttractionMarkDataWinForm _form = new AttractionMarkDataWinForm();
+            AttractionMarkDataWinForm form = new AttractionMarkDataWinForm();
             
             // The callback sets mainMark only when a brand is chosen; the call is assumed to
             // return after the selection form closes.
-            _form.ExecuteForConcat(DataFormExecuteType.Select, item => { mainMark = item; }, () => _form = null, false,
+            form.ExecuteForConcat(DataFormExecuteType.Select, item => { mainMark = item; }, () => form = null, false,
                                  null, _view.SelectedIds);
             if (mainMark != null)
             {
