@@ -382,7 +382,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 						if (dateTimeTo != null && !(attr.RegistrationDate <= dateTimeTo))
 							continue;
 						
-						filterdList.Add(attr as AttractionView);
+						filterdList.Add(attr);
 					}
 				}
 				
@@ -443,7 +443,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 		public AttractionRegistrationOperationDataViewModel (IAttractionDataView view , PersonView currentPerson)
 			: base(view, currentPerson)
 		{
-			((CollectionView)DataCollection).SortDescriptions.Add(new SortDescription(GetPropertyName((AttractionView x) => x.IssuedDrat), ListSortDirection.Ascending));
+			DataCollection.SortDescriptions.Add(new SortDescription(GetPropertyName((AttractionView x) => x.IssuedDrat), ListSortDirection.Ascending));
 			
 			OperationDataModel = new OperationDataViewModel(_view, currentPerson);
 			// Each child that changes data calls RefreshParent. That reloads this list and keeps
@@ -699,7 +699,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 					{
 						// Only operation type 1 can be edited from this screen. Any other single
 						// operation throws NotSupportedException.
-						if(((Operation)(AttractionOperation)operation).OperationType_Id == 1)
+						if(operation.OperationType_Id == 1)
 						{
 							_view.AttractionRegistrationOperationEditForm.Execute(ExecuteType.Update, (AttractionOperation)operation, item => RefreshCollection(SelectedItem));
 							return;
@@ -953,7 +953,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 		{
 			public ExaminationDataViewModel(IAttractionDataView view) : base(view)
 			{
-				((CollectionView)DataCollection).SortDescriptions.Add(new SortDescription(GetPropertyName((Examination x) => x.ExaminationDate), ListSortDirection.Descending));
+				DataCollection.SortDescriptions.Add(new SortDescription(GetPropertyName((Examination x) => x.ExaminationDate), ListSortDirection.Descending));
 			}
 			
 			private AttractionView _attractionView;
@@ -1050,7 +1050,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 			#region Constructor
 			public AttractionConstraintDataViewModel(IAttractionDataView view) : base(view)
 			{
-				((CollectionView)DataCollection).SortDescriptions.Add(new SortDescription(GetPropertyName((AttractionConstraint x) => x.ConstraintDate), ListSortDirection.Descending));
+				DataCollection.SortDescriptions.Add(new SortDescription(GetPropertyName((AttractionConstraint x) => x.ConstraintDate), ListSortDirection.Descending));
 			}
 			#endregion
 
@@ -1205,7 +1205,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 			#region Constructor
 			public CheckupRegisteredAttractionOperationDataViewModel(IAttractionDataView view) : base(view)
 			{
-				((CollectionView)DataCollection).SortDescriptions.Add(new SortDescription(GetPropertyName((AttractionCheckupOperationView x) => x.CheckupDate), ListSortDirection.Descending));
+				DataCollection.SortDescriptions.Add(new SortDescription(GetPropertyName((AttractionCheckupOperationView x) => x.CheckupDate), ListSortDirection.Descending));
 				// The list starts empty so that SetAttractionListBox can append without a null
 				// check.
 				AttractionListBox = new List<AttractionView>();
@@ -1240,9 +1240,9 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 			#region Functions
 			public void SetAttractionListBox(RangeListCollectionView listAttraction)
 			{
-				foreach (AttractionView itemCar in listAttraction)
+				foreach (AttractionView attraction in listAttraction)
 				{
-					AttractionListBox.Add(itemCar);
+					AttractionListBox.Add(attraction);
 				}
 			}
 
@@ -1345,7 +1345,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 				
 				((IDataView<CheckupRegisteredAttractionOperation>)_view).EditForm.Execute(ExecuteType.Create, null,
 				                 item => OnRefreshParent(),
-				                 15L, CurrentPerson, _attractionView.Id, _attractionView);
+				                 PlatformOperationTypeConsts.CheckupDuplicateOperation, CurrentPerson, _attractionView.Id, _attractionView);
 			}
 			
 			protected override void ChangeToolbarVisibility()
@@ -1411,7 +1411,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 			public OperationDataViewModel(IAttractionDataView view, PersonView personView) : base(view, personView)
 			{
 				_personView = personView;
-				((CollectionView)DataCollection).SortDescriptions.Add(new SortDescription(GetPropertyName((Operation x) => x.OperationDate), ListSortDirection.Descending));
+				DataCollection.SortDescriptions.Add(new SortDescription(GetPropertyName((Operation x) => x.OperationDate), ListSortDirection.Descending));
 			}
 			
 			public AttractionView AttractionView
@@ -1561,7 +1561,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 					if (SelectedItem is AttractionOperation)
 					{
 						// The type is read from a fresh load by Id, not from the list item.
-						if (((Operation)GetDAO<AttractionOperationDAO>().GetById(SelectedItem.Id)).OperationType_Id == 1)
+						if (GetDAO<AttractionOperationDAO>().GetById(SelectedItem.Id).OperationType_Id == 1)
 						{
 							_view.AttractionRegistrationOperationEditForm.Execute(ExecuteType.Preview, (AttractionOperation)SelectedItem);
 							return;
@@ -1601,7 +1601,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 						// renewals to DeleteChangeOperation.
 						if (SelectedItem is AttractionOperation)
 						{
-							if (((Operation)(AttractionOperation)SelectedItem).OperationType_Id == 1)
+							if (SelectedItem.OperationType_Id == 1)
 							{
 								GetDAO<AttractionOperationDAO>().DeleteRegistrationOperation(GetDAO<AttractionOperationDAO>().GetById(SelectedItem.Id));
 								OnRefreshParent();
@@ -1662,7 +1662,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 			
 			public AttractionSuspensionDataViewModel(IAttractionDataView view) : base(view)
 			{
-				((CollectionView)DataCollection).SortDescriptions.Add(new SortDescription(GetPropertyName((AttractionSuspension x) => x.DateSuspension), ListSortDirection.Descending));
+				DataCollection.SortDescriptions.Add(new SortDescription(GetPropertyName((AttractionSuspension x) => x.DateSuspension), ListSortDirection.Descending));
 			}
 			
 			#region Port
@@ -1772,7 +1772,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 			#region Constructor
 			public AttractionTechnicalCheckupDataViewModel(IAttractionDataView view) : base(view)
 			{
-				((CollectionView)DataCollection).SortDescriptions.Add(new SortDescription(GetPropertyName((AttractionTechnicalCheckup x) => x.CheckupDate), ListSortDirection.Ascending));
+				DataCollection.SortDescriptions.Add(new SortDescription(GetPropertyName((AttractionTechnicalCheckup x) => x.CheckupDate), ListSortDirection.Ascending));
 			}
 			#endregion
 
@@ -1860,7 +1860,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 			
 			public OsagoAttractionDataViewModel(IAttractionDataView view) : base(view)
 			{
-				((CollectionView)DataCollection).SortDescriptions.Add(new SortDescription(GetPropertyName((OsagoAttraction x) => x.StartDate), ListSortDirection.Descending));
+				DataCollection.SortDescriptions.Add(new SortDescription(GetPropertyName((OsagoAttraction x) => x.StartDate), ListSortDirection.Descending));
 			}
 			
 			protected override object[] EditFormProperties
