@@ -67,7 +67,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 
         private bool isMustGrz;
 
-        private AttractionOperationBLL atractionOperationBLL;
+        private AttractionOperationBLL attractionOperationBLL;
 
         private bool _isCustomSvrActive;
 
@@ -128,9 +128,9 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                         GrzSpecialDocument.HasSpecialDocument = true;
                         // A change issues a duplicate certificate: its fees are charged unless
                         // «Не взимать оплату за выдачу дубликата СВР» is ticked.
-                        foreach (PaidActionType x in GetDAO<PaidActionTypeDAO>().Get(actionType_Id))
+                        foreach (PaidActionType paidActionType in GetDAO<PaidActionTypeDAO>().Get(actionType_Id))
                         {
-                            PaidAction pa = new PaidAction() { Price = x.Price, PaidActionType_Id = x.Id, KBK = x.KBK };
+                            PaidAction pa = new PaidAction() { Price = paidActionType.Price, PaidActionType_Id = paidActionType.Id, KBK = paidActionType.KBK };
                             GetDAO<PaidActionDAO>().Add(pa);
                             AddPaidAction(Model, pa);
                         }
@@ -345,7 +345,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
             // On open the duplicate note is brought in line with the pre-selected SVR choice.
             if (isAdd || Model.IsTempRegistration)
                 NoteSRVDublicate();
-            atractionOperationBLL = new AttractionOperationBLL(Current.UserRights, _context, GetDAO<RegionOptionDAO>());
+            attractionOperationBLL = new AttractionOperationBLL(Current.UserRights, _context, GetDAO<RegionOptionDAO>());
         }
         #endregion Construct
 
@@ -455,7 +455,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                 }
                 Inspectorate inspectorate = GetInspectorate();
 
-                AttractionView view = new AttractionView
+                return new AttractionView
                     {
                         DratSerie = serie,
                         DratNumber = number,
@@ -529,7 +529,6 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                         DesignatedLifeTimeUnitType = Model?.Attraction?.DesignatedLifeTimeUnitType?.Name,
                         SVRNotes = Model?.SvrNotes
                     };
-                return view;
             }
         }
 
@@ -677,8 +676,8 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                 {
                     _view.ShowMessage(ex.Message, MessageBoxButton.OK, MessageBoxImage.Information);
                 }
-                string CheckBalansText = GetDAO<RegionOptionDAO>().Get(375).ValueData;
-                AttractionBlankWordManager.PrintDrat(attraction, variant, ClientOptionManager.TemplatesType, ClientOptionManager.RemoveCommas, !string.IsNullOrWhiteSpace(CheckBalansText) && CheckBalansText.Equals("1"), settings);
+                string checkBalansText = GetDAO<RegionOptionDAO>().Get(375).ValueData;
+                AttractionBlankWordManager.PrintDrat(attraction, variant, ClientOptionManager.TemplatesType, ClientOptionManager.RemoveCommas, !string.IsNullOrWhiteSpace(checkBalansText) && checkBalansText.Equals("1"), settings);
             }
             catch (Exception ex)
             {
@@ -750,13 +749,13 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
         {
             if (!IsCustomSvrActive && !DratSpecialDocument.HasSpecialDocument)
             {
-                string temp = string.Empty;
+                string duplicatePrefix = string.Empty;
                 if (Model.SvrNotes != null && Model.SvrNotes.IndexOf("Дубликат") > -1)
                 {
                     // IndexOf(';') + 1 covers the prefix and its separator. If there is no ';',
                     // the length is 0 and nothing is removed.
-                    temp = Model.SvrNotes.Substring(0, Model.SvrNotes.IndexOf(';') + 1);
-                    Model.SvrNotes = Model.SvrNotes.Replace(temp, string.Empty);
+                    duplicatePrefix = Model.SvrNotes.Substring(0, Model.SvrNotes.IndexOf(';') + 1);
+                    Model.SvrNotes = Model.SvrNotes.Replace(duplicatePrefix, string.Empty);
                 }
             }
             else if ((Model.SvrNotes == null || Model.SvrNotes.IndexOf("Дубликат") == -1) &&
@@ -822,10 +821,10 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                         Model.PaidAction.Remove(dropped);
                     }
                 }
-                foreach (PaidActionType x in GetDAO<PaidActionTypeDAO>()
+                foreach (PaidActionType paidActionType in GetDAO<PaidActionTypeDAO>()
                                                                 .Get(actionType_Id).Where(x => dictPaidActByRisk[Model.PotentialBiomechanicalRisk_Id.Value].Contains(x.Id)).ToList())
                 {
-                    PaidAction pa = new PaidAction() { Price = x.Price, PaidActionType_Id = x.Id, KBK = x.KBK };
+                    PaidAction pa = new PaidAction() { Price = paidActionType.Price, PaidActionType_Id = paidActionType.Id, KBK = paidActionType.KBK };
                     GetDAO<PaidActionDAO>().Add(pa);
                     AddPaidAction(Model, pa);
                 }
@@ -888,9 +887,9 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
             get
             {
                 if ((Model.OperationType_Id == 1) || (Model.OperationType_Id == 94))
-                    return Model.Attraction?.AttractionTechnicalCheckup?.OrderBy(x => x.CheckupDate)?.FirstOrDefault() ?? null;
+                    return Model.Attraction?.AttractionTechnicalCheckup?.OrderBy(x => x.CheckupDate)?.FirstOrDefault();
                 else
-                    return Model.Attraction?.AttractionTechnicalCheckup?.OrderBy(x => x.CheckupDate)?.LastOrDefault() ?? null;
+                    return Model.Attraction?.AttractionTechnicalCheckup?.OrderBy(x => x.CheckupDate)?.LastOrDefault();
             }
         }
 
@@ -1057,7 +1056,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
         /// </summary>
         protected override bool IsValidate()
         {
-            ValidateResult result = atractionOperationBLL.IsValidate(Model, new AttractionOperationParamValidate()
+            ValidateResult result = attractionOperationBLL.IsValidate(Model, new AttractionOperationParamValidate()
             {
                 IsCustomSvrActive = IsCustomSvrActive,
             });
@@ -1131,12 +1130,12 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
             {
                 // The change is measured before the mark is replaced, because afterwards the old
                 // id is gone.
-                bool flag = (Model.Attraction.AttractionMark == null) || ((value != null) && (Model.Attraction.AttractionMark.Id != value.Id));
+                bool markChanged = (Model.Attraction.AttractionMark == null) || ((value != null) && (Model.Attraction.AttractionMark.Id != value.Id));
                 Model.Attraction.AttractionMark = value != null
                                                   ? GetDAO<AttractionMarkDAO>().GetById(value.Id)
                                                   : value;
                 FillCollections(value);
-                if (flag)
+                if (markChanged)
                 {
                     // On a new mark the default factory is preselected: IsDefault entries first,
                     // then by factory name. Assigning through the property also picks that
@@ -1330,7 +1329,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 
         public bool CheckCoordinate(string coord, bool isLongitude)
         {
-            return atractionOperationBLL.CheckGpsCoordinate(coord, isLongitude).IsValidate;
+            return attractionOperationBLL.CheckGpsCoordinate(coord, isLongitude).IsValidate;
         }
     }
 }
