@@ -245,18 +245,18 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                 }
                 if (toRemove.Count() > 0)
                 {
-                    var _paidActionDAO = GetDAO<PaidActionDAO>();
+                    var paidActionDAO = GetDAO<PaidActionDAO>();
                     foreach (var item in toRemove)
                     {
                         try
                         {
                             // A fee that cannot be deleted from storage, for example one that was
                             // never saved, is dropped from the local context instead.
-                            _paidActionDAO.Delete(item);
+                            paidActionDAO.Delete(item);
                         }
                         catch (ApplicationException)
                         {
-                            _paidActionDAO.DeleteFromLocal(item);
+                            paidActionDAO.DeleteFromLocal(item);
                         }
 
 

@@ -66,19 +66,19 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 
             // The person number comes from the loaded Person when present. Otherwise it is looked
             // up by Person_Id, which must then be set.
-            PersonNumber = Model.Person != null ? (Model.Person?.Number).Value : GetDAO<PersonDAO>().GetNumber(Model.Person_Id.Value);
+            PersonNumber = Model.Person != null ? Model.Person.Number.Value : GetDAO<PersonDAO>().GetNumber(Model.Person_Id.Value);
 
             // Only a deregistration being added (by hand or from a portal request) gets its fees,
             // one PaidAction per deregistration fee type at current prices.
             if (executeType == ExecuteType.Add || executeType == ExecuteType.ProcessEpgu)
             {
-                foreach (var item1 in GetDAO<PaidActionTypeDAO>().Get(PlatformActionTypeConsts.ChangeDratDeregistration))
+                foreach (var paidActionType in GetDAO<PaidActionTypeDAO>().Get(PlatformActionTypeConsts.ChangeDratDeregistration))
                 {
                     AddPaidAction(new PaidAction()
                     {
-                        Price = item1.Price,
-                        PaidActionType_Id = item1.Id,
-                        KBK = item1.KBK
+                        Price = paidActionType.Price,
+                        PaidActionType_Id = paidActionType.Id,
+                        KBK = paidActionType.KBK
                     });
                 }
             }
