@@ -261,7 +261,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
             {
               _view.AttractionRegistrationOperationEditForm.Execute(ExecuteType.Edit,
                                                                     (item as AttractionOperation),
-                                                                    item1 => RefreshCollection(SelectedItem));
+                                                                    editedOperation => RefreshCollection(SelectedItem));
             }
             else
               throw new NotSupportedException(String.Format(
@@ -338,7 +338,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 
         // The suspension found for the ride is passed on as the one being lifted; null when there
         // is none.
-        var regOp = suspensionDAO.GetByAttractionId(SelectedItem.Attraction_Id.Value);
+        var suspension = suspensionDAO.GetByAttractionId(SelectedItem.Attraction_Id.Value);
 
         if (CheckPersonViolations() && !CheckGuardControlByPerson(_currentPerson.Id))
         {
@@ -346,7 +346,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
           // operation.
           _view.AttractionRegistrationOperationEditForm.Execute(ExecuteType.Create, null,
                                                               item => RefreshCollection(null),
-                                                              _currentPerson, GetDAO<AttractionOperationDAO>().GetById(SelectedItem.Id), 95L, (regOp == null ? null : (long?) regOp.Id));
+                                                              _currentPerson, GetDAO<AttractionOperationDAO>().GetById(SelectedItem.Id), 95L, (suspension == null ? null : (long?) suspension.Id));
         }
       }
       
