@@ -311,16 +311,16 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
         {
             // GetForPrint is used so the printout takes rows from the collection's print view
             // rather than the raw source.
-            List<AttractionView> temp = SuspensionCollection.GetForPrint().SourceCollection.OfType<AttractionView>().ToList();
+            List<AttractionView> attractions = SuspensionCollection.GetForPrint().SourceCollection.OfType<AttractionView>().ToList();
             // Both registers print the main period's StartDate and EndDate and the user's own
             // office name, whatever office filter is applied to the suspension list.
-            AttractionReportManager.PrintRegister( temp, StartDate, EndDate, Current.Inspectorate.Name, "Реестр аттракционов, регистрацию которых необходимо приостановить" );
+            AttractionReportManager.PrintRegister( attractions, StartDate, EndDate, Current.Inspectorate.Name, "Реестр аттракционов, регистрацию которых необходимо приостановить" );
         }
 
         protected override void Print()
         {
-            List<AttractionView> temp = DataCollection.GetForPrint().SourceCollection.OfType<AttractionView>().ToList();
-            AttractionReportManager.PrintRegister(temp, StartDate, EndDate, Current.Inspectorate.Name, "Реестр аттракционов" );
+            List<AttractionView> attractions = DataCollection.GetForPrint().SourceCollection.OfType<AttractionView>().ToList();
+            AttractionReportManager.PrintRegister(attractions, StartDate, EndDate, Current.Inspectorate.Name, "Реестр аттракционов" );
         }
 
         public bool ShowPasport { get; private set; }

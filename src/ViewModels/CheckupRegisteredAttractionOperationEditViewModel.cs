@@ -47,9 +47,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
         {
             // The checkup certificate is always created with the admission-ticket document type,
             // whatever the checkup result.
-            long specialDocumentType = PlatformSpecialDocumentTypeConsts.AdmissionTicket;
-            
-            this.CheckupSpecialDocument = base.CreateSpecialDocumentViewModel(specialDocumentType);
+            this.CheckupSpecialDocument = base.CreateSpecialDocumentViewModel(PlatformSpecialDocumentTypeConsts.AdmissionTicket);
 
             checkupRegisteredAttractionOperationBLL = new CheckupRegisteredAttractionOperationBLL(Current.UserRights, _context);
 
@@ -77,10 +75,9 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                 // PaidActionCollection. PaidActionCollection must exist by this point.
                 this.AttractionCheckupResult = GetDAO<AttractionCheckupResultDAO>().GetById(AttractionCheckupResultConsts.Passed);
 
-                long operationTypeId = this.Model.OperationType_Id.Value;
                 // For a duplicate checkup the result stays fixed at Passed, because the user
                 // cannot change it.
-                if (operationTypeId == PlatformOperationTypeConsts.CheckupDuplicateOperation)
+                if (this.Model.OperationType_Id.Value == PlatformOperationTypeConsts.CheckupDuplicateOperation)
                 {
                     IsAttractionCheckupResultEnabled = false;
                 }

@@ -124,8 +124,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 			{
 				// Person_Id must have a value; when CheckGuardControlByPerson returns true,
 				// editing stops here.
-				var personId = _attractionView.Person_Id;
-				if (CheckGuardControlByPerson(personId.Value)) return;
+				if (CheckGuardControlByPerson(_attractionView.Person_Id.Value)) return;
 
 				// While editing, every known operation type opens its form. Outside editing only
 				// deregistrations may still be changed.
