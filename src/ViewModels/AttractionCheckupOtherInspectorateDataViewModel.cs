@@ -58,7 +58,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 		/// </summary>
 		protected override void RefreshCollectionById(DomainObject item)
 		{
-			this.RefreshCollection((AttractionCheckupOtherInspectorateView)null);
+			this.RefreshCollection(null);
 		}
 
 		protected override void RefreshCollection(AttractionCheckupOtherInspectorateView item)
@@ -84,7 +84,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 			if (base.SelectedItem != null && base.CheckCanDeletePaymentDocument())
 			{
 				base.GetDAO<AttractionCheckupOtherInspectorateDAO>().DeleteAttractionCheckupOtherInspectorateOperation(base.GetDAO<AttractionCheckupOtherInspectorateDAO>().GetById(base.SelectedItem.Id));
-				this.RefreshCollection((AttractionCheckupOtherInspectorateView)null);
+				this.RefreshCollection(null);
 			}
 		}
 
@@ -95,7 +95,7 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
 			{
 				this._view.EditForm.Execute(ExecuteType.Edit, base.GetDAO<AttractionCheckupOtherInspectorateDAO>().GetById(base.SelectedItem.Id), delegate(AttractionCheckupOtherInspectorate item)
 				{
-					this.RefreshCollection((AttractionCheckupOtherInspectorateView)null);
+					this.RefreshCollection(null);
 				}, null);
 			}
 		}
