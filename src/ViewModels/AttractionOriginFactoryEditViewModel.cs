@@ -107,9 +107,9 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
         public void SaveFactory()
         {
             UseExplicitValidation = true;
-            bool IsValide = IsValidate();
+            bool isValid = IsValidate();
             UseExplicitValidation = false;
-            if (IsValide)
+            if (isValid)
             {
                 switch (_executeType)
                 {
