@@ -22,14 +22,14 @@ namespace IS.DaldeNia.UI.Attraction
 {
     public static class AttractionReportManager
     {
-        public static void AttractionCheckupByOwnerOnYear(long? inspectorate_id, DateTime? _date)
+        public static void AttractionCheckupByOwnerOnYear(long? inspectorate_id, DateTime? date)
         {
-            if (!_date.HasValue)
+            if (!date.HasValue)
                 throw new Exception("Не выбрана дата отчета");
 
             // Extends the chosen day to 23:59:59 so that records made at any time on that day fall
             // within the report date.
-            DateTime? date = new DateTime(_date.Value.Year, _date.Value.Month, _date.Value.Day, 23, 59, 59); 
+            DateTime? endOfDay = new DateTime(date.Value.Year, date.Value.Month, date.Value.Day, 23, 59, 59); 
 
             // представление инспекции
             Inspectorate inspectorate = null;
@@ -39,7 +39,7 @@ namespace IS.DaldeNia.UI.Attraction
                 inspectorate = new InspectorateDAO(new UnitOfWork(false)).GetById(inspectorate_id.Value);
 
             var attractionOperationDAO = new AttractionOperationDAO(new UnitOfWork(false));
-            List<ReportAttractionCheckupByOwner> list = attractionOperationDAO.AttractionCheckupByOwnerOnYear(inspectorate_id, date.Value);
+            List<ReportAttractionCheckupByOwner> list = attractionOperationDAO.AttractionCheckupByOwnerOnYear(inspectorate_id, endOfDay.Value);
 
             // exel
             object excel = null;
@@ -67,7 +67,7 @@ namespace IS.DaldeNia.UI.Attraction
 
                 workSheetMain = ExcelHelper.GetSheet(workBook, 1);
                 // выгрузить в Excel
-                ExcelHelper.SetCell(workSheetMain, 1, 1, string.Format("{0} на {1}", "Отчет об аттракционах по владельцам", date.Value.ToShortDateString()));
+                ExcelHelper.SetCell(workSheetMain, 1, 1, string.Format("{0} на {1}", "Отчет об аттракционах по владельцам", endOfDay.Value.ToShortDateString()));
 
                 if ((inspectorate != null))
                     ExcelHelper.SetCell(workSheetMain, 2, 1, inspectorate.Name);
