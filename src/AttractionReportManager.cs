@@ -494,7 +494,7 @@ namespace IS.DaldeNia.UI.Attraction
             }
         }
 
-        public static void PrintOperationAttrByPerson(Dictionary<AttractionView, List<Operation>> attractionDictionary, PersonView personView, string inspectorPost, string inspectorFullName, DateTime dateTimeTo, DateTime? dateTimeFrom, string templatesType)
+        public static void PrintOperationAttrByPerson(Dictionary<AttractionView, List<Operation>> attractionDictionary, PersonView personView, string inspectorPost, string inspectorFullName, DateTime dateTimeFrom, DateTime? dateTimeTo, string templatesType)
         {
             // exel
             object excel = null;
@@ -589,7 +589,7 @@ namespace IS.DaldeNia.UI.Attraction
 
                 }
 
-                ExcelHelper.SetCell(workSheetMain, 2, 1, string.Format("Сведения c {0} по {1}", string.Format("{0:dd.MM.yyyy}", dateTimeTo), string.Format("{0:dd.MM.yyyy}", dateTimeFrom)));
+                ExcelHelper.SetCell(workSheetMain, 2, 1, string.Format("Сведения c {0} по {1}", string.Format("{0:dd.MM.yyyy}", dateTimeFrom), string.Format("{0:dd.MM.yyyy}", dateTimeTo)));
 
                 if (personView.IsPhysical)
                     ExcelHelper.SetCell(workSheetMain, 3, 1, string.Format("{0},{1},{2}", personView.Name, personView.Inn, string.Format("{0:dd.MM.yyyy}", personView.BirthDate)));
