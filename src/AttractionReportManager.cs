@@ -109,9 +109,9 @@ namespace IS.DaldeNia.UI.Attraction
 
         public static void ReportSupervisionAttraction(DateTime? StartDate, DateTime? EndDate)
         {
-            AttractionViewDAO _attractionViewDAO = new AttractionViewDAO(new UnitOfWork(false));
+            AttractionViewDAO attractionViewDAO = new AttractionViewDAO(new UnitOfWork(false));
             // Both dates must be set; Value on an empty date throws before any query runs.
-            PrintReportSupervisionAttraction(StartDate, EndDate, _attractionViewDAO.ReportSupervisionAttraction(new DateTime?(StartDate.Value), new DateTime?(EndDate.Value)), _attractionViewDAO.ReportSupervisionPerson(new DateTime?(StartDate.Value), new DateTime?(EndDate.Value)));
+            PrintReportSupervisionAttraction(StartDate, EndDate, attractionViewDAO.ReportSupervisionAttraction(new DateTime?(StartDate.Value), new DateTime?(EndDate.Value)), attractionViewDAO.ReportSupervisionPerson(new DateTime?(StartDate.Value), new DateTime?(EndDate.Value)));
         }
 
         public static void PrintReportSupervisionAttraction(DateTime? StartDate, DateTime? EndDate, List<SupervisionAttractionView> Report, List<SupervisionAttractionView> ReportPerson)
@@ -119,9 +119,9 @@ namespace IS.DaldeNia.UI.Attraction
             object objectExcel = null;
             object workBook = null;
             object objWorkSheetMain = null;
-            object selectAttr = null;
-            object selectLegal = null;
-            object selectIP = null;
+            object workSheetAttr = null;
+            object workSheetLegal = null;
+            object workSheetIP = null;
             object referenceStyle = null;
             // значения
             objectExcel = ExcelHelper.OpenWorkbook();
@@ -142,9 +142,9 @@ namespace IS.DaldeNia.UI.Attraction
                 objWorkSheetMain = ExcelHelper.GetSheet(workBook, 1);
                 // Sheet order in the template is fixed: 1 summary, 2 legal entities, 3 individual
                 // entrepreneurs, 4 rides.
-                selectLegal = ExcelHelper.GetSheet(workBook, 2);
-                selectIP = ExcelHelper.GetSheet(workBook, 3);
-                selectAttr = ExcelHelper.GetSheet(workBook, 4);
+                workSheetLegal = ExcelHelper.GetSheet(workBook, 2);
+                workSheetIP = ExcelHelper.GetSheet(workBook, 3);
+                workSheetAttr = ExcelHelper.GetSheet(workBook, 4);
                 //Аттракционы
                 object[,] objValues = new object[Report.Count, 13];
                 for (int i = 0; i < Report.Count;i++)
@@ -174,13 +174,13 @@ namespace IS.DaldeNia.UI.Attraction
                     ExcelHelper.SetCellValues(objWorkSheetMain, 5, 1, Report.Count + 4, 13, objValues);
                 ExcelHelper.MakeTableAtRange(objWorkSheetMain, 5, 1, Report.Count + 4, 13, false, true);
                 //ЮЛ
-                List<SupervisionAttractionView> _Legal = ReportPerson.Where(x => x.PersonGroupName.Contains("ЮЛ")).ToList();
+                List<SupervisionAttractionView> legalEntities = ReportPerson.Where(x => x.PersonGroupName.Contains("ЮЛ")).ToList();
                 // 27 columns to match the sheet; indexes not assigned stay null and leave those
                 // template columns blank.
-                objValues = new object[_Legal.Count, 27];
-                for (int i = 0; i < _Legal.Count; i++)
+                objValues = new object[legalEntities.Count, 27];
+                for (int i = 0; i < legalEntities.Count; i++)
                 {
-                    SupervisionAttractionView SV = _Legal[i];
+                    SupervisionAttractionView SV = legalEntities[i];
                     objValues[i, 1] = SV.OwnerName;
                     objValues[i, 2] = SV.INN;
                     objValues[i, 3] = SV.OGRN;
@@ -194,15 +194,15 @@ namespace IS.DaldeNia.UI.Attraction
                
                 }
                 if (objValues.Length>0)
-                    ExcelHelper.SetCellValues(selectLegal, 3, 1, _Legal.Count + 2, 27, objValues);
-                ExcelHelper.MakeTableAtRange(selectLegal, 3, 1, _Legal.Count + 2, 27, false, true);
+                    ExcelHelper.SetCellValues(workSheetLegal, 3, 1, legalEntities.Count + 2, 27, objValues);
+                ExcelHelper.MakeTableAtRange(workSheetLegal, 3, 1, legalEntities.Count + 2, 27, false, true);
                 //ИП
-                List<SupervisionAttractionView> _IP = ReportPerson.Where(x => x.PersonGroupName.Contains("ИП")).ToList();
+                List<SupervisionAttractionView> entrepreneurs = ReportPerson.Where(x => x.PersonGroupName.Contains("ИП")).ToList();
                 // Columns 1, 4 and 6 are left null so they stay empty in the output.
-                objValues = new object[_IP.Count, 9];
-                for (int i = 0; i < _IP.Count; i++)
+                objValues = new object[entrepreneurs.Count, 9];
+                for (int i = 0; i < entrepreneurs.Count; i++)
                 {
-                    SupervisionAttractionView SV = _IP[i];
+                    SupervisionAttractionView SV = entrepreneurs[i];
                     objValues[i, 0] = SV.OwnerName;
                
                     objValues[i, 2] = SV.OGRN;
@@ -215,8 +215,8 @@ namespace IS.DaldeNia.UI.Attraction
                
                 }
                 if (objValues.Length>0)
-                 ExcelHelper.SetCellValues(selectIP, 3, 1, _IP.Count + 2, 9, objValues);
-                ExcelHelper.MakeTableAtRange(selectIP, 3, 1, _IP.Count + 2, 9, false, true);
+                 ExcelHelper.SetCellValues(workSheetIP, 3, 1, entrepreneurs.Count + 2, 9, objValues);
+                ExcelHelper.MakeTableAtRange(workSheetIP, 3, 1, entrepreneurs.Count + 2, 9, false, true);
                 //аттракционы
                 objValues = new object[Report.Count, 21];
                 for (int i = 0; i < Report.Count;i++)
@@ -242,8 +242,8 @@ namespace IS.DaldeNia.UI.Attraction
                     objValues[i, 20] = SV.LastDateEdit;
                 }
                 if (objValues.Length > 0)
-                    ExcelHelper.SetCellValues(selectAttr, 3, 1, Report.Count + 2, 21, objValues);
-                ExcelHelper.MakeTableAtRange(selectAttr, 3, 1, Report.Count + 2, 21, false, true);
+                    ExcelHelper.SetCellValues(workSheetAttr, 3, 1, Report.Count + 2, 21, objValues);
+                ExcelHelper.MakeTableAtRange(workSheetAttr, 3, 1, Report.Count + 2, 21, false, true);
 
                 // выгрузка
                 ExcelHelper.SetCell(objWorkSheetMain, 1, 4, string.Format(" Выгрузка за период с {0:d} по {1:d}", StartDate, EndDate));
