@@ -111,7 +111,7 @@ namespace IS.DaldeNia.UI.Attraction
         {
             AttractionViewDAO attractionViewDAO = new AttractionViewDAO(new UnitOfWork(false));
             // Both dates must be set; Value on an empty date throws before any query runs.
-            PrintReportSupervisionAttraction(StartDate, EndDate, attractionViewDAO.ReportSupervisionAttraction(new DateTime?(StartDate.Value), new DateTime?(EndDate.Value)), attractionViewDAO.ReportSupervisionPerson(new DateTime?(StartDate.Value), new DateTime?(EndDate.Value)));
+            PrintReportSupervisionAttraction(StartDate, EndDate, attractionViewDAO.ReportSupervisionAttraction(StartDate.Value, EndDate.Value), attractionViewDAO.ReportSupervisionPerson(StartDate.Value, EndDate.Value));
         }
 
         public static void PrintReportSupervisionAttraction(DateTime? StartDate, DateTime? EndDate, List<SupervisionAttractionView> Report, List<SupervisionAttractionView> ReportPerson)
