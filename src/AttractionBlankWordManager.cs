@@ -18,10 +18,10 @@ namespace IS.DaldeNia.UI.Attraction
         /// Печать талона
         /// </summary>
         /// <param name="item">Аттракцион</param>
-        /// <param name="item2"></param>
+        /// <param name="checkup"></param>
         /// <param name="removeCommas"></param>
         /// <param name="templatesType"> </param>
-        public static void PrintTO(AttractionView item, CheckupRegisteredAttractionOperation item2, bool removeCommas, string templatesType)
+        public static void PrintTO(AttractionView item, CheckupRegisteredAttractionOperation checkup, bool removeCommas, string templatesType)
         {
             // Open Office templates are not supported for this coupon. A service run fails, while
             // an interactive run only shows a warning and prints nothing.
@@ -57,12 +57,12 @@ namespace IS.DaldeNia.UI.Attraction
                 // lines. An empty part is replaced by a single space, presumably so the bookmark
                 // is still overwritten.
                 WordHelper.SetTemplate(wordDocument, wordApp, "SpecialNotes",
-                                       !string.IsNullOrEmpty(ReportHelper.GetFirstTillWhitespace(item2.SpecialMarks, 20))
-                                           ? ReportHelper.GetFirstTillWhitespace(item2.SpecialMarks, 20)
+                                       !string.IsNullOrEmpty(ReportHelper.GetFirstTillWhitespace(checkup.SpecialMarks, 20))
+                                           ? ReportHelper.GetFirstTillWhitespace(checkup.SpecialMarks, 20)
                                            : " ");
                 WordHelper.SetTemplate(wordDocument, wordApp, "SpecialNotes2",
-                                       !string.IsNullOrEmpty(ReportHelper.GetRestFromWhitespace(item2.SpecialMarks, 20, 0))
-                                           ? ReportHelper.GetRestFromWhitespace(item2.SpecialMarks, 20, 0)
+                                       !string.IsNullOrEmpty(ReportHelper.GetRestFromWhitespace(checkup.SpecialMarks, 20, 0))
+                                           ? ReportHelper.GetRestFromWhitespace(checkup.SpecialMarks, 20, 0)
                                            : " ");
 
                 WordHelper.SetTemplate(wordDocument, wordApp, "AdmissionTicket",
@@ -166,12 +166,12 @@ namespace IS.DaldeNia.UI.Attraction
 
                 // AttractionSvr is expected to be "serie number" separated by spaces. Missing
                 // parts print as empty, and extra parts are ignored.
-                string[] sizeRes = item.AttractionSvr?.Split(new[] { " " }, StringSplitOptions.RemoveEmptyEntries);
+                string[] svrParts = item.AttractionSvr?.Split(new[] { " " }, StringSplitOptions.RemoveEmptyEntries);
 
-                if (sizeRes != null && sizeRes.Length > 0)
+                if (svrParts != null && svrParts.Length > 0)
                 {
                     WordHelper.SetTemplate(wordDocument, wordApp, "Serie",
-                                           sizeRes[0], 5);
+                                           svrParts[0], 5);
                 }
                 else
                 {
@@ -179,10 +179,10 @@ namespace IS.DaldeNia.UI.Attraction
                                            string.Empty);
                 }
 
-                if (sizeRes != null && sizeRes.Length > 1)
+                if (svrParts != null && svrParts.Length > 1)
                 {
                     WordHelper.SetTemplate(wordDocument, wordApp, "Number",
-                                           sizeRes[1], 4);
+                                           svrParts[1], 4);
                 }
                 else
                 {
@@ -510,23 +510,23 @@ namespace IS.DaldeNia.UI.Attraction
                         // gets "a b" and SubtypeAttraction1 gets "c d". With fewer than three
                         // words the whole text stays on the first line and the second line is
                         // cleared. A null AttractionType throws here.
-                        var array = item.AttractionType.Split(' ');
+                        var subtypeWords = item.AttractionType.Split(' ');
 
-                        if (array.Count() < 3)
+                        if (subtypeWords.Count() < 3)
                         {
                             WordHelper.SetTemplate(wordDocument, wordApplication, "SubtypeAttraction", item.AttractionType);
                             WordHelper.SetTemplate(wordDocument, wordApplication, "SubtypeAttraction1", string.Empty);
                         }
                         else
                         {
-                            var x1 = new string[2];
-                            Array.Copy(array, 0, x1, 0, 2);
+                            var firstWords = new string[2];
+                            Array.Copy(subtypeWords, 0, firstWords, 0, 2);
 
-                            var x2 = new string[(array.Count() - 2)];
-                            Array.Copy(array, 2, x2, 0, (array.Count() - 2));
+                            var restWords = new string[(subtypeWords.Count() - 2)];
+                            Array.Copy(subtypeWords, 2, restWords, 0, (subtypeWords.Count() - 2));
 
-                            WordHelper.SetTemplate(wordDocument, wordApplication, "SubtypeAttraction", String.Join(" ", x1));
-                            WordHelper.SetTemplate(wordDocument, wordApplication, "SubtypeAttraction1", String.Join(" ", x2));
+                            WordHelper.SetTemplate(wordDocument, wordApplication, "SubtypeAttraction", String.Join(" ", firstWords));
+                            WordHelper.SetTemplate(wordDocument, wordApplication, "SubtypeAttraction1", String.Join(" ", restWords));
                         }
 
                         WordHelper.SetTemplate(wordDocument, wordApplication, "NumberCertificate", item.CurrentCertificateNumber ?? "");
