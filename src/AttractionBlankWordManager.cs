@@ -828,7 +828,7 @@ namespace IS.DaldeNia.UI.Attraction
             // Запуск шаблона Excel
             try
             {
-                excelWorkbook = ExcelHelper.GetXls(PrintTypeConsts.PrintAttrByPersonArchive, ref excelApp);
+                excelWorkbook = ExcelHelper.GetXlc(PrintTypeConsts.PrintAttrByPersonArchive, ref excelApp);
 
                 if (templatesType == "2" && excelWorkbook == null)
                 {
@@ -953,7 +953,7 @@ namespace IS.DaldeNia.UI.Attraction
             // Запуск шаблона Excel
             try
             {
-                excelWorkbook = ExcelHelper.GetXls(PrintTypeConsts.PrintAttrByPerson, ref excelApp);
+                excelWorkbook = ExcelHelper.GetXlc(PrintTypeConsts.PrintAttrByPerson, ref excelApp);
 
                 if (templatesType == "2" && excelWorkbook == null)
                 {

@@ -55,7 +55,7 @@ namespace IS.DaldeNia.UI.Attraction
 
             try
             {
-                workBook = ExcelHelper.GetXls(ReportTemplateConsts.ReportAttractionCheckupByOwnerByYear, ref excel, true);
+                workBook = ExcelHelper.GetXlc(ReportTemplateConsts.ReportAttractionCheckupByOwnerByYear, ref excel, true);
                 // With template type "2" a failed load is fatal only when running as a service;
                 // interactively the report is just not produced.
                 if (ClientOptionManager.TemplatesType == "2" && workBook == null)
@@ -132,7 +132,7 @@ namespace IS.DaldeNia.UI.Attraction
             string reportSaveFormat = System.IO.Path.GetExtension(ReportTemplateConsts.SupervisionAttraction);
             try
             {
-                workBook = ExcelHelper.GetXls(ReportTemplateConsts.SupervisionAttraction, ref objectExcel, true);
+                workBook = ExcelHelper.GetXlc(ReportTemplateConsts.SupervisionAttraction, ref objectExcel, true);
                 if (ClientOptionManager.TemplatesType == "2" && workBook == null)
                     if (ExcelHelper.IsService)
                         throw new Exception("Включена печать в Open Office. Не удалось загрузить шаблон!");
@@ -269,7 +269,7 @@ namespace IS.DaldeNia.UI.Attraction
 
             try
             {
-                workBook = ExcelHelper.GetXls(ReportTemplateConsts.RegisterAttraction, ref excel, true);
+                workBook = ExcelHelper.GetXlc(ReportTemplateConsts.RegisterAttraction, ref excel, true);
                 if (ClientOptionManager.TemplatesType == "2" && workBook == null)            
                         return;
                    
@@ -335,7 +335,7 @@ namespace IS.DaldeNia.UI.Attraction
                 if (excel != null)
                     referenceStyle = ((Microsoft.Office.Interop.Excel.Application)excel).ReferenceStyle;
 
-                workBook = ExcelHelper.GetXls(PrintTypeConsts.PrintAttrRegistrDeregistrByPerson, ref excel, true);
+                workBook = ExcelHelper.GetXlc(PrintTypeConsts.PrintAttrRegistrDeregistrByPerson, ref excel, true);
                 // The template type is passed in by the caller here rather than read from client
                 // options.
                 if (templatesType == "2" && workBook == null)
@@ -440,7 +440,7 @@ namespace IS.DaldeNia.UI.Attraction
 
             try
             {
-                workBook = ExcelHelper.GetXls(ReportTemplateConsts.ReportIssuedCheckupAttr, ref excel, true);
+                workBook = ExcelHelper.GetXlc(ReportTemplateConsts.ReportIssuedCheckupAttr, ref excel, true);
                 if (templatesType == "2" && workBook == null)
                     if (ExcelHelper.IsService)
                         throw new Exception("Включена печать в Open Office. Не удалось загрузить шаблон!");
@@ -511,7 +511,7 @@ namespace IS.DaldeNia.UI.Attraction
                 if (excel != null)
                     referenceStyle = ((Microsoft.Office.Interop.Excel.Application)excel).ReferenceStyle;
 
-                workBook = ExcelHelper.GetXls(PrintTypeConsts.PrintAttrOperationByPerson, ref excel, true);
+                workBook = ExcelHelper.GetXlc(PrintTypeConsts.PrintAttrOperationByPerson, ref excel, true);
                 if (templatesType == "2" && workBook == null)
                     if (ExcelHelper.IsService)
                         throw new Exception("Включена печать в Open Office. Не удалось загрузить шаблон!");

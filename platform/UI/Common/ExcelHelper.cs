@@ -27,7 +27,7 @@ namespace IS.DaldeNia.UI.Common
         /// Открывает книгу по шаблону из папки шаблонов программы. Если шаблон не удалось загрузить при печати
         /// через Open Office (вид шаблонов "2"), возвращает null.
         /// </summary>
-        public static object GetXls(string templateName, ref object excel, bool readOnly = false)
+        public static object GetXlc(string templateName, ref object excel, bool readOnly = false)
         {
             string path = ReportFiles.GetTemplatePath(templateName);
             if (!File.Exists(path) && ClientOptionManager.TemplatesType == "2")
