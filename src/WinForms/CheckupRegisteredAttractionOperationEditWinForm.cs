@@ -42,15 +42,6 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
         {
             _viewModel = new CheckupRegisteredAttractionOperationEditViewModel(executeType, item, properties, this);
 
-            // Дата следующего осмотра выводится моделью из даты операции.
-            _viewModel.PropertyChanged += (sender, e) =>
-            {
-                if (e.PropertyName == "OperationDate")
-                {
-                    modelBindingSource.ResetCurrentItem();
-                }
-            };
-
             layoutControl1.OptionsView.IsReadOnly = _viewModel.IsReadOnly ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
             attractionCheckupResultBindingSource.DataSource = _viewModel.AttractionCheckupResultCollection;
             paymentControl.Bind(_viewModel.AddPaymentDocumentCommand, _viewModel.SelectPaymentDocumentCommand, _viewModel.SelectChargeCommand, _viewModel.ShowPaidActionsCommand);

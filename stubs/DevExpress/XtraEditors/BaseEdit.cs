@@ -1,5 +1,6 @@
 // Stands in for DevExpress (DevExpress.XtraEditors): the base of every editor, which hosts a WinForms control.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -27,12 +28,21 @@ namespace DevExpress.XtraEditors
         private object _editValue;
         private IStyleController _styleController;
         private bool _showing;
+        private bool _pushing;
+        private readonly Dictionary<Binding, DataSourceUpdateMode> _heldBindings = new Dictionary<Binding, DataSourceUpdateMode>();
 
         protected BaseEdit(RepositoryItem properties)
         {
             _properties = properties;
             _properties.PropertiesChanged += (sender, e) => ApplyProperties();
             Size = new Size(100, 20);
+            DataBindings.CollectionChanged += (sender, e) =>
+            {
+                if (e.Action == CollectionChangeAction.Add)
+                {
+                    Hold((Binding)e.Element);
+                }
+            };
         }
 
         /// <summary>
@@ -56,12 +66,23 @@ namespace DevExpress.XtraEditors
             get { return _editValue; }
             set
             {
+                var pushed = _pushing;
+                _pushing = false;
+                // Mono's binding gives an empty source value as DBNull; the editor keeps null.
+                if (value is DBNull)
+                {
+                    value = null;
+                }
                 if (Equals(_editValue, value))
                 {
                     return;
                 }
 
                 _editValue = value;
+                if (!pushed && IsHandleCreated)
+                {
+                    ReleaseBindings();
+                }
                 Show(value);
                 EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
@@ -129,6 +150,41 @@ namespace DevExpress.XtraEditors
             }
 
             EditValue = e.NewValue;
+        }
+
+        /// <summary>
+        /// The value a binding writes back into a source property of the given type.
+        /// </summary>
+        protected virtual object ParseValue(object value, Type type)
+        {
+            return value;
+        }
+
+        /// <summary>
+        /// Mono's binding writes its value back on every validation; as in .NET, a binding of the editor's value writes
+        /// back only after the value was changed other than by a binding, and is held until then. Bindings of a control's
+        /// own properties (Visible, Enabled) are left as they are; Mono raises CollectionChanged twice for one binding.
+        /// </summary>
+        private void Hold(Binding binding)
+        {
+            if (_heldBindings.ContainsKey(binding) || typeof(Control).GetProperty(binding.PropertyName) != null && binding.PropertyName != "Text")
+            {
+                return;
+            }
+
+            binding.Parse += (sender, e) => e.Value = ParseValue(e.Value, e.DesiredType);
+            binding.Format += (sender, e) => _pushing = true;
+            _heldBindings[binding] = binding.DataSourceUpdateMode;
+            binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+        }
+
+        private void ReleaseBindings()
+        {
+            foreach (var held in _heldBindings)
+            {
+                held.Key.DataSourceUpdateMode = held.Value;
+            }
+            _heldBindings.Clear();
         }
 
         protected void Show(object value)

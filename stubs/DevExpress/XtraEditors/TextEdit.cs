@@ -13,6 +13,8 @@ namespace DevExpress.XtraEditors
     /// </summary>
     public class TextEdit : BaseEdit
     {
+        private bool _typed;
+
         public TextEdit()
             : this(new RepositoryItemTextEdit())
         {
@@ -25,7 +27,8 @@ namespace DevExpress.XtraEditors
             Host(Editor);
             Editor.TextChanged += (sender, e) =>
             {
-                if (!IsShowing)
+                _typed = !IsShowing;
+                if (_typed)
                 {
                     OnEditorTextChanged();
                 }
@@ -95,11 +98,12 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>
-        /// Refuses to leave the editor while its text breaks the mask.
+        /// Refuses to leave the editor while the text typed breaks the mask; a mask restricts input only, not a value
+        /// the code or a binding gave.
         /// </summary>
         protected override void OnValidating(CancelEventArgs e)
         {
-            if (!Properties.Mask.IsMatch(Text))
+            if (_typed && !Properties.Mask.IsMatch(Text))
             {
                 e.Cancel = true;
             }

@@ -3,6 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -19,13 +20,10 @@ namespace DevExpress.XtraEditors
         public DateEdit()
             : base(new RepositoryItemDateEdit())
         {
-            Picker.ValueChanged += (sender, e) =>
-            {
-                if (!IsShowing)
-                {
-                    TakeInput(Picker.ShowCheckBox && !Picker.Checked ? (object)null : Picker.Value.Date);
-                }
-            };
+            Picker.ValueChanged += (sender, e) => TakePickerInput();
+            // Mono's DateTimePicker raises no ValueChanged when its check box is ticked or unticked.
+            Picker.MouseUp += (sender, e) => TakePickerInput();
+            Picker.KeyUp += (sender, e) => TakePickerInput();
         }
 
         public new RepositoryItemDateEdit Properties
@@ -45,6 +43,14 @@ namespace DevExpress.XtraEditors
         private DateTimePicker Picker
         {
             get { return (DateTimePicker)Editor; }
+        }
+
+        private void TakePickerInput()
+        {
+            if (!IsShowing)
+            {
+                TakeInput(Picker.ShowCheckBox && !Picker.Checked ? (object)null : Picker.Value.Date);
+            }
         }
 
         protected override Control CreateEditor()
@@ -115,12 +121,26 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreateEditor()
         {
-            return new NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue };
+            return new NumberBox { Minimum = decimal.MinValue, Maximum = decimal.MaxValue };
         }
 
         protected override bool ShowsButton(EditorButton button)
         {
             return button.Visible && button.Kind != ButtonPredefines.Combo;
+        }
+
+        /// <summary>
+        /// Mono's NumericUpDown takes typed digits only when it loses the focus, after the editor is validated: they are
+        /// taken first, so that the binding writes them back.
+        /// </summary>
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            decimal number;
+            if (decimal.TryParse(Spin.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out number) && (EditValue == null || Convert.ToDecimal(EditValue) != number))
+            {
+                TakeInput(number);
+            }
+            base.OnValidating(e);
         }
 
         protected override void OnEditorTextChanged()
@@ -129,6 +149,14 @@ namespace DevExpress.XtraEditors
             {
                 TakeInput(null);
             }
+        }
+
+        /// <summary>
+        /// The number reaches the source in the type of its property (a year as int?), not as the decimal it is.
+        /// </summary>
+        protected override object ParseValue(object value, Type type)
+        {
+            return value is decimal ? Convert.ChangeType(value, Nullable.GetUnderlyingType(type) ?? type) : value;
         }
 
         protected override void ShowValue(object value)
@@ -153,6 +181,20 @@ namespace DevExpress.XtraEditors
             var limited = Properties.MinValue != 0 || Properties.MaxValue != 0;
             Spin.Minimum = limited ? Properties.MinValue : decimal.MinValue;
             Spin.Maximum = limited ? Properties.MaxValue : decimal.MaxValue;
+        }
+
+        /// <summary>
+        /// Mono's NumericUpDown puts its last number back into a box left empty; here an empty box stays empty.
+        /// </summary>
+        private class NumberBox : NumericUpDown
+        {
+            protected override void UpdateEditText()
+            {
+                if (Text.Length > 0)
+                {
+                    base.UpdateEditText();
+                }
+            }
         }
     }
 

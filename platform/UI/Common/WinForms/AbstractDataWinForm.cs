@@ -70,6 +70,7 @@ namespace IS.DaldeNia.UI.Common.WinForms
             DataList.Grid.MultiSelect = executeType == DataFormExecuteType.MultiSelect;
             DataList.AddDefaultColumns(typeof(T));
             DataList.ViewModel = CreateDataViewModel(executeType, properties);
+            RefreshBindingsOnChange(ViewModel);
             if (selecting)
             {
                 ShowDialog();

@@ -41,6 +41,7 @@ namespace IS.DaldeNia.UI.Common.WinForms
             ViewModel = CreateEditViewModel(executeType, item, properties);
             ViewModel.ExecutionFinished += OnExecutionFinished;
             ViewModel.ExecutionCancelled += OnExecutionCancelled;
+            RefreshBindingsOnChange(ViewModel);
             ShowDialog();
         }
 

@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
 using IS.DaldeNia.UI.Common.Views;
@@ -9,6 +13,73 @@ namespace IS.DaldeNia.UI.Common.WinForms
     /// </summary>
     public class AbstractViewWinForm : Form, IView
     {
+        private INotifyPropertyChanged _viewModel;
+        private bool _refreshing;
+
+        /// <summary>
+        /// Поля формы показывают изменения модели представления: источник привязки Mono не передаёт
+        /// PropertyChanged своей записи, поэтому привязки формы перечитываются при каждом изменении.
+        /// </summary>
+        protected void RefreshBindingsOnChange(object viewModel)
+        {
+            _viewModel = viewModel as INotifyPropertyChanged;
+            if (_viewModel != null)
+            {
+                _viewModel.PropertyChanged += OnViewModelPropertyChanged;
+            }
+        }
+
+        private void OnViewModelPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (_refreshing || IsDisposed)
+            {
+                return;
+            }
+
+            _refreshing = true;
+            try
+            {
+                foreach (var source in Bindings(this).Select(binding => binding.DataSource).OfType<BindingSource>().Distinct().ToList())
+                {
+                    source.ResetBindings(false);
+                }
+            }
+            finally
+            {
+                _refreshing = false;
+            }
+        }
+
+        private static IEnumerable<Binding> Bindings(Control control)
+        {
+            return control.DataBindings.Cast<Binding>().Concat(control.Controls.Cast<Control>().SelectMany(Bindings));
+        }
+
+        /// <summary>
+        /// Пустое поле записывает в источник null: привязка Mono записывает вместо него DBNull, который
+        /// не принимает ни строка, ни ссылка, ни Nullable.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            foreach (var binding in Bindings(this))
+            {
+                binding.DataSourceNullValue = null;
+            }
+            base.OnLoad(e);
+        }
+
+        /// <summary>
+        /// Закрытая форма больше не следит за моделью представления.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            if (_viewModel != null)
+            {
+                _viewModel.PropertyChanged -= OnViewModelPropertyChanged;
+            }
+        }
+
         /// <summary>
         /// Показывает сообщение с заголовком формы.
         /// </summary>
