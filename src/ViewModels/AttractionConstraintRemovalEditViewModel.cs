@@ -44,5 +44,10 @@ namespace IS.DaldeNia.UI.Attraction.ViewModels
                 this.Model.Inspectorate = GetDAO<InspectorateDAO>().GetById(Current.Inspectorate_Id);
             }
         }
+
+        /// <summary>
+        /// Вид снимаемого ограничения
+        /// </summary>
+        public string CarConstraintTypeName => Model.AttractionConstraint.CarConstraintType.Name;
     }
 }

@@ -1,5 +1,6 @@
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.UI.Attraction.ViewModels;
+using IS.DaldeNia.UI.Common.WinControls;
 
 namespace IS.DaldeNia.UI.Attraction.WinForms
 {
@@ -12,7 +13,7 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
         public AttractionConstraintRemovalEditWinForm()
             : base("Снятие ограничения с аттракциона", (executeType, item, properties, view) => new AttractionConstraintRemovalEditViewModel(executeType, item, properties, view))
         {
-            AddTextField("Вид ограничения", "AttractionConstraint.CarConstraintType.Name", false).Properties.ReadOnly = true;
+            AddField("Вид ограничения", new DataTextEdit { Properties = { ReadOnly = true } }, "EditValue", "CarConstraintTypeName", true);
             AddDateField("Дата наложения", "AttractionConstraint.ConstraintDate").Properties.ReadOnly = true;
             AddDateField("Дата снятия", "RemovalDate");
         }
