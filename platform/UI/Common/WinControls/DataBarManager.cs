@@ -2,6 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using IS.DaldeNia.UI.Common.ViewModels;
@@ -142,6 +143,14 @@ namespace IS.DaldeNia.UI.Common.WinControls
         private BarItem CreateItem(MyCommand command)
         {
             var item = new BarButtonItem(this, command.Caption) { Glyph = command.SmallGlyph };
+            if (command is MyParentCommand legend && legend.CommandType == MyParentCommandType.Color)
+            {
+                item.Glyph = new Bitmap(16, 16);
+                using (var graphics = Graphics.FromImage(item.Glyph))
+                {
+                    graphics.Clear(legend.Color);
+                }
+            }
             item.Enabled = command.CanExecute(null);
             EventHandler canExecuteChanged = (sender, e) => item.Enabled = command.CanExecute(null);
             command.CanExecuteChanged += canExecuteChanged;
