@@ -974,7 +974,7 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
 			btnPrint.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
 			btnPrint.Appearance.ForeColor = System.Drawing.Color.FromArgb(32, 31, 53);
 			btnPrint.Appearance.Options.UseForeColor = true;
-			btnPrint.Location = new System.Drawing.Point(537, 437);
+			btnPrint.Location = new System.Drawing.Point(414, 437);
 			btnPrint.Name = "btnPrint";
 			btnPrint.Size = new System.Drawing.Size(75, 23);
 			btnPrint.TabIndex = 37;

@@ -2261,7 +2261,7 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
             // 
             this.dropDownButtonPrint.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.dropDownButtonPrint.DropDownControl = this.printPopupMenu;
-            this.dropDownButtonPrint.Location = new System.Drawing.Point(543, 754);
+            this.dropDownButtonPrint.Location = new System.Drawing.Point(417, 754);
             this.dropDownButtonPrint.Name = "dropDownButtonPrint";
             this.dropDownButtonPrint.ShowArrowButton = false;
             this.dropDownButtonPrint.Size = new System.Drawing.Size(90, 23);
@@ -2286,7 +2286,7 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
             this.simpleButton1.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.viewModelBindingSource, "HasEPGUStatement", true));
             this.simpleButton1.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton1.Image")));
             this.simpleButton1.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-            this.simpleButton1.Location = new System.Drawing.Point(447, 754);
+            this.simpleButton1.Location = new System.Drawing.Point(321, 754);
             this.simpleButton1.Name = "simpleButton1";
             this.simpleButton1.Size = new System.Drawing.Size(90, 23);
             this.simpleButton1.Text = "Заявление";
