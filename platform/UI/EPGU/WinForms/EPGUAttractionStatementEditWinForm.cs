@@ -83,7 +83,8 @@ namespace IS.DaldeNia.UI.EPGU.WinForms
         {
             var statement = item ?? new EPGUAttractionStatement();
             ShowRecord(statement, executeType == ExecuteType.View);
-            executed?.Invoke(ShowDialog() == DialogResult.OK ? statement : null);
+            var result = ShowDialog();
+            executed?.Invoke(result == DialogResult.OK ? statement : null);
         }
     }
 }
