@@ -27,7 +27,8 @@ namespace IS.DaldeNia.UI.Payment.WinForms
         {
             var charge = item ?? new GISGMPCharge { Person_Id = properties != null && properties.Length > 0 ? properties[0] as long? : null };
             ShowRecord(charge, executeType == ExecuteType.View);
-            executed?.Invoke(ShowDialog() == System.Windows.Forms.DialogResult.OK ? charge : null);
+            var result = ShowDialog();
+            executed?.Invoke(result == System.Windows.Forms.DialogResult.OK ? charge : null);
         }
     }
 }
