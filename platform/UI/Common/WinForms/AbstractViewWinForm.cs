@@ -31,7 +31,7 @@ namespace IS.DaldeNia.UI.Common.WinForms
 
         private void OnViewModelPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (_refreshing || IsDisposed)
+            if (_refreshing)
             {
                 return;
             }
