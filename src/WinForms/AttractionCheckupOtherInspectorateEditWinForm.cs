@@ -81,6 +81,8 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
 		public AttractionCheckupOtherInspectorateEditWinForm()
 		{
 			InitializeComponent();
+			// The mark group is shown by its name.
+			attractionTypeControl.DataBindings["EditValue"].Format += (sender, e) => e.Value = (e.Value as AttractionMarkGroup)?.Name;
 		}
 
 		protected override Common.ViewModels.IAbstractEditViewModel<AttractionCheckupOtherInspectorate> CreateEditViewModel(Platform.Core.Data.Enum.ExecuteType executeType, AttractionCheckupOtherInspectorate item, object[] properties)
@@ -404,7 +406,7 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
 			// 
 			// attractionTypeControl
 			// 
-			attractionTypeControl.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", viewModelBindingSource, "AttractionMarkGroup.Name", true));
+			attractionTypeControl.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", viewModelBindingSource, "AttractionMarkGroup", true));
 			attractionTypeControl.Enabled = false;
 			attractionTypeControl.Location = new System.Drawing.Point(430, 12);
 			attractionTypeControl.Name = "attractionTypeControl";

@@ -345,6 +345,7 @@ namespace IS.DaldeNia.UI.Attraction.WinForms
             ((System.ComponentModel.ISupportInitialize)(this.gcSuspension)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.inspectorateSuspensionBindingSource)).EndInit();
             this.gcSuspension.ResumeLayout(false);
+            this.gcSuspension.PerformLayout();
             this.ResumeLayout(false);
         }
 

@@ -29,6 +29,7 @@ namespace DevExpress.XtraEditors
         private IStyleController _styleController;
         private bool _showing;
         private bool _pushing;
+        private bool _writing;
         private readonly Dictionary<Binding, DataSourceUpdateMode> _heldBindings = new Dictionary<Binding, DataSourceUpdateMode>();
 
         protected BaseEdit(RepositoryItem properties)
@@ -68,6 +69,11 @@ namespace DevExpress.XtraEditors
             {
                 var pushed = _pushing;
                 _pushing = false;
+                // As in .NET, a binding writing the value back is not pushed into by the change that this write raises.
+                if (pushed && _writing)
+                {
+                    return;
+                }
                 // Mono's binding gives an empty source value as DBNull; the editor keeps null.
                 if (value is DBNull)
                 {
@@ -84,7 +90,16 @@ namespace DevExpress.XtraEditors
                     ReleaseBindings();
                 }
                 Show(value);
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
+                var writing = _writing;
+                _writing = !pushed;
+                try
+                {
+                    EditValueChanged?.Invoke(this, EventArgs.Empty);
+                }
+                finally
+                {
+                    _writing = writing;
+                }
             }
         }
 

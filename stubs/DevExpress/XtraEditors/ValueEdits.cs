@@ -124,9 +124,12 @@ namespace DevExpress.XtraEditors
             return new NumberBox { Minimum = decimal.MinValue, Maximum = decimal.MaxValue };
         }
 
+        /// <summary>
+        /// The designer's spin button is the NumericUpDown's own arrows: a spin editor shows no other button.
+        /// </summary>
         protected override bool ShowsButton(EditorButton button)
         {
-            return button.Visible && button.Kind != ButtonPredefines.Combo;
+            return false;
         }
 
         /// <summary>

@@ -224,10 +224,14 @@ namespace DevExpress.XtraLayout
     }
 
     /// <summary>
-    /// Free space.
+    /// Free space; it shows no text.
     /// </summary>
     public class EmptySpaceItem : BaseLayoutItem
     {
+        public EmptySpaceItem()
+        {
+            TextVisible = false;
+        }
     }
 
     /// <summary>

@@ -41,10 +41,9 @@ namespace IS.DaldeNia.UI.Common.WinControls
             get { return _picker.Checked ? _picker.Value : (DateTime?)null; }
             set
             {
-                if (value.HasValue)
-                {
-                    _picker.Value = value.Value;
-                }
+                // Пустое поле предлагает текущие дату и время: флажок без выбора даты берёт их.
+                var now = DateTime.Now;
+                _picker.Value = value ?? now.Date.AddHours(now.Hour).AddMinutes(now.Minute);
                 _picker.Checked = value.HasValue;
                 OnEditValueWithTimeChanged();
             }

@@ -14,11 +14,12 @@ namespace IS.DaldeNia.UI.Common.WinForms
     public class AbstractViewWinForm : Form, IView
     {
         private INotifyPropertyChanged _viewModel;
+        private readonly List<INotifyPropertyChanged> _records = new List<INotifyPropertyChanged>();
         private bool _refreshing;
 
         /// <summary>
-        /// Поля формы показывают изменения модели представления: источник привязки Mono не передаёт
-        /// PropertyChanged своей записи, поэтому привязки формы перечитываются при каждом изменении.
+        /// Поля формы показывают изменения модели представления и записей её источников привязки: источник
+        /// привязки Mono не передаёт PropertyChanged своей записи, поэтому привязки формы перечитываются при каждом изменении.
         /// </summary>
         protected void RefreshBindingsOnChange(object viewModel)
         {
@@ -39,7 +40,7 @@ namespace IS.DaldeNia.UI.Common.WinForms
             _refreshing = true;
             try
             {
-                foreach (var source in Bindings(this).Select(binding => binding.DataSource).OfType<BindingSource>().Distinct().ToList())
+                foreach (var source in Sources())
                 {
                     source.ResetBindings(false);
                 }
@@ -47,6 +48,37 @@ namespace IS.DaldeNia.UI.Common.WinForms
             finally
             {
                 _refreshing = false;
+            }
+            WatchRecords();
+        }
+
+        private List<BindingSource> Sources()
+        {
+            return Bindings(this).Select(binding => binding.DataSource).OfType<BindingSource>().Distinct().ToList();
+        }
+
+        /// <summary>
+        /// Следит за текущими записями источников привязки формы, кроме самой модели представления.
+        /// </summary>
+        private void WatchRecords()
+        {
+            foreach (var record in _records)
+            {
+                record.PropertyChanged -= OnViewModelPropertyChanged;
+            }
+            _records.Clear();
+            if (_viewModel == null || IsDisposed)
+            {
+                return;
+            }
+
+            foreach (var record in Sources().Select(source => source.Current).OfType<INotifyPropertyChanged>().Distinct())
+            {
+                if (record != _viewModel)
+                {
+                    record.PropertyChanged += OnViewModelPropertyChanged;
+                    _records.Add(record);
+                }
             }
         }
 
@@ -65,6 +97,7 @@ namespace IS.DaldeNia.UI.Common.WinForms
             {
                 binding.DataSourceNullValue = null;
             }
+            WatchRecords();
             base.OnLoad(e);
         }
 
@@ -77,6 +110,8 @@ namespace IS.DaldeNia.UI.Common.WinForms
             if (_viewModel != null)
             {
                 _viewModel.PropertyChanged -= OnViewModelPropertyChanged;
+                _viewModel = null;
+                WatchRecords();
             }
         }
 
