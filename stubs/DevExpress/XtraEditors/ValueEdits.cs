@@ -47,9 +47,11 @@ namespace DevExpress.XtraEditors
 
         private void TakePickerInput()
         {
-            if (!IsShowing)
+            var date = Picker.ShowCheckBox && !Picker.Checked ? (DateTime?)null : Picker.Value.Date;
+            // A click that leaves the shown date as it is keeps the value, with its time.
+            if (!IsShowing && date != (EditValue as DateTime?)?.Date)
             {
-                TakeInput(Picker.ShowCheckBox && !Picker.Checked ? (object)null : Picker.Value.Date);
+                TakeInput(date);
             }
         }
 
