@@ -26,11 +26,11 @@ namespace IS.DaldeNia.UI.Common.WinForms
             _viewModel = viewModel as INotifyPropertyChanged;
             if (_viewModel != null)
             {
-                _viewModel.PropertyChanged += OnViewModelPropertyChanged;
+                _viewModel.PropertyChanged += OnSourcePropertyChanged;
             }
         }
 
-        private void OnViewModelPropertyChanged(object sender, PropertyChangedEventArgs e)
+        private void OnSourcePropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             if (_refreshing)
             {
@@ -64,10 +64,10 @@ namespace IS.DaldeNia.UI.Common.WinForms
         {
             foreach (var record in _records)
             {
-                record.PropertyChanged -= OnViewModelPropertyChanged;
+                record.PropertyChanged -= OnSourcePropertyChanged;
             }
             _records.Clear();
-            if (_viewModel == null || IsDisposed)
+            if (_viewModel == null)
             {
                 return;
             }
@@ -76,7 +76,7 @@ namespace IS.DaldeNia.UI.Common.WinForms
             {
                 if (record != _viewModel)
                 {
-                    record.PropertyChanged += OnViewModelPropertyChanged;
+                    record.PropertyChanged += OnSourcePropertyChanged;
                     _records.Add(record);
                 }
             }
@@ -109,7 +109,7 @@ namespace IS.DaldeNia.UI.Common.WinForms
             base.OnFormClosed(e);
             if (_viewModel != null)
             {
-                _viewModel.PropertyChanged -= OnViewModelPropertyChanged;
+                _viewModel.PropertyChanged -= OnSourcePropertyChanged;
                 _viewModel = null;
                 WatchRecords();
             }
