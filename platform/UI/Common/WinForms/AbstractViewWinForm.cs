@@ -18,8 +18,8 @@ namespace IS.DaldeNia.UI.Common.WinForms
         private bool _refreshing;
 
         /// <summary>
-        /// Поля формы показывают изменения модели представления и записей её источников привязки: источник
-        /// привязки Mono не передаёт PropertyChanged своей записи, поэтому привязки формы перечитываются при каждом изменении.
+        /// Поля формы показывают изменения модели представления и записей её источников привязки: Mono не передаёт
+        /// PropertyChanged ни через источник привязки, ни привязке к самому объекту, поэтому привязки формы перечитываются при каждом изменении.
         /// </summary>
         protected void RefreshBindingsOnChange(object viewModel)
         {
@@ -43,6 +43,10 @@ namespace IS.DaldeNia.UI.Common.WinForms
                 foreach (var source in Sources())
                 {
                     source.ResetBindings(false);
+                }
+                foreach (var binding in Bindings(this).Where(binding => binding.DataSource == sender))
+                {
+                    binding.ReadValue();
                 }
             }
             finally
