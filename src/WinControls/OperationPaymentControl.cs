@@ -20,7 +20,9 @@ namespace IS.DaldeNia.UI.Attraction.WinControls
         public OperationPaymentControl()
         {
             Dock = DockStyle.Bottom;
-            Height = 32;
+            // Кнопки, которым не хватает ширины формы, переносятся на следующую строку, и высота растёт с ними.
+            AutoSize = true;
+            AutoSizeMode = AutoSizeMode.GrowAndShrink;
             Controls.AddRange(new Control[] { btnAddPaymentDocument, btnSelectPaymentDocument, btnSelectCharge, btnShowPaidActions });
         }
 
