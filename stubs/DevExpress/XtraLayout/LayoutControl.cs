@@ -149,9 +149,23 @@ namespace DevExpress.XtraLayout
             base.OnPaint(e);
             if (_root != null)
             {
-                e.Graphics.TranslateTransform(AutoScrollPosition.X, AutoScrollPosition.Y);
                 PaintGroup(e.Graphics, _root);
             }
+        }
+
+        /// <summary>
+        /// Captions stand beside their controls, which scrolling moves: the whole panel is drawn again.
+        /// </summary>
+        protected override void OnScroll(ScrollEventArgs se)
+        {
+            base.OnScroll(se);
+            Invalidate();
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            Invalidate();
         }
 
         private void ArrangeGroup(LayoutControlGroup group)
