@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.UI.Attraction.ViewModels;
@@ -48,17 +49,60 @@ namespace IS.DaldeNia.UI.Attraction.WinControls
             // Строки окрашены по легенде панели инструментов.
             RowColor = Options.AttractionRowColor;
 
-            // Операции различаются видом и инспектором, экспертизы — видом и заключением.
-            operationList.AddColumn("Дата", nameof(Operation.OperationDate));
-            operationList.AddColumn("Вид операции", "OperationType.Name");
-            operationList.AddColumn("Инспектор", "Inspector.InitialsName");
-            examinationList.AddColumn("Дата", nameof(Examination.ExaminationDate));
-            examinationList.AddColumn("Вид экспертизы", "ExaminationType.Name");
-            examinationList.AddColumn("Заключение", "ExaminationOpinion.Name");
+            // Операции различаются видом и инспектором, экспертизы — видом и заключением, и во вкладках временной регистрации тоже.
+            foreach (var list in new[] { operationList, tempOperationList })
+            {
+                list.AddColumn("Дата", nameof(Operation.OperationDate));
+                list.AddColumn("Вид операции", "OperationType.Name");
+                list.AddColumn("Инспектор", "Inspector.InitialsName");
+            }
+            foreach (var list in new[] { examinationList, tempExaminationList })
+            {
+                list.AddColumn("Дата", nameof(Examination.ExaminationDate));
+                list.AddColumn("Вид экспертизы", "ExaminationType.Name");
+                list.AddColumn("Заключение", "ExaminationOpinion.Name");
+            }
             // Ограничения — видом и снятием.
             constraintList.AddColumn("Дата", nameof(AttractionConstraint.ConstraintDate));
             constraintList.AddColumn("Вид ограничения", "CarConstraintType.Name");
             constraintList.AddColumn("Дата снятия", "CurrentRemoval.RemovalDate");
+            // Остальные списки — под подписями полей своих форм.
+            checkupList.AddColumn("Дата проведения ТО", nameof(AttractionCheckupOperationView.CheckupDate));
+            checkupList.AddColumn("Дата следующего ТО", nameof(AttractionCheckupOperationView.NextCheckupDate));
+            checkupList.AddColumn("Серия талона", nameof(AttractionCheckupOperationView.Serie));
+            checkupList.AddColumn("Номер талона", nameof(AttractionCheckupOperationView.Number));
+            checkupList.AddColumn("Другая инспекция", nameof(AttractionCheckupOperationView.IsOtherInspectorate));
+            personalList.AddColumn("ФИО", nameof(AttractionPersonal.Name));
+            personalList.AddColumn("Активен", nameof(AttractionPersonal.IsActive));
+            otherInspectorateList.AddColumn("Дата проведения ТО", nameof(AttractionCheckupOtherInspectorateView.CheckupDate));
+            otherInspectorateList.AddColumn("Марка", nameof(AttractionCheckupOtherInspectorateView.AttractionMark));
+            otherInspectorateList.AddColumn("№ свидет. о регистр.", nameof(AttractionCheckupOtherInspectorateView.RegistrationCertificateNumber));
+            otherInspectorateList.AddColumn("Результат ТО", nameof(AttractionCheckupOtherInspectorateView.AttractionCheckupResult));
+            otherInspectorateList.AddColumn("Дата следующего ТО", nameof(AttractionCheckupOtherInspectorateView.NextCheckupDate));
+            otherInspectorateList.AddColumn("Инспектор", nameof(AttractionCheckupOtherInspectorateView.InspectorName));
+            foreach (var list in new[] { suspensionList, tempSuspensionList })
+            {
+                list.AddColumn("Дата приостановления", nameof(AttractionSuspension.DateSuspension));
+                list.AddColumn("Причина", nameof(AttractionSuspension.Reason));
+            }
+            foreach (var list in new[] { technicalCheckupList, tempTechnicalCheckupList })
+            {
+                list.AddColumn("Дата техосмотра", nameof(AttractionTechnicalCheckup.CheckupDate));
+                list.AddColumn("Дата окончания", nameof(AttractionTechnicalCheckup.EndCheckupDate));
+                list.AddColumn("Организация", nameof(AttractionTechnicalCheckup.IssueOrganization));
+                list.AddColumn("Серия и номер", nameof(AttractionTechnicalCheckup.SerieNumber));
+            }
+            osagoList.AddColumn("Серия", nameof(OsagoAttraction.Serie));
+            osagoList.AddColumn("Номер", nameof(OsagoAttraction.Number));
+            osagoList.AddColumn("Номер нестандартного полиса", nameof(OsagoAttraction.NotStandardNumber));
+            osagoList.AddColumn("Дата начала", nameof(OsagoAttraction.StartDate));
+            osagoList.AddColumn("Дата окончания", nameof(OsagoAttraction.EndDate));
+            // Временная регистрация — колонками списка аттракционов и окончанием регистрации.
+            foreach (var column in GridView.Columns.Where(column => column.Visible))
+            {
+                tempList.AddColumn(column.Caption, column.FieldName);
+            }
+            tempList.AddColumn("Дата окончания регистрации", nameof(AttractionView.DateEndRegistration));
 
             ShowList(checkupList, _viewModel.CheckupRegisteredAttractionOperationDataModel, typeof(AttractionCheckupOperationView));
             ShowList(constraintList, _viewModel.AttractionConstraintDataModel, typeof(AttractionConstraint));
