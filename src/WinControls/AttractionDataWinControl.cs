@@ -104,35 +104,26 @@ namespace IS.DaldeNia.UI.Attraction.WinControls
             }
             tempList.AddColumn("Дата окончания регистрации", nameof(AttractionView.DateEndRegistration));
 
-            ShowList(checkupList, _viewModel.CheckupRegisteredAttractionOperationDataModel, typeof(AttractionCheckupOperationView));
-            ShowList(constraintList, _viewModel.AttractionConstraintDataModel, typeof(AttractionConstraint));
-            ShowList(personalList, _viewModel.AttractionPersonalDataViewModel, typeof(AttractionPersonal));
-            ShowList(operationList, _viewModel.OperationDataModel, typeof(Operation));
-            ShowList(examinationList, _viewModel.ExaminationDataModel, typeof(Examination));
-            ShowList(otherInspectorateList, _viewModel.AttractionCheckupOtherInspectorateDataViewModel, typeof(AttractionCheckupOtherInspectorateView));
-            ShowList(suspensionList, _viewModel.AttractionSuspensionDataModel, typeof(AttractionSuspension));
-            ShowList(technicalCheckupList, _viewModel.AttractionTechnicalCheckupDataModel, typeof(AttractionTechnicalCheckup));
-            ShowList(osagoList, _viewModel.OsagoAttractionDataModel, typeof(OsagoAttraction));
+            checkupList.ViewModel = _viewModel.CheckupRegisteredAttractionOperationDataModel;
+            constraintList.ViewModel = _viewModel.AttractionConstraintDataModel;
+            personalList.ViewModel = _viewModel.AttractionPersonalDataViewModel;
+            operationList.ViewModel = _viewModel.OperationDataModel;
+            examinationList.ViewModel = _viewModel.ExaminationDataModel;
+            otherInspectorateList.ViewModel = _viewModel.AttractionCheckupOtherInspectorateDataViewModel;
+            suspensionList.ViewModel = _viewModel.AttractionSuspensionDataModel;
+            technicalCheckupList.ViewModel = _viewModel.AttractionTechnicalCheckupDataModel;
+            osagoList.ViewModel = _viewModel.OsagoAttractionDataModel;
 
             var tempViewModel = _viewModel.AttractionTempRegistrationOperationDataModel;
-            ShowList(tempList, tempViewModel, typeof(AttractionView));
-            ShowList(tempSuspensionList, tempViewModel.AttractionTempSuspensionDataModel, typeof(AttractionSuspension));
-            ShowList(tempOperationList, tempViewModel.TempOperationDataModel, typeof(Operation));
-            ShowList(tempExaminationList, tempViewModel.TempExaminationDataModel, typeof(Examination));
-            ShowList(tempTechnicalCheckupList, tempViewModel.TempAttractionTechnicalCheckupDataModel, typeof(AttractionTechnicalCheckup));
+            tempList.ViewModel = tempViewModel;
+            tempSuspensionList.ViewModel = tempViewModel.AttractionTempSuspensionDataModel;
+            tempOperationList.ViewModel = tempViewModel.TempOperationDataModel;
+            tempExaminationList.ViewModel = tempViewModel.TempExaminationDataModel;
+            tempTechnicalCheckupList.ViewModel = tempViewModel.TempAttractionTechnicalCheckupDataModel;
 
             viewModelBindingSource.DataSource = _viewModel;
             tempViewModelBindingSource.DataSource = tempViewModel;
             return _viewModel;
-        }
-
-        /// <summary>
-        /// Показывает в списке вкладки записи вложенной модели представления.
-        /// </summary>
-        private static void ShowList(DataListControl list, object viewModel, Type itemType)
-        {
-            list.AddDefaultColumns(itemType);
-            list.ViewModel = viewModel;
         }
 
         /// <summary>
